@@ -18,7 +18,6 @@ using Nova.Correct.ComputeCommon;
 using Nova.LCT.Authorized;
 using System.Timers;
 using Nova.Correct.WindowsMediaPlayer;
-using Nova.Resource.Language.MultiLanguageUtils;
 using LEDColorType = Nova.Correct.Base.LEDColorType;
 
 

@@ -17,7 +17,6 @@ namespace BriraRia.Cabinet
     using System.Windows.Forms;
     using ColorTriangleObject = Nova.Control.Correct.AdjustmentTarget.ColorTriangleObject;
     using LEDColorType = Nova.Correct.Base.LEDColorType;
-    using MultiLanguage = Nova.Resource.Language.MultiLanguage;
     using TargetGamutInfo = Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo;
     using XmlNodeList = System.Xml.XmlNodeList;
 

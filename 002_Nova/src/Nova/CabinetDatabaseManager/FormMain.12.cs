@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using Nova.Resource.Language.MultiLanguageUtils;
 using CommonDataType;
 using Common;
 using Nova.Database;

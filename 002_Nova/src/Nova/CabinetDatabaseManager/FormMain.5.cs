@@ -16,8 +16,6 @@ using Nova.Database;
 using Nova.Diagnostics.ExceptionHandle;
 using Nova.IO;
 using Nova.LanguageFile.AutoFormLanguageFile;
-using Nova.Resource.Language.MultiLanguageUtils;
-using Nova.Windows.Forms.CustomMessageBox;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -11,7 +11,6 @@ using Nova.Correct.Application;
 using Nova.LanguageFile.AutoFormLanguageFile;
 using Nova.Control;
 using Nova.Cabinet.ProjectManage;//兼容.NCPro格式的数据库
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Correct.Log;
 
 
