@@ -7,8 +7,6 @@ using System.IO.Ports;
 
 using Nova.Control.Correct.ImagePointLocation;
 using Nova.Control.ToolBar;
-using Nova.Diagnostics.ExceptionHandle;
-using Nova.Diagnostics.TextSaver;
 using Nova.Control.ToolBar.CustomPanel;
 using Nova.IO.OldAccessClass;
 using Nova.Cabinet.ProjectManage;

@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using Nova.CameraCtrl;
-using Nova.Diagnostics.ExceptionHandle;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Windows.Forms;
 

@@ -8,7 +8,6 @@ using CommonDataType;
 using Common;
 using Nova.Database;
 using System.IO;
-using Nova.Diagnostics.ExceptionHandle;
 using Nova.Correct.CommonEnum;
 using BriraRia.Cabinet;
 

@@ -14,7 +14,6 @@ using Common;
 using System.Threading;
 using Nova.Correct.Base;
 using Nova.LanguageFile.AutoFormLanguageFile;
-using Nova.Diagnostics.ExceptionHandle;
 using Nova.Correct.Base.Log;
 using Nova.Correct.Application;
 using Nova.Correct.Cabinet.ProjectManager;

@@ -13,7 +13,6 @@ using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Process.CreateCoef.CrossHandle;
 using Nova.Database;
-using Nova.Diagnostics.ExceptionHandle;
 using Nova.IO;
 using Nova.LanguageFile.AutoFormLanguageFile;
 using System;

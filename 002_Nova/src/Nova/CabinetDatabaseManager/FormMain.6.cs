@@ -16,7 +16,6 @@ using Nova.Correct.LumChroma;
 using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Base;
 using Nova.Correct.CommonEnum;
-using Nova.Diagnostics.ExceptionHandle;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Database;
 using Nova.Windows.Forms;
