@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using Nova.Windows.Forms;
+using Nova.Resource.Language;
 using ColorGamutAdjustment;
 using Nova.Control.Correct.Common;
 using Nova.ColorGamut;
@@ -129,6 +130,15 @@ namespace Nova.ColourGamut
 
            
             
+        }
+
+        /// <summary>
+        /// Takes the control's texts from the "ColourGamut_String" section of the language file.
+        /// </summary>
+        private void RelaodLangMsg()
+        {
+            MultiLanguageUtils.ReadLanguageResource(str_LangResFile, "ColourGamut_String", out _infoTable);
+            UpdateMessageString(_infoTable);
         }
 
         private void UpdateMessageString(Hashtable infoTable)

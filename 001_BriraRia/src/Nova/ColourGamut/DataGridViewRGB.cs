@@ -93,6 +93,17 @@ namespace Nova.ColourGamut
             set { dataGridView = value; }
         }
         /// <summary>
+        /// Takes the colour names of the rows from the "DataGridViewRGB_String" section of the
+        /// language file.
+        /// </summary>
+        public void RelaodLangMsg(string langResFile)
+        {
+            Hashtable infoTable;
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langResFile, "DataGridViewRGB_String", out infoTable);
+            UpdateMessageString(infoTable);
+        }
+
+        /// <summary>
         /// Keys are the lower-case field names, such as "str_red". Absent keys keep the current
         /// label. New labels only appear in rows added by the next Target set.
         /// </summary>

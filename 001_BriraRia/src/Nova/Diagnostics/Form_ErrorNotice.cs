@@ -41,27 +41,36 @@ namespace Nova.Diagnostics
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(480, 300);
 
+            label_notice.Name = "label_notice";
             label_notice.Text = "程序发生了未处理的错误：";
             label_notice.SetBounds(12, 12, 456, 20);
+            textBox_message.Name = "textBox_message";
             textBox_message.Multiline = true;
             textBox_message.ReadOnly = true;
             textBox_message.ScrollBars = ScrollBars.Both;
             textBox_message.WordWrap = false;
             textBox_message.SetBounds(12, 36, 456, 180);
+            label_mail.Name = "label_mail";
             label_mail.SetBounds(12, 222, 456, 36);
+            button_exit.Name = "button_exit";
             button_exit.Text = "退出程序";
             button_exit.DialogResult = DialogResult.Abort;
             button_exit.SetBounds(226, 264, 118, 26);
+            button_continue.Name = "button_continue";
             button_continue.Text = "继续";
             button_continue.DialogResult = DialogResult.Ignore;
             button_continue.SetBounds(350, 264, 118, 26);
+            button_ok.Name = "button_ok";
             button_ok.Text = "确定";
             button_ok.DialogResult = DialogResult.OK;
             button_ok.SetBounds(350, 264, 118, 26);
             Controls.AddRange(new Control[] { label_notice, textBox_message, label_mail, button_exit, button_continue, button_ok });
         }
 
-        /// <summary>Takes the dialog's texts from a table read from its language file section.</summary>
+        /// <summary>
+        /// Takes the dialog's texts from a table read from its language file section: "text" for
+        /// its caption, a control's Name for that control.
+        /// </summary>
         public void LoadLanguageResource(Hashtable table)
         {
             if (table == null)
@@ -69,11 +78,11 @@ namespace Nova.Diagnostics
                 return;
             }
             _caption = Lookup(table, "text", _caption);
-            label_notice.Text = Lookup(table, "label_notice", label_notice.Text);
-            _mailText = Lookup(table, "label_mail", _mailText);
-            button_exit.Text = Lookup(table, "button_exit", button_exit.Text);
-            button_continue.Text = Lookup(table, "button_continue", button_continue.Text);
-            button_ok.Text = Lookup(table, "button_ok", button_ok.Text);
+            _mailText = Lookup(table, label_mail.Name.ToLower(), _mailText);
+            foreach (Control control in Controls)
+            {
+                control.Text = Lookup(table, control.Name.ToLower(), control.Text);
+            }
         }
 
         protected override void OnLoad(EventArgs e)
