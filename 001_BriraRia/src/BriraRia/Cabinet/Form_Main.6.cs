@@ -37,7 +37,6 @@ using Nova.Correct;
 using Nova.Correct.AutoEquipmentMoudle;
 using Nova.FileBackUp;
 using Nova.Correct.QuickViewCorrect.Communication;
-using Nova.NVControl.CrystalButton;
 using Nova.Control.Panel;
 
 namespace BriraRia.Cabinet

@@ -11,7 +11,6 @@ using Microsoft.Win32;
 using Nova;
 using Nova.Control.Panel;
 using Nova.Control.Correct;
-using Nova.Control.NumericUpDownWithoutNull;
 using Nova.Correct.Application;
 using Nova.Correct.BarcodeManage;
 using Nova.Correct.Log;

@@ -57,7 +57,6 @@ using Nova.Correct.QuickViewCorrectCommon;
 using System.Net.Sockets;
 using System.Runtime.InteropServices.ComTypes;
 using Nova.Correct.CorrectCommon;
-using Nova.NVControl.CrystalButton;
 using System.Diagnostics.Eventing.Reader;
 using Nova.Control.NFCControl;
 using System.Collections.Concurrent;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Nova.CommonData;
 using Nova.Communication.LCT;
 using Nova.Control.ColorGamut;
-using Nova.Control.CrystalButton;
 using Nova.Control.PicViewer;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.BarcodeManage;

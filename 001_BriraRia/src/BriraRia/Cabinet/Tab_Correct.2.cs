@@ -7,8 +7,6 @@ using LCT3Lib;
 using IPAddressControlLib;
 using Nova.Control;
 using Nova.Control.Correct;
-using Nova.Control.NumberTextBox;
-using Nova.Control.NumericUpDownWithoutNull;
 using Nova.Control.Panel;
 using Nova.Database;
 using Nova.Correct.Base;

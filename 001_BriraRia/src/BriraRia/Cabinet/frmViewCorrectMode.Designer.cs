@@ -283,7 +283,7 @@ namespace BriraRia.Cabinet
             // 
             // ucAdjustmentTargetAndMode
             // 
-            this.ucAdjustmentTargetAndMode.AdjustmentTargetAndModeCorrectMode = Nova.Control.Correct.AdjustmentTarget.AdjustmentTargetAndModeCorrectMode.NormalColor;
+            this.ucAdjustmentTargetAndMode.AdjustmentTargetAndModeCorrectMode = BriraRia.Cabinet.AdjustmentTargetAndModeCorrectMode.NormalColor;
             this.ucAdjustmentTargetAndMode.BackColor = System.Drawing.Color.AliceBlue;
             this.ucAdjustmentTargetAndMode.IsRelativeChroma = false;
             this.ucAdjustmentTargetAndMode.Location = new System.Drawing.Point(4, 35);

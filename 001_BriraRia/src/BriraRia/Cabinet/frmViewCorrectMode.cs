@@ -2096,7 +2096,7 @@ namespace BriraRia.Cabinet
             aimColorGamutAim.BCy = (float)((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[LEDColorType.BLUE].LedCy;
             //放在枚举中 是说对应亮度还是Xy
             Nova.Correct.ComputeCommon.LEDColorType errorLedColor = Nova.Correct.ComputeCommon.LEDColorType.RED;
-            if (!CheckTarget.CheckTargetIsOk(cabinetColorGamutAimValue, aimColorGamutAim, out errorLedColor))
+            if (!CheckTarget.CheckTargetIsOk(cabinetColorGamutAimValue, aimColorGamutAim, ref errorLedColor))
             {
                 switch (errorLedColor)
                 {

@@ -1,0 +1,4 @@
+namespace Nova.Control.Correct.AdjustmentTarget
+{
+    public class UCAdjustmentTarget : System.Windows.Forms.UserControl {}
+}

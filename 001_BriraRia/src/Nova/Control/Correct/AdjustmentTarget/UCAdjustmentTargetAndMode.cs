@@ -1,0 +1,4 @@
+namespace Nova.Control.Correct.AdjustmentTarget
+{
+    public class UCAdjustmentTargetAndMode : System.Windows.Forms.UserControl {}
+}

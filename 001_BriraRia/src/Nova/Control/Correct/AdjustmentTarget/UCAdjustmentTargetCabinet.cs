@@ -1,0 +1,4 @@
+namespace Nova.Control.Correct.AdjustmentTarget
+{
+    public class UCAdjustmentTargetCabinet : System.Windows.Forms.UserControl {}
+}

@@ -1,0 +1,4 @@
+namespace Nova.Control
+{
+    public class netPicview {}
+}
