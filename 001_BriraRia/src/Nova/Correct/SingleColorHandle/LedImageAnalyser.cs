@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using Nova.Correct.Application;
+
+namespace Nova.Correct.SingleColorHandle
+{
+    /// <summary>
+    /// Finds the lit LEDs of a captured image and their brightness, and puts the dot patterns a
+    /// colour was captured in together into one brightness per LED.
+    /// </summary>
+    public static class LedImageAnalyser
+    {
+        /// <summary>
+        /// Reads an image file into grey values (0..255, the mean of red, green and blue),
+        /// row by row.
+        /// </summary>
+        public static byte[] ReadGray(string imagePath, out int width, out int height)
+        {
+            using (Bitmap image = new Bitmap(imagePath))
+            {
+                return ToGray(image, out width, out height);
+            }
+        }
+
+        public static byte[] ToGray(Bitmap image, out int width, out int height)
+        {
+            width = image.Width;
+            height = image.Height;
+            byte[] gray = new byte[width * height];
+            using (Bitmap rgb = image.Clone(new Rectangle(0, 0, width, height), PixelFormat.Format24bppRgb))
+            {
+                BitmapData data = rgb.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+                byte[] row = new byte[data.Stride];
+                for (int y = 0; y < height; y++)
+                {
+                    System.Runtime.InteropServices.Marshal.Copy(new IntPtr(data.Scan0.ToInt64() + (long)y * data.Stride), row, 0, data.Stride);
+                    for (int x = 0; x < width; x++)
+                    {
+                        gray[y * width + x] = (byte)((row[x * 3] + row[x * 3 + 1] + row[x * 3 + 2]) / 3);
+                    }
+                }
+                rgb.UnlockBits(data);
+            }
+            return gray;
+        }
+
+        /// <summary>
+        /// Otsu's threshold of a grey image: the level that best splits dark background from
+        /// lit LEDs.
+        /// </summary>
+        public static int OtsuThreshold(byte[] gray)
+        {
+            long[] histogram = new long[256];
+            foreach (byte value in gray)
+            {
+                histogram[value]++;
+            }
+            double total = gray.Length;
+            double sumAll = 0;
+            for (int i = 0; i < 256; i++)
+            {
+                sumAll += i * (double)histogram[i];
+            }
+            double sumBack = 0, weightBack = 0, bestVariance = -1;
+            int threshold = 0;
+            for (int i = 0; i < 256; i++)
+            {
+                weightBack += histogram[i];
+                if (weightBack == 0) continue;
+                double weightFore = total - weightBack;
+                if (weightFore == 0) break;
+                sumBack += i * (double)histogram[i];
+                double meanBack = sumBack / weightBack;
+                double meanFore = (sumAll - sumBack) / weightFore;
+                double variance = weightBack * weightFore * (meanBack - meanFore) * (meanBack - meanFore);
+                if (variance > bestVariance)
+                {
+                    bestVariance = variance;
+                    threshold = i;
+                }
+            }
+            return threshold;
+        }
+
+        /// <summary>
+        /// Locates the LEDs of a pattern in a grey image and returns their brightness on a
+        /// cols x rows grid (row by row, in screen order as direction says); an LED that isn't
+        /// found gets 0. Each LED's brightness is the sum of its spot above the background.
+        /// Returns null when no LED is found or the spots can't fill the grid's corners.
+        /// </summary>
+        public static double[] LocateLeds(byte[] gray, int width, int height, int cols, int rows, LocateDirection direction, out Rectangle ledRect)
+        {
+            ledRect = Rectangle.Empty;
+            int threshold = OtsuThreshold(gray);
+            long backSum = 0, backCount = 0;
+            foreach (byte value in gray)
+            {
+                if (value <= threshold)
+                {
+                    backSum += value;
+                    backCount++;
+                }
+            }
+            double background = backCount == 0 ? 0 : (double)backSum / backCount;
+
+            List<double[]> spots = FindSpots(gray, width, height, threshold, background);
+            if (spots.Count == 0 || cols <= 0 || rows <= 0)
+            {
+                return null;
+            }
+
+            double[] xs = new double[spots.Count];
+            double[] ys = new double[spots.Count];
+            double minX = double.MaxValue, minY = double.MaxValue, maxX = double.MinValue, maxY = double.MinValue;
+            for (int i = 0; i < spots.Count; i++)
+            {
+                xs[i] = spots[i][0];
+                ys[i] = spots[i][1];
+                minX = Math.Min(minX, xs[i]); maxX = Math.Max(maxX, xs[i]);
+                minY = Math.Min(minY, ys[i]); maxY = Math.Max(maxY, ys[i]);
+            }
+            ledRect = Rectangle.FromLTRB((int)minX, (int)minY, (int)Math.Ceiling(maxX) + 1, (int)Math.Ceiling(maxY) + 1);
+
+            double[] colCenters = Cluster(xs, cols, minX, maxX);
+            double[] rowCenters = Cluster(ys, rows, minY, maxY);
+            if (colCenters == null || rowCenters == null)
+            {
+                return null;
+            }
+
+            double[] leds = new double[cols * rows];
+            for (int i = 0; i < spots.Count; i++)
+            {
+                int col = Nearest(colCenters, xs[i]);
+                int row = Nearest(rowCenters, ys[i]);
+                if (direction == LocateDirection.URToBL || direction == LocateDirection.BRToUL)
+                {
+                    col = cols - 1 - col;
+                }
+                if (direction == LocateDirection.BLToUR || direction == LocateDirection.BRToUL)
+                {
+                    row = rows - 1 - row;
+                }
+                leds[row * cols + col] += spots[i][2];
+            }
+            return leds;
+        }
+
+        /// <summary>
+        /// The connected spots (4-neighbours) brighter than the threshold: centre x, centre y
+        /// (weighted by brightness) and summed brightness above the background.
+        /// </summary>
+        private static List<double[]> FindSpots(byte[] gray, int width, int height, int threshold, double background)
+        {
+            List<double[]> spots = new List<double[]>();
+            bool[] seen = new bool[gray.Length];
+            Stack<int> stack = new Stack<int>();
+            for (int start = 0; start < gray.Length; start++)
+            {
+                if (seen[start] || gray[start] <= threshold)
+                {
+                    continue;
+                }
+                double sum = 0, sumX = 0, sumY = 0;
+                seen[start] = true;
+                stack.Push(start);
+                while (stack.Count > 0)
+                {
+                    int p = stack.Pop();
+                    int x = p % width, y = p / width;
+                    double weight = gray[p] - background;
+                    sum += weight;
+                    sumX += weight * x;
+                    sumY += weight * y;
+                    if (x > 0) Visit(gray, seen, stack, p - 1, threshold);
+                    if (x < width - 1) Visit(gray, seen, stack, p + 1, threshold);
+                    if (y > 0) Visit(gray, seen, stack, p - width, threshold);
+                    if (y < height - 1) Visit(gray, seen, stack, p + width, threshold);
+                }
+                if (sum > 0)
+                {
+                    spots.Add(new double[] { sumX / sum, sumY / sum, sum });
+                }
+            }
+            return spots;
+        }
+
+        private static void Visit(byte[] gray, bool[] seen, Stack<int> stack, int p, int threshold)
+        {
+            if (!seen[p] && gray[p] > threshold)
+            {
+                seen[p] = true;
+                stack.Push(p);
+            }
+        }
+
+        /// <summary>
+        /// One-dimensional k-means of the spots' positions into count evenly started centres;
+        /// null when a centre ends with no spot (the grid doesn't fit).
+        /// </summary>
+        private static double[] Cluster(double[] values, int count, double min, double max)
+        {
+            double[] centers = new double[count];
+            for (int i = 0; i < count; i++)
+            {
+                centers[i] = count == 1 ? (min + max) / 2 : min + (max - min) * i / (count - 1);
+            }
+            int[] members = new int[count];
+            for (int iteration = 0; iteration < 20; iteration++)
+            {
+                double[] sums = new double[count];
+                members = new int[count];
+                foreach (double value in values)
+                {
+                    int nearest = Nearest(centers, value);
+                    sums[nearest] += value;
+                    members[nearest]++;
+                }
+                bool moved = false;
+                for (int i = 0; i < count; i++)
+                {
+                    if (members[i] == 0) continue;
+                    double center = sums[i] / members[i];
+                    if (Math.Abs(center - centers[i]) > 1e-6) moved = true;
+                    centers[i] = center;
+                }
+                if (!moved) break;
+            }
+            foreach (int member in members)
+            {
+                if (member == 0)
+                {
+                    return null;
+                }
+            }
+            return centers;
+        }
+
+        private static int Nearest(double[] centers, double value)
+        {
+            int best = 0;
+            for (int i = 1; i < centers.Length; i++)
+            {
+                if (Math.Abs(centers[i] - value) < Math.Abs(centers[best] - value))
+                {
+                    best = i;
+                }
+            }
+            return best;
+        }
+
+        /// <summary>
+        /// Number of LEDs a dot pattern lights along one side: every unit-th LED from start.
+        /// </summary>
+        public static int PatternCount(int ledCount, int unit, int start)
+        {
+            return start >= ledCount ? 0 : (ledCount - start + unit - 1) / unit;
+        }
+
+        /// <summary>
+        /// Puts one dot pattern's located brightness (its own grid, row by row) into the
+        /// per-LED brightness of the zone (zoneCols x zoneRows, row by row).
+        /// </summary>
+        public static void MergePattern(double[] zoneLeds, int zoneCols, int zoneRows, ScreenViewInfo view, double[] patternLeds)
+        {
+            int cols = PatternCount(zoneCols, view.UintCol, view.CurrentCol);
+            int rows = PatternCount(zoneRows, view.UintRow, view.CurrentRow);
+            for (int row = 0; row < rows; row++)
+            {
+                for (int col = 0; col < cols; col++)
+                {
+                    int ledCol = view.CurrentCol + col * view.UintCol;
+                    int ledRow = view.CurrentRow + row * view.UintRow;
+                    zoneLeds[ledRow * zoneCols + ledCol] = patternLeds[row * cols + col];
+                }
+            }
+        }
+    }
+}
