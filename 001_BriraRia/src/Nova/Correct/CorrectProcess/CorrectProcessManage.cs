@@ -1,0 +1,952 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using LCT3Lib;
+using Nova.CameraCtrl;
+using Nova.Correct.Application;
+using Nova.Correct.Base;
+using Nova.Correct.CameraInterface;
+using Nova.Correct.Log;
+using Nova.Correct.SingleColorHandle;
+using Nova.Database;
+using Nova.LCT.CorrectionProtocol;
+using Nova.LCT.GigabitSystem.DataClass;
+
+namespace Nova.Correct.CorrectProcess
+{
+    /// <summary>
+    /// The correction run of a cabinet. The screen asks for steps (AddCorrectStep) and starts
+    /// them (StartProcess); a worker thread runs them in order on the devices the program hands
+    /// in: the screen (LctCorrection) shows each colour, the camera (ICameraController) captures
+    /// it, the LEDs are located in the images and their luminance measured, the coefficients
+    /// that bring the cabinet to its target colours are computed, uploaded to the screen and
+    /// written to the project's database (CabinetScreenAccessor). Each step is reported by
+    /// CurrentStartStepEvent and CurrentEndStepEvent; a failed step ends the run.
+    /// </summary>
+    public class CorrectProcessManage : IDisposable
+    {
+        public delegate void SetTargetEventHandler();
+
+        /// <summary>Set while a run is held; shared by every manager.</summary>
+        public static bool _isPause;
+
+        private readonly object _lock = new object();
+        private readonly List<StepsType> _steps = new List<StepsType>();
+        private Thread _worker;
+        private volatile bool _isCancel;
+        private volatile bool _isStopDispatch;
+        private readonly AutoResetEvent _captureDone = new AutoResetEvent(false);
+        private string _capturePath;
+        private bool _captureResult;
+        private readonly double[][] _ledBrightness = new double[3][];
+        private readonly double[][] _ledBrightnessX = new double[3][];
+        private readonly double[][] _ledBrightnessZ = new double[3][];
+
+        public CorrectProcessManage(ICalibrationCapture calibrationCapture)
+        {
+            CalibrationCaptureRef = calibrationCapture;
+            LedZoneCoefficient = new LedZoneCoefficient();
+            ZoneCorrectInfo = new ZoneCorrectInfo();
+            CurrentLedZoneInfo = new LedZoneInfo();
+            VisualAngleInfo = new VisualAngleInfo();
+            GapInfo = new GapInfo();
+            ClearDifferenceSetting = new ClearDifferenceSetting();
+            CaptureAnalyseConfig = new CaptureAnalyseConfig();
+            PublicEdgeReviseDiviser = new Dictionary<string, EdgeCoeValueEx>();
+            ListLxy = new List<float[]>();
+        }
+
+        #region events
+        public event CurrentStepStartEventHandler CurrentStartStepEvent;
+        public event CurrentStepEndEventHandler CurrentEndStepEvent;
+        public event SingleColorResultHandler SingleColorResultEvent;
+        public event ProcessStepInfoHandler ProcessStepInfoEvent;
+        public event LocationPointRectHandler LocationPointRectEvent;
+        /// <summary>Raised before coefficients are made, so the screen can ask for the target.</summary>
+        public event SetTargetEventHandler SetTargetEvent;
+        #endregion
+
+        #region devices and data
+        public ICalibrationCapture CalibrationCaptureRef { get; private set; }
+        public ICameraController ICameraController { get; set; }
+        public global::CameraCtrl.ICameraInfo CameraInfo { get; set; }
+        public CameraProperys CameraProperys { get; set; }
+        public bool IsUseDigitalCamera { get; set; }
+        public LCTCorrection LctCorrection { get; set; }
+        public CorrectionFunctionConfig LCTConfig { get; set; }
+        public string LctTypeVersion { get; set; }
+        public DisplayInfo DisplayScreenInfo { get; set; }
+        public BriraRia.Cabinet.TimeData MyTimeData { get; set; }
+        public ICabinetScreenAccessor CabinetScreenAccessor { get; set; }
+        /// <summary>The database of the small cabinets a big cabinet is made of.</summary>
+        public CabinetSqliteHandler CabinetSmall { get; set; }
+        /// <summary>The database a single cabinet's result is also written to.</summary>
+        public CabinetSqliteHandler CabinetSplit { get; set; }
+        public bool IsSupportSplitDB { get; set; }
+        public Dictionary<string, FlashTopology> FlashTopologyDic { get; set; }
+        public Dictionary<string, List<string>> ModuleIdDic { get; set; }
+        public GammaInfo GammaInfo { get; set; }
+        public bool IsHasGammaInfo { get; set; }
+        public string MrvLCTConfigFilePath { get; set; }
+        public Dictionary<string, string> MrvLCTConfigFilePathList { get; set; }
+        public string CompanyID { get; set; }
+        public string ProjectPath { get; set; }
+        /// <summary>Folder the captured images are kept in.</summary>
+        public string FileDirectory { get; set; }
+        public bool IsTest { get; set; }
+        #endregion
+
+        #region what is corrected
+        public ConfigInfo ConfigInfo { get; set; }
+        public GapInfo GapInfo { get; set; }
+        public VisualAngleInfo VisualAngleInfo { get; set; }
+        public LedZoneInfo CurrentLedZoneInfo { get; set; }
+        public ZoneCorrectInfo ZoneCorrectInfo { get; set; }
+        public LedZoneCoefficient LedZoneCoefficient { get; set; }
+        public CaptureAnalyseConfig CaptureAnalyseConfig { get; set; }
+        public ImageDataInfo ImageDataInfo { get; set; }
+        public AnalyseMeasure AnalyseMeasure { get; set; }
+        public IDataCheck IDataCheck { get; set; }
+        public ClearDifferenceSetting ClearDifferenceSetting { get; set; }
+        /// <summary>Edge divisors per colour ("red", "green", "blue") the edge LEDs are taken back by.</summary>
+        public Dictionary<string, EdgeCoeValueEx> PublicEdgeReviseDiviser { get; set; }
+        public float[] XYZBinRatio { get; set; }
+        public float FMeanBluexProp { get; set; }
+        public float FMeanBlueyProp { get; set; }
+        public bool IsAbsoluteCorrect { get; set; }
+        public bool IsHasRectPoint { get; set; }
+        public int PreheatWLedLight { get; set; }
+        /// <summary>Pre-warm time in seconds.</summary>
+        public int ReheatWLedTime { get; set; }
+        public int LedMoudleWidth { get; set; }
+        public int LedMoubleHeight { get; set; }
+        public bool IsMoudleSizeSame { get; set; }
+        /// <summary>Luminance and chromaticity (L, x, y) of the LEDs of the last analysis.</summary>
+        public List<float[]> ListLxy { get; private set; }
+        #endregion
+
+        #region steps
+        public void AddCorrectStep(List<StepsType> steps)
+        {
+            lock (_lock)
+            {
+                _steps.AddRange(steps);
+            }
+        }
+
+        public void AddCorrectStep(List<StepsType> steps, StepParamValue[] stepParamValues)
+        {
+            AddCorrectStep(steps);
+        }
+
+        /// <summary>Runs the steps added so far on a worker thread.</summary>
+        public void StartProcess()
+        {
+            lock (_lock)
+            {
+                if (_worker != null && _worker.IsAlive)
+                {
+                    return;
+                }
+                _isCancel = false;
+                _isStopDispatch = false;
+                _isPause = false;
+                _worker = new Thread(Dispatch) { IsBackground = true, Name = "CorrectProcess" };
+                _worker.Start();
+            }
+        }
+
+        /// <summary>Ends the run: the step under way stops at its next capture, the rest are dropped.</summary>
+        public void Cancel()
+        {
+            _isCancel = true;
+            lock (_lock)
+            {
+                _steps.Clear();
+            }
+            _captureDone.Set();
+        }
+
+        /// <summary>The step under way ends as it would; no further step is started.</summary>
+        public void StopDispatch()
+        {
+            _isStopDispatch = true;
+            lock (_lock)
+            {
+                _steps.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Goes on with a held run, or drops it. With isReCapture the colours are captured again
+        /// before the held steps go on.
+        /// </summary>
+        public void ReStartProcess(bool isReCapture, bool isCancel, bool isSkip)
+        {
+            _isPause = false;
+            if (isCancel)
+            {
+                Cancel();
+                return;
+            }
+            if (isReCapture)
+            {
+                lock (_lock)
+                {
+                    _steps.Insert(0, StepsType.A_AnalyseRLed2);
+                }
+            }
+            StartProcess();
+        }
+
+        public void Dispose()
+        {
+            Cancel();
+            if (_worker != null && _worker.IsAlive && _worker != Thread.CurrentThread)
+            {
+                _worker.Join(2000);
+            }
+            _worker = null;
+        }
+
+        private void Dispatch()
+        {
+            while (!_isCancel && !_isStopDispatch)
+            {
+                StepsType step;
+                lock (_lock)
+                {
+                    if (_steps.Count == 0)
+                    {
+                        break;
+                    }
+                    step = _steps[0];
+                    _steps.RemoveAt(0);
+                }
+                bool ok = true;
+                foreach (StepsType part in Expand(step))
+                {
+                    if (_isCancel || !(ok = RunStep(part)))
+                    {
+                        break;
+                    }
+                }
+                if (!ok)
+                {
+                    lock (_lock)
+                    {
+                        _steps.Clear();
+                    }
+                }
+            }
+        }
+
+        /// <summary>The steps a queued step stands for, in the order they run.</summary>
+        private List<StepsType> Expand(StepsType step)
+        {
+            List<StepsType> parts = new List<StepsType>();
+            switch (step)
+            {
+                case StepsType.A_SendLctParaFile: parts.Add(StepsType.SendParaFile); break;
+                case StepsType.A_PreWarm: parts.Add(StepsType.PreWarm); break;
+                case StepsType.A_AnalyseRLed: case StepsType.Red: case StepsType.R: case StepsType.RLed: parts.Add(StepsType.Analyse_R_LED); break;
+                case StepsType.A_AnalyseGLed: case StepsType.Green: case StepsType.G: case StepsType.GLed: parts.Add(StepsType.Analyse_G_LED); break;
+                case StepsType.A_AnalyseBLed: case StepsType.Blue: case StepsType.B: case StepsType.BLed: parts.Add(StepsType.Analyse_B_LED); break;
+                case StepsType.A_AnalyseRLed2:
+                case StepsType.RGBLed:
+                    List<StepsType> colours = CaptureAnalyseConfig != null && CaptureAnalyseConfig.CaptureAnalyseStep != null && CaptureAnalyseConfig.CaptureAnalyseStep.Count > 0
+                        ? CaptureAnalyseConfig.CaptureAnalyseStep
+                        : new List<StepsType> { StepsType.Red, StepsType.Green, StepsType.Blue };
+                    foreach (StepsType colour in colours)
+                    {
+                        parts.AddRange(Expand(colour));
+                    }
+                    break;
+                case StepsType.A_CreateCoef: parts.Add(StepsType.CreateCoefs); break;
+                case StepsType.A_UploadAndCorrect: parts.Add(StepsType.UpLoadCoefs); break;
+                case StepsType.A_SaveProductCoefWithoutCorrect: parts.Add(StepsType.SaveCoefsToFactory); break;
+                case StepsType.A_SaveCoefToSQL: case StepsType.WriteToDatabase: parts.Add(StepsType.SaveToDataBase); break;
+                case StepsType.A_Save: parts.Add(StepsType.SaveToFlash); break;
+                case StepsType.A_SaveModuleCoefs: parts.Add(StepsType.SaveToModuleFlash); break;
+                case StepsType.A_SaveCabinetInfo: parts.Add(StepsType.SaveCainetNameToFlash); break;
+                case StepsType.A_SaveMrvConfig: parts.Add(StepsType.SaveMrvConfig); break;
+                case StepsType.A_SaveModuleID: parts.Add(StepsType.WriteLedModuleID); break;
+                default: parts.Add(step); break;
+            }
+            return parts;
+        }
+
+        /// <summary>Runs one step between its start and end events; false when it failed.</summary>
+        private bool RunStep(StepsType step)
+        {
+            OnStartStep(step);
+            object sender = this;
+            StepsErrType err;
+            try
+            {
+                err = Execute(step, ref sender);
+            }
+            catch (Exception ex)
+            {
+                ErrMessageWrite.OutputErrorString("CorrectProcessManage " + step + ": " + ex);
+                err = StepsErrType.Canceled;
+            }
+            if (_isCancel && err == StepsErrType.None && IsCaptureStep(step))
+            {
+                err = StepsErrType.Canceled;
+            }
+            CurrentStepEndEventHandler handler = CurrentEndStepEvent;
+            if (handler != null)
+            {
+                handler(sender, new CurrentStepEndEventArgs(step, (uint)err));
+            }
+            return err == StepsErrType.None;
+        }
+
+        private static bool IsCaptureStep(StepsType step)
+        {
+            return step == StepsType.Analyse_R_LED || step == StepsType.Analyse_G_LED || step == StepsType.Analyse_B_LED;
+        }
+
+        private void OnStartStep(StepsType step)
+        {
+            CurrentStepStartEventHandler handler = CurrentStartStepEvent;
+            if (handler != null)
+            {
+                handler(this, new CurrentStepStartEventArgs(step));
+            }
+        }
+
+        private StepsErrType Execute(StepsType step, ref object sender)
+        {
+            switch (step)
+            {
+                case StepsType.Analyse_R_LED: return AnalyseColor(0);
+                case StepsType.Analyse_G_LED: return AnalyseColor(1);
+                case StepsType.Analyse_B_LED: return AnalyseColor(2);
+                case StepsType.CreateCoefs:
+                case StepsType.CreateCoefStep:
+                    return CreateCoefficients();
+                case StepsType.PreWarm: return PreWarm();
+                case StepsType.UpLoadCoefs:
+                case StepsType.UploadCoefStep:
+                case StepsType.CorrectBlockUpLoad:
+                    return UploadCoefficients();
+                case StepsType.SaveToFlash:
+                case StepsType.SaveCoefToFlashStep:
+                case StepsType.SaveCoefsToFactory:
+                case StepsType.SaveCoefsToFlashHard:
+                    return Lct(LctCorrection == null ? -1 : LctCorrection.LCT3_WriteFlash(Zone.PixelBegCol, Zone.PixelBegRow, ZoneEndCol, ZoneEndRow));
+                case StepsType.SendParaFile:
+                case StepsType.SaveMrvConfig:
+                case StepsType.CorrectParaUpLoad:
+                    return SendConfigFiles();
+                case StepsType.SaveToDataBase:
+                case StepsType.SaveCoefToDataBaseStep:
+                    return SaveToDatabase(ref sender);
+                default:
+                    // Steps that only the controller's firmware carries out (module flash, IDs,
+                    // decoding) have nothing for the run to do beyond being reported.
+                    return LctCorrection == null ? StepsErrType.LctFailed : StepsErrType.None;
+            }
+        }
+        #endregion
+
+        #region zone
+        private LedZoneInfo Zone
+        {
+            get { return CurrentLedZoneInfo ?? new LedZoneInfo(); }
+        }
+
+        private int ZoneEndCol
+        {
+            get { return Zone.PixelBegCol + Zone.PixelColCount - 1; }
+        }
+
+        private int ZoneEndRow
+        {
+            get { return Zone.PixelBegRow + Zone.PixelRowCount - 1; }
+        }
+
+        /// <summary>Columns and rows of the zone inside its structure border: the LEDs analysed.</summary>
+        private int LedCols
+        {
+            get { return Zone.PixelColCount - Zone.StructBorder.Left - Zone.StructBorder.Right; }
+        }
+
+        private int LedRows
+        {
+            get { return Zone.PixelRowCount - Zone.StructBorder.Top - Zone.StructBorder.Bottom; }
+        }
+
+        private static StepsErrType Lct(long result)
+        {
+            return result == 0 ? StepsErrType.None : StepsErrType.LctFailed;
+        }
+        #endregion
+
+        #region capture and analysis
+        private static readonly string[] ColorNames = { "red", "green", "blue" };
+        private static readonly DisplayColorType[] DisplayColors = { DisplayColorType.Red, DisplayColorType.Green, DisplayColorType.Blue };
+        private static readonly LEDColorType[] LedColors = { LEDColorType.Red, LEDColorType.Green, LEDColorType.Blue };
+
+        /// <summary>
+        /// Captures colour c in its dot patterns (one LED of every unit of the visual angle lit
+        /// at a time; the whole cabinet at once when the visual angle is small), locates the LEDs
+        /// in each image and puts their brightness together, once through the luminance (Y)
+        /// filter and, when the camera has them and exposures are set, through X and Z.
+        /// </summary>
+        private StepsErrType AnalyseColor(int c)
+        {
+            int cols = LedCols, rows = LedRows;
+            if (cols <= 0 || rows <= 0)
+            {
+                return StepsErrType.NoLedData;
+            }
+            if (ICameraController == null || !ICameraController.IsConnect)
+            {
+                return StepsErrType.CameraNotConnected;
+            }
+            if (LctCorrection == null)
+            {
+                return StepsErrType.LctFailed;
+            }
+            CameraProperty property = ColorProperty(c);
+            bool bigAngle = VisualAngleInfo != null && VisualAngleInfo.IsBigVisualAngle;
+            int unitCol = bigAngle ? Math.Max(1, VisualAngleInfo.PixelCol) : 1;
+            int unitRow = bigAngle ? Math.Max(1, VisualAngleInfo.PixelRow) : 1;
+
+            List<FilterWheelType> filters = new List<FilterWheelType> { FilterWheelType.Y };
+            if (!IsUseDigitalCamera && property != null && !string.IsNullOrEmpty(property.XTv) && !string.IsNullOrEmpty(property.ZTv))
+            {
+                filters.Add(FilterWheelType.X);
+                filters.Add(FilterWheelType.Z);
+            }
+
+            CaptureParam lastParam = null;
+            foreach (FilterWheelType filter in filters)
+            {
+                double[] leds = new double[cols * rows];
+                if (!IsUseDigitalCamera)
+                {
+                    ICameraController.SetFilterWheelPosition((int)filter);
+                }
+                if (property != null)
+                {
+                    string tv = filter == FilterWheelType.X ? property.XTv : filter == FilterWheelType.Z ? property.ZTv : property.Tv;
+                    if (!string.IsNullOrEmpty(tv)) ICameraController.SetCameraTv(tv);
+                    if (!string.IsNullOrEmpty(property.Av)) ICameraController.SetCameraAv(property.Av);
+                }
+                for (int r = 0; r < unitRow; r++)
+                {
+                    for (int u = 0; u < unitCol; u++)
+                    {
+                        if (_isCancel)
+                        {
+                            return StepsErrType.Canceled;
+                        }
+                        ScreenViewInfo view = new ScreenViewInfo { CurrentCol = u, CurrentRow = r, UintCol = unitCol, UintRow = unitRow };
+                        lastParam = new CaptureParam { ColorType = DisplayColors[c], ScreenViewInfo = view, FilterWheelType = filter };
+                        string index = (r * unitCol + u + 1).ToString();
+                        OnProcessStep(ProcessStep.Capture, c, view, filter, index);
+                        string image;
+                        StepsErrType err = ShowAndCapture(lastParam, out image);
+                        if (err != StepsErrType.None)
+                        {
+                            OnSingleColorResult(lastParam, err);
+                            return err;
+                        }
+                        OnProcessStep(ProcessStep.AnalyzingLedImage, c, view, filter, index);
+                        err = AnalyseImage(image, view, cols, rows, leds);
+                        if (err != StepsErrType.None)
+                        {
+                            OnSingleColorResult(lastParam, err);
+                            return err;
+                        }
+                    }
+                }
+                switch (filter)
+                {
+                    case FilterWheelType.X: _ledBrightnessX[c] = leds; break;
+                    case FilterWheelType.Z: _ledBrightnessZ[c] = leds; break;
+                    default: _ledBrightness[c] = leds; break;
+                }
+            }
+            if (filters.Count == 1)
+            {
+                _ledBrightnessX[c] = _ledBrightnessZ[c] = null;
+            }
+            OnProcessStep(ProcessStep.AnalyzingLedImage, c, new ScreenViewInfo { UintCol = unitCol, UintRow = unitRow }, FilterWheelType.Y, "OK");
+
+            StepsErrType result = MeasureColor(c);
+            OnSingleColorResult(lastParam, result);
+            return result;
+        }
+
+        private CameraProperty ColorProperty(int c)
+        {
+            RGBCameraPro rgb = CameraProperys as RGBCameraPro;
+            if (rgb == null)
+            {
+                return null;
+            }
+            return c == 0 ? rgb.RLed : c == 1 ? rgb.GLed : rgb.BLed;
+        }
+
+        /// <summary>
+        /// Shows a dot pattern of the colour on the zone (inside its structure border), waits
+        /// the capture delay, and takes an image; the image's path comes back.
+        /// </summary>
+        private StepsErrType ShowAndCapture(CaptureParam param, out string imagePath)
+        {
+            imagePath = null;
+            ScreenViewInfo view = param.ScreenViewInfo;
+            int begCol = Zone.PixelBegCol + Zone.StructBorder.Left;
+            int begRow = Zone.PixelBegRow + Zone.StructBorder.Top;
+            int endCol = ZoneEndCol - Zone.StructBorder.Right;
+            int endRow = ZoneEndRow - Zone.StructBorder.Bottom;
+            long result;
+            if (view.UintCol > 1 || view.UintRow > 1)
+            {
+                string dot = CreateDotBitmap(view, param.ColorType);
+                result = LctCorrection.LCT3_SetDisplayCustomBitmap(begCol, begRow, endCol, endRow, 0, dot);
+            }
+            else
+            {
+                result = LctCorrection.LCT3_SetDisplaySection(begCol, begRow, endCol, endRow, 100, (long)param.ColorType, 0);
+            }
+            if (result != 0 || LctCorrection.LCT3_EnableCorrection(false) != 0)
+            {
+                return StepsErrType.LctFailed;
+            }
+            if (CalibrationCaptureRef != null && CalibrationCaptureRef.DelayTime > 0)
+            {
+                Thread.Sleep((int)CalibrationCaptureRef.DelayTime);
+            }
+
+            string folder = string.IsNullOrEmpty(FileDirectory) ? Path.GetTempPath() : FileDirectory;
+            Directory.CreateDirectory(folder);
+            imagePath = Path.Combine(folder, string.Format("{0}_{1}_{2}_{3}.bmp", param.ColorType, param.FilterWheelType, view.CurrentRow, view.CurrentCol));
+            _capturePath = imagePath;
+            _captureResult = false;
+            _captureDone.Reset();
+            ICameraController.CaptureImageEvent += OnCaptureImage;
+            try
+            {
+                if (!ICameraController.Capture(imagePath))
+                {
+                    return StepsErrType.CaptureFailed;
+                }
+                if (!_captureDone.WaitOne(60000) || _isCancel)
+                {
+                    return _isCancel ? StepsErrType.Canceled : StepsErrType.CaptureFailed;
+                }
+            }
+            finally
+            {
+                ICameraController.CaptureImageEvent -= OnCaptureImage;
+            }
+            return _captureResult && File.Exists(imagePath) ? StepsErrType.None : StepsErrType.CaptureFailed;
+        }
+
+        private void OnCaptureImage(object sender, CaptureEventArgs e)
+        {
+            if (e.ImagePath == _capturePath)
+            {
+                _captureResult = e.CaptureResult;
+                _captureDone.Set();
+            }
+        }
+
+        /// <summary>
+        /// A bitmap of one unit of the visual angle with one LED lit at the pattern's place; the
+        /// screen repeats it over the zone.
+        /// </summary>
+        private string CreateDotBitmap(ScreenViewInfo view, DisplayColorType color)
+        {
+            string folder = string.IsNullOrEmpty(FileDirectory) ? Path.GetTempPath() : FileDirectory;
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, "dot.bmp");
+            using (Bitmap dot = new Bitmap(view.UintCol, view.UintRow))
+            {
+                using (Graphics g = Graphics.FromImage(dot))
+                {
+                    g.Clear(Color.Black);
+                }
+                dot.SetPixel(view.CurrentCol, view.CurrentRow,
+                    color == DisplayColorType.Red ? Color.FromArgb(255, 0, 0) : color == DisplayColorType.Green ? Color.FromArgb(0, 255, 0) : Color.FromArgb(0, 0, 255));
+                dot.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            return path;
+        }
+
+        /// <summary>Locates the pattern's LEDs in an image and puts their brightness into leds.</summary>
+        private StepsErrType AnalyseImage(string imagePath, ScreenViewInfo view, int cols, int rows, double[] leds)
+        {
+            int width, height;
+            byte[] gray = LedImageAnalyser.ReadGray(imagePath, out width, out height);
+            LocationPointRectHandler handler = LocationPointRectEvent;
+            if (handler != null)
+            {
+                handler(this, new LocationPointRectEventArgs());
+            }
+            int patternCols = LedImageAnalyser.PatternCount(cols, view.UintCol, view.CurrentCol);
+            int patternRows = LedImageAnalyser.PatternCount(rows, view.UintRow, view.CurrentRow);
+            Rectangle ledRect;
+            LocateDirection direction = ConfigInfo == null ? LocateDirection.ULToBR : ConfigInfo.Direction;
+            double[] found = LedImageAnalyser.LocateLeds(gray, width, height, patternCols, patternRows, direction, out ledRect);
+            if (ImageDataInfo != null)
+            {
+                ImageDataInfo.GrayDataBuffer = gray;
+                ImageDataInfo.CutRect = ledRect;
+            }
+            if (found == null)
+            {
+                return StepsErrType.LocateFailed;
+            }
+            LedImageAnalyser.MergePattern(leds, cols, rows, view, found);
+            return StepsErrType.None;
+        }
+
+        /// <summary>
+        /// Turns colour c's LED brightness into luminance and chromaticity per LED, using the
+        /// cabinet's measured colour (ZoneCorrectInfo's standard values), finds its dead LEDs
+        /// and checks the data.
+        /// </summary>
+        private StepsErrType MeasureColor(int c)
+        {
+            int cols = LedCols, rows = LedRows;
+            CIEValue stan = Stan(c);
+            double measuredLum = stan == null || stan.y <= 0 ? 0 : stan.XYZ * stan.y;
+            if (!(measuredLum > 0))
+            {
+                measuredLum = CoefficientCreator.LitMean(_ledBrightness[c]);
+            }
+            double[] lum = CoefficientCreator.ToLuminance(_ledBrightness[c], measuredLum);
+            if (IDataCheck != null && !IDataCheck.CheckData(ColorNames[c], lum, cols, rows))
+            {
+                return StepsErrType.NoLedData;
+            }
+
+            double deadRatio = ConfigInfo != null && ConfigInfo.LedImageInfo != null ? ConfigInfo.LedImageInfo.DeadLedRatio : 0;
+            List<Point> deadList = new List<Point>();
+            foreach (int i in CoefficientCreator.FindDeadLeds(lum, deadRatio))
+            {
+                deadList.Add(new Point(i % cols, i / cols));
+            }
+
+            double mean = CoefficientCreator.LitMean(lum);
+            double[] relative = new double[lum.Length];
+            for (int i = 0; i < lum.Length; i++)
+            {
+                relative[i] = mean > 0 ? lum[i] / mean : 0;
+            }
+            double[] edge = CoefficientCreator.EdgeRatios(lum, cols, rows);
+            EdgeCoeValueEx edgeValue = new EdgeCoeValueEx();
+            edgeValue.CoeTop = edge[0];
+            edgeValue.CoeBottom = edge[1];
+            edgeValue.CoeLeft = edge[2];
+            edgeValue.CoeRight = edge[3];
+            ZoneCorrectInfo.ResultEdgeCoefDic[ColorNames[c]] = edgeValue;
+            ZoneCorrectInfo.CabinetAvgLum[ColorNames[c]] = mean;
+            int colInMod = Math.Max(1, Zone.PixelColInMod), rowInMod = Math.Max(1, Zone.PixelRowInMod);
+            double[] modAvg = new AnalyseMeasure(0, 0, 0, 0).ComputeCabinetModAvgLum(cols, rows, lum, colInMod, rowInMod);
+            uint[] modLum = new uint[modAvg.Length];
+            for (int i = 0; i < modAvg.Length; i++)
+            {
+                modLum[i] = (uint)Math.Round(modAvg[i]);
+            }
+            ZoneCorrectInfo.CabinetModAvgLum[ColorNames[c]] = modLum;
+
+            switch (c)
+            {
+                case 0: ZoneCorrectInfo.RgLum = lum; ZoneCorrectInfo.OldRedOrgLum = relative; ZoneCorrectInfo.RdeadLedList = deadList; ZoneCorrectInfo.IsHasRed = true; ZoneCorrectInfo.IsHasXRed = _ledBrightnessX[c] != null; ZoneCorrectInfo.IsHasZRed = _ledBrightnessZ[c] != null; break;
+                case 1: ZoneCorrectInfo.GLum = lum; ZoneCorrectInfo.OldGreenOrgLum = relative; ZoneCorrectInfo.GdeadLedList = deadList; ZoneCorrectInfo.IsHasGreen = true; ZoneCorrectInfo.IsHasXGreen = _ledBrightnessX[c] != null; ZoneCorrectInfo.IsHasZGreen = _ledBrightnessZ[c] != null; break;
+                default: ZoneCorrectInfo.BgLum = lum; ZoneCorrectInfo.OldBlueOrgLum = relative; ZoneCorrectInfo.BdeadLedList = deadList; ZoneCorrectInfo.IsHasBlue = true; ZoneCorrectInfo.IsHasXBlue = _ledBrightnessX[c] != null; ZoneCorrectInfo.IsHasZBlue = _ledBrightnessZ[c] != null; break;
+            }
+            return StepsErrType.None;
+        }
+
+        /// <summary>
+        /// Per-LED chromaticity of colour c from its X, Y and Z filter images, the camera's
+        /// filters scaled so that the cabinet's mean comes out as its measured chromaticity; null
+        /// when no X and Z images were taken.
+        /// </summary>
+        private void LedChroma(int c, out double[] cx, out double[] cy)
+        {
+            cx = cy = null;
+            CIEValue stan = Stan(c);
+            double[] y = _ledBrightness[c], x = _ledBrightnessX[c], z = _ledBrightnessZ[c];
+            if (x == null || z == null || y == null || stan == null || stan.y <= 0)
+            {
+                return;
+            }
+            double meanX = CoefficientCreator.LitMean(x), meanY = CoefficientCreator.LitMean(y), meanZ = CoefficientCreator.LitMean(z);
+            if (meanX <= 0 || meanY <= 0 || meanZ <= 0)
+            {
+                return;
+            }
+            double scaleX = stan.x / stan.y / (meanX / meanY);
+            double scaleZ = stan.z / stan.y / (meanZ / meanY);
+            cx = new double[y.Length];
+            cy = new double[y.Length];
+            for (int i = 0; i < y.Length; i++)
+            {
+                double sum = x[i] * scaleX + y[i] + z[i] * scaleZ;
+                cx[i] = sum > 0 ? x[i] * scaleX / sum : stan.x;
+                cy[i] = sum > 0 ? y[i] / sum : stan.y;
+            }
+        }
+
+        private CIEValue Stan(int c)
+        {
+            return c == 0 ? ZoneCorrectInfo.RLedCIEStan : c == 1 ? ZoneCorrectInfo.GLedCIEStan : ZoneCorrectInfo.BLedCIEStan;
+        }
+
+        private CIEValue Aim(int c)
+        {
+            return c == 0 ? ZoneCorrectInfo.RLedCIEAim : c == 1 ? ZoneCorrectInfo.GLedCIEAim : ZoneCorrectInfo.BLedCIEAim;
+        }
+
+        private void OnProcessStep(ProcessStep step, int c, ScreenViewInfo view, FilterWheelType filter, string index)
+        {
+            ProcessStepInfoHandler handler = ProcessStepInfoEvent;
+            if (handler != null)
+            {
+                handler(this, new ProcessStepInfoEventArgs
+                {
+                    ProcessStep = step,
+                    ProcessState = ProcessState.Start,
+                    LedColorType = LedColors[c],
+                    ScreenViewInfo = view,
+                    FilterWheelType = filter,
+                    CurrentIndex = index
+                });
+            }
+        }
+
+        private void OnSingleColorResult(CaptureParam param, StepsErrType err)
+        {
+            SingleColorResultHandler handler = SingleColorResultEvent;
+            if (handler != null && param != null)
+            {
+                handler(this, new SingleColorResultEventArgs(param, (uint)err));
+            }
+        }
+        #endregion
+
+        #region coefficients
+        /// <summary>
+        /// Makes the zone's coefficients from the three colours' per-LED luminance (and
+        /// chromaticity): the edge LEDs are taken back by the edge divisors, the seams keep their
+        /// level unless the gap correction is on, and each pixel is brought to the target
+        /// colours (ZoneCorrectInfo's aim values) as the correct mode says.
+        /// </summary>
+        private StepsErrType CreateCoefficients()
+        {
+            SetTargetEventHandler setTarget = SetTargetEvent;
+            if (setTarget != null)
+            {
+                setTarget();
+            }
+            int cols = LedCols, rows = LedRows;
+            double[][] lum = { Copy(ZoneCorrectInfo.RgLum), Copy(ZoneCorrectInfo.GLum), Copy(ZoneCorrectInfo.BgLum) };
+            for (int c = 0; c < 3; c++)
+            {
+                if (lum[c] == null || lum[c].Length != cols * rows)
+                {
+                    return StepsErrType.NoLedData;
+                }
+                EdgeCoeValueEx divisor;
+                if (PublicEdgeReviseDiviser != null && PublicEdgeReviseDiviser.TryGetValue(ColorNames[c], out divisor) && divisor != null)
+                {
+                    CoefficientCreator.ApplyEdgeDivisor(lum[c], cols, rows, divisor.CoeTop, divisor.CoeBottom, divisor.CoeLeft, divisor.CoeRight);
+                }
+                if (GapInfo == null || !GapInfo.IsEnableGap)
+                {
+                    CoefficientCreator.KeepSeamLevel(lum[c], cols, rows, Zone.PixelColInMod, Zone.PixelRowInMod);
+                }
+            }
+
+            double[][] cx = new double[3][], cy = new double[3][];
+            double[] stanX = new double[3], stanY = new double[3], aimX = new double[3], aimY = new double[3], aimLum = new double[3];
+            HashSet<int> dead = new HashSet<int>();
+            List<Point>[] deadLists = { ZoneCorrectInfo.RdeadLedList, ZoneCorrectInfo.GdeadLedList, ZoneCorrectInfo.BdeadLedList };
+            for (int c = 0; c < 3; c++)
+            {
+                LedChroma(c, out cx[c], out cy[c]);
+                CIEValue stan = Stan(c), aim = Aim(c);
+                stanX[c] = stan == null ? 0 : stan.x;
+                stanY[c] = stan == null ? 0 : stan.y;
+                aimX[c] = aim == null ? 0 : aim.x;
+                aimY[c] = aim == null ? 0 : aim.y;
+                aimLum[c] = aim == null ? 0 : aim.XYZ * aim.y;
+                if (deadLists[c] != null)
+                {
+                    foreach (Point p in deadLists[c]) dead.Add(p.Y * cols + p.X);
+                }
+            }
+            bool chroma = ZoneCorrectInfo.CorrectModeType != CorrectModeType.Lum && ZoneCorrectInfo.CorrectModeType != CorrectModeType.RGBLumMode
+                && stanY[0] > 0 && stanY[1] > 0 && stanY[2] > 0;
+            ushort[] ledCoefs = CoefficientCreator.Create(cols, rows, lum, cx, cy, stanX, stanY, aimX, aimY, aimLum, chroma, dead);
+            if (ClearDifferenceSetting != null && ClearDifferenceSetting.IsUseDifferenceCoef)
+            {
+                ClearDifferenceSetting.Apply(ledCoefs);
+            }
+
+            // The zone's coefficients: the LEDs under the structure border keep the identity.
+            ushort[] coefs = new ushort[Zone.PixelColCount * Zone.PixelRowCount * 9];
+            for (int i = 0; i < Zone.PixelColCount * Zone.PixelRowCount; i++)
+            {
+                coefs[i * 9] = coefs[i * 9 + 4] = coefs[i * 9 + 8] = CoefficientCreator.One;
+            }
+            for (int row = 0; row < rows; row++)
+            {
+                int zoneRow = row + Zone.StructBorder.Top;
+                Array.Copy(ledCoefs, row * cols * 9, coefs, (zoneRow * Zone.PixelColCount + Zone.StructBorder.Left) * 9, cols * 9);
+            }
+            LedZoneCoefficient = new LedZoneCoefficient { LedZone = Zone.Clone(), Coefficient = coefs };
+            FillListLxy(cols, rows, cx, cy, stanX, stanY);
+            return StepsErrType.None;
+        }
+
+        private static double[] Copy(double[] values)
+        {
+            return values == null ? null : (double[])values.Clone();
+        }
+
+        /// <summary>The LEDs' luminance and chromaticity per colour for the chromaticity chart.</summary>
+        private void FillListLxy(int cols, int rows, double[][] cx, double[][] cy, double[] stanX, double[] stanY)
+        {
+            double[][] lum = { ZoneCorrectInfo.RgLum, ZoneCorrectInfo.GLum, ZoneCorrectInfo.BgLum };
+            List<float[]>[] lists = { new List<float[]>(), new List<float[]>(), new List<float[]>() };
+            for (int c = 0; c < 3; c++)
+            {
+                for (int i = 0; i < cols * rows; i++)
+                {
+                    lists[c].Add(new float[] { (float)lum[c][i], (float)(cx[c] != null ? cx[c][i] : stanX[c]), (float)(cy[c] != null ? cy[c][i] : stanY[c]) });
+                }
+            }
+            ListLxy = lists[0].Count == 0 ? new List<float[]>() : BriraRia.Cabinet.ChromaDistributionFiltrate.FactoryChroma(lists[0], lists[1], lists[2]);
+        }
+        #endregion
+
+        #region screen and database
+        private StepsErrType PreWarm()
+        {
+            if (LctCorrection == null)
+            {
+                return StepsErrType.LctFailed;
+            }
+            StepsErrType err = Lct(LctCorrection.LCT3_SetDisplaySection(Zone.PixelBegCol, Zone.PixelBegRow, ZoneEndCol, ZoneEndRow, PreheatWLedLight, (long)DisplayColorType.White, 0));
+            DateTime end = DateTime.Now.AddSeconds(ReheatWLedTime);
+            while (err == StepsErrType.None && DateTime.Now < end && !_isCancel && !_isStopDispatch)
+            {
+                Thread.Sleep(200);
+            }
+            return _isCancel ? StepsErrType.Canceled : err;
+        }
+
+        private StepsErrType UploadCoefficients()
+        {
+            if (LedZoneCoefficient == null || LedZoneCoefficient.Coefficient == null)
+            {
+                return StepsErrType.NoCoefficient;
+            }
+            if (LctCorrection == null)
+            {
+                return StepsErrType.LctFailed;
+            }
+            LedZoneInfo zone = LedZoneCoefficient.LedZone ?? Zone;
+            LctCorrection.LCT3_SetUploadCoefsMode(ConfigInfo != null && ConfigInfo.IsUploadCoefSteady ? 1 : 0);
+            StepsErrType err = Lct(LctCorrection.LCT3_WriteCoefficients(zone.PixelBegCol, zone.PixelBegRow,
+                zone.PixelBegCol + zone.PixelColCount - 1, zone.PixelBegRow + zone.PixelRowCount - 1, LedZoneCoefficient.Coefficient));
+            return err == StepsErrType.None ? Lct(LctCorrection.LCT3_EnableCorrection(true)) : err;
+        }
+
+        private StepsErrType SendConfigFiles()
+        {
+            if (LctCorrection == null)
+            {
+                return StepsErrType.LctFailed;
+            }
+            if (MrvLCTConfigFilePathList != null && MrvLCTConfigFilePathList.Count > 0)
+            {
+                foreach (KeyValuePair<string, string> file in MrvLCTConfigFilePathList)
+                {
+                    if (LctCorrection.LCT3_SendFile(1, 1, file.Key, file.Value) != 0)
+                    {
+                        return StepsErrType.LctFailed;
+                    }
+                }
+                return StepsErrType.None;
+            }
+            return string.IsNullOrEmpty(MrvLCTConfigFilePath) ? StepsErrType.None : Lct(LctCorrection.LCT3_SendFile(1, 1, "", MrvLCTConfigFilePath));
+        }
+
+        /// <summary>
+        /// Writes the cabinet's coefficients, mean luminance, module luminance and edge ratios to
+        /// the project's database (and to the single-cabinet database when it is kept); the end
+        /// event carries the database's write result as its sender.
+        /// </summary>
+        private StepsErrType SaveToDatabase(ref object sender)
+        {
+            if (CabinetScreenAccessor == null)
+            {
+                return StepsErrType.DatabaseFailed;
+            }
+            if (LedZoneCoefficient == null || LedZoneCoefficient.Coefficient == null)
+            {
+                return StepsErrType.NoCoefficient;
+            }
+            LedZoneInfo zone = LedZoneCoefficient.LedZone ?? Zone;
+            CabinetDBWriteCompletedEventArgs completed = null;
+            AutoResetEvent written = new AutoResetEvent(false);
+            CabinetDBWriteCompletedEventHandler onWritten = delegate(object s, CabinetDBWriteCompletedEventArgs e)
+            {
+                completed = e;
+                written.Set();
+            };
+            CabinetScreenAccessor.WriteCoefsCompletedEvent += onWritten;
+            CabinetDBOperateResType res;
+            try
+            {
+                res = CabinetScreenAccessor.WriteCabCoefficients(zone.AreaID, 0, 0, zone.PixelColCount - 1, zone.PixelRowCount - 1, LedZoneCoefficient.Coefficient);
+                if (res == CabinetDBOperateResType.Success)
+                {
+                    written.WaitOne(30000);
+                }
+            }
+            finally
+            {
+                CabinetScreenAccessor.WriteCoefsCompletedEvent -= onWritten;
+            }
+            if (res != CabinetDBOperateResType.Success)
+            {
+                return StepsErrType.DatabaseFailed;
+            }
+            CabinetScreenAccessor.WriteCabinetAvgLum(zone.AreaID, ZoneCorrectInfo.CabinetAvgLum, "0");
+            EdgeCoeValueEx red, green, blue;
+            if (ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("red", out red) && ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("green", out green)
+                && ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("blue", out blue))
+            {
+                CabinetScreenAccessor.WriteCabinetCorrectEdge(zone.AreaID, false,
+                    new EdgeCoeValue(red.CoeTop, red.CoeBottom, red.CoeLeft, red.CoeRight),
+                    new EdgeCoeValue(green.CoeTop, green.CoeBottom, green.CoeLeft, green.CoeRight),
+                    new EdgeCoeValue(blue.CoeTop, blue.CoeBottom, blue.CoeLeft, blue.CoeRight));
+            }
+            if (IsSupportSplitDB && CabinetSplit != null)
+            {
+                CabinetSplit.WriteCabCoefficients(zone.AreaID, 0, 0, zone.PixelColCount - 1, zone.PixelRowCount - 1, LedZoneCoefficient.Coefficient);
+            }
+            if (completed != null)
+            {
+                sender = completed;
+            }
+            return StepsErrType.None;
+        }
+        #endregion
+    }
+}
