@@ -40,9 +40,6 @@ namespace Nova.CabinetDatabaseManager
         {
             DBInfo databaseInfo;
 
-            /// <summary>
-            /// Returns a copy of the struct; see DBInfo for how such a copy shares its collections.
-            /// </summary>
             public DBInfo DatabaseInfo
             {
                 get { return databaseInfo; }
@@ -223,13 +220,11 @@ namespace Nova.CabinetDatabaseManager
         }
 
         /// <summary>
-        /// This struct holds reference fields. Copying a DBInfo, including reading it through a
-        /// property, copies the value fields but shares the subFilePath list and the cabinetsVSPath
-        /// dictionary. Writing a field on a property's result does not compile, so change a local
-        /// copy and assign it back. default(DBInfo) has null collections and DateTime.MinValue for
-        /// LastCorrectTime.
+        /// One loaded database, kept in the Tag of its list item (FormMain.4 reads it back with
+        /// "as" and starts from null, so it is a class). A new DBInfo has null collections and
+        /// DateTime.MinValue for LastCorrectTime.
         /// </summary>
-        public struct DBInfo
+        public class DBInfo
         {
             public string DBName;
             public DateTime LastCorrectTime;
@@ -287,9 +282,6 @@ namespace Nova.CabinetDatabaseManager
             public int dBInfonum;
         }
 
-        /// <summary>
-        /// Dbinfo returns a copy of the struct, so replace it whole rather than editing one field.
-        /// </summary>
         public class ExportObj
         {
             string target;

@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using Nova.Database;
-using Common;
-using CommonDataType;
+using static Nova.CabinetDatabaseManager.Common;
+using static Nova.CabinetDatabaseManager.CommonDataType;
 using CloseXYZRGB;
 using Nova.ColourGamut;
 
@@ -940,8 +940,6 @@ namespace Nova.CabinetDatabaseManager
         /// ShowProcessingTextDialog picks its font from it.
         /// </summary>
         public static bool _isEnglish = false;    //语言
-
-        public static string LanType;             //语言类型
 
         #endregion
     }

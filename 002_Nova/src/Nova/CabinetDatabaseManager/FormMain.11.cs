@@ -1,4 +1,4 @@
-using Common;
+using static Nova.CabinetDatabaseManager.Common;
 using Common.Language;
 using Nova.CCS.Communication.BufferHandle;
 using Nova.Control.ColorGamut;

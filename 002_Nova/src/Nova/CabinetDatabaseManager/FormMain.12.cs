@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using System.Threading;
 
 using Nova.Resource.Language.MultiLanguageUtils;
-using CommonDataType;
-using Common;
+using static Nova.CabinetDatabaseManager.CommonDataType;
+using static Nova.CabinetDatabaseManager.Common;
 using Nova.Database;
 using System.IO;
 using Nova.Diagnostics.ExceptionHandle;

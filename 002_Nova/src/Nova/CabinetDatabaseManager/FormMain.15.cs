@@ -10,7 +10,7 @@ using Nova.Resource.Language;
 using Nova.Windows.Forms;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct.ComputeCommon;
-using Common;
+using static Nova.CabinetDatabaseManager.Common;
 using System.Threading;
 using Nova.Correct.Base;
 using Nova.LanguageFile.AutoFormLanguageFile;

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CommonDataType;
+using static Nova.CabinetDatabaseManager.CommonDataType;
 using System.IO;
 using Nova.Correct.Application;
-using Common;
+using static Nova.CabinetDatabaseManager.Common;
 using Nova.ColourGamut;
 using Nova.Resource.Language;
 using System.Resources;

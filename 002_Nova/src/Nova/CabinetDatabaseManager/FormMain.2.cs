@@ -7,7 +7,7 @@ using VistaButton;
 using ProgressControls;
 using System.Threading;
 using System.Xml.XPath;
-using Common;
+using static Nova.CabinetDatabaseManager.Common;
 using Nova.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
 using Nova.Correct;

@@ -3,11 +3,7 @@ using System.Data.Common;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Nova.Correct.SingleColorHandle;
-using Nova.CabinetDatabaseManager.UI;
-using Nova.LCD.Interface;
-using Nova.LCD.CtsBuildInJudge;
 using Nova.CabinetDatabaseManager.Properties;
-using Nova.CabinetDatabaseManager.Control;
 using Microsoft.VisualBasic.Devices;
 
 namespace Nova.CabinetDatabaseManager
@@ -33,28 +29,17 @@ namespace Nova.CabinetDatabaseManager
         static string str_OneYearEarlier = "一年以前";
         #endregion 
 
-        /// <summary>
-        /// Static, so every FormMain instance shares this language choice. LanType holds the
-        /// matching culture name and defaults to "zh-CN".
-        /// </summary>
-        public static bool _isEnglish = false;
-
         #region 变量
         private delegate void ShowMessageDELE(string message, string messageType);
-        private delegate void NoParasDelegate();
         #endregion
 
         #region 变量定义 : void Delegate
         private delegate void SimulateUpdatepagesDEL();
-        private delegate void CancelClearDel();
         private delegate void UpdateEdgeOneDEL();
         private delegate void Showfrm__PromptDEL(List<string> notCabinet);
         private delegate void EdgeUpdateDEL();
         private delegate void GetBrightnessDistributionDEL();
         private delegate void SetPublicParamStateDel(bool isVisible, bool result);
-
-        private delegate void ShowProcessTextDelegate(string processText, bool isShowCancelBtn);
-        private delegate void RefreshProcessTextDelegate(string processText);
 
 
         #endregion

@@ -1,4 +1,4 @@
-using CommonDataType;
+using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova.Correct.Application;
 using Nova.Database;
 using Nova.Resource;

@@ -1,5 +1,5 @@
-using Common;
-using CommonDataType;
+using static Nova.CabinetDatabaseManager.Common;
+using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova.Correct.Base;
 using Nova.Correct.Base.CommonEnum;
 using Nova.Correct.Log;
@@ -34,18 +34,6 @@ namespace Nova.CabinetDatabaseManager
         #region 成员
 
         private bool _hasPublicEdge = false;
-        /// <summary>
-        /// Written by the edge worker and polled by the UI thread in the apply handler.
-        /// </summary>
-        private bool isEdgeApplyOK = false;
-        /// <summary>
-        /// Holds only the most recently started worker, since each start replaces the reference.
-        /// </summary>
-        private Thread othread;
-        /// <summary>
-        /// Reset to false before each worker thread is started.
-        /// </summary>
-        private bool _isExit = false;
 
         #endregion
 
@@ -84,7 +72,7 @@ namespace Nova.CabinetDatabaseManager
                 ShowMessage(str_InputSimRange, str_Tips);
                 return;
             }
-            base.CancelClear();
+            this.CancelClear();
             this.tabControl_CoefAdjust.TabPages[2].Enabled = true;
             this.comboBox_CurveCabinet.Items.Clear();
             this.comboBox_EdgeCabinet.Items.Clear();
@@ -690,7 +678,7 @@ namespace Nova.CabinetDatabaseManager
                     string szKey = "";
                     // GetDBOper returns both the accessor for this file and its key, and the key
                     // is passed straight to LoadDatabase.
-                    accessor = base.GetDBOper(info.cabinetsVSPath[cabinetName], out szKey);
+                    accessor = this.GetDBOper(info.cabinetsVSPath[cabinetName], out szKey);
                     CabinetDBOperateResType result = accessor.LoadDatabase(info.cabinetsVSPath[cabinetName], szKey, out dbPath, out fileSize, out Width, out accessType);
                     if (result != CabinetDBOperateResType.Success)
                     {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 using System.Collections;
-using CommonDataType;
+using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova.Cabinet.ProjectManage;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Control.ColorGamut;

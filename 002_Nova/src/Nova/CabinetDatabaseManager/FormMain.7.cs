@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ProgressControls;
-using CommonDataType;
+using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova;
 using Nova.CabinetDatabaseManager;
 using Nova.Control.Correct.AdjustmentTarget;

@@ -13,8 +13,7 @@ using Nova.Windows.Forms;
 using Nova.Resource.Language;
 using Nova.Database;
 using Nova.Correct.Base;
-using Nova.Correct.PolynomialChroma.PolyChromaInterpolation;
-using Common;
+using static Nova.CabinetDatabaseManager.Common;
 using Common.Global;
 
 namespace Nova.CabinetDatabaseManager

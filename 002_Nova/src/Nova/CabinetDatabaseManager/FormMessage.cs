@@ -1,15 +1,6 @@
 using System;
 using System.Windows.Forms;
-using WMPLib;
 
-using Nova.LCD.CTSUnitTest;
-using Nova.Correct.ComputePublicParam;
-using Nova.Correct.StructInfo;
-using Nova.Cabinet.ProjectManage;
-using Nova.CabinetDatabaseManager.Interface;
-using Nova.Correct.CorrectDataOperator;
-using Nova.Resource.Language;
-using Nova.Correct.SingleColorHandle;
 
 using System.Runtime.InteropServices;
 

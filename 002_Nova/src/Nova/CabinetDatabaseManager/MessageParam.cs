@@ -1,5 +1,4 @@
 using System;
-using Nova.Correct.Cabinet.EdgeManager;
 
 namespace Nova.CabinetDatabaseManager
 {

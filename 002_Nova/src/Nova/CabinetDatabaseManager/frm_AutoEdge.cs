@@ -12,7 +12,7 @@ namespace Nova.CabinetDatabaseManager
     using Nova.Database;
     using Nova.Correct.Base;
     using Nova.Correct.Log;
-    using Common;
+    using static Nova.CabinetDatabaseManager.Common;
     using System.Collections;
 
     public partial class frm_AutoEdge : Form
