@@ -308,9 +308,9 @@ namespace Nova.CabinetDatabaseManager
                             foreach (string cabinetname in cabinetNameRGB.Keys)
                             {
                                 Nova.ColourGamut.ColorGamutTriangle tri = new Nova.ColourGamut.ColorGamutTriangle(
-                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.R), cabinetNameRGB[cabinetname].Red.Lum, cabinetNameRGB[cabinetname].Red.Cx, cabinetNameRGB[cabinetname].Red.Cy),
-                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.G), cabinetNameRGB[cabinetname].Green.Lum, cabinetNameRGB[cabinetname].Green.Cx, cabinetNameRGB[cabinetname].Green.Cy),
-                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.B), cabinetNameRGB[cabinetname].Blue.Lum, cabinetNameRGB[cabinetname].Blue.Cx, cabinetNameRGB[cabinetname].Blue.Cy),
+                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.RedLed), cabinetNameRGB[cabinetname].Red.Lum, cabinetNameRGB[cabinetname].Red.Cx, cabinetNameRGB[cabinetname].Red.Cy),
+                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.GreenLed), cabinetNameRGB[cabinetname].Green.Lum, cabinetNameRGB[cabinetname].Green.Cx, cabinetNameRGB[cabinetname].Green.Cy),
+                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.BlueLed), cabinetNameRGB[cabinetname].Blue.Lum, cabinetNameRGB[cabinetname].Blue.Cx, cabinetNameRGB[cabinetname].Blue.Cy),
                                     "");
                                 testTlist.Add(tri);
                             }

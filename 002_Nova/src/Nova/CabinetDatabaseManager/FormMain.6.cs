@@ -633,8 +633,8 @@ namespace Nova.CabinetDatabaseManager
             _isExit = false;
             _isComputePublicParam = false;
             _computePublicResult = false;
-            // When the target-mode panel is enabled, the worker variant that also computes the
-            // public parameters is used.
+            // Both branches run LumApplyAutoComputePublic, the one apply worker there is; it
+            // computes the public parameters only while the recompute panel is enabled.
             if (panel_CorrectTargetMode.Enabled == true)
             {
                 othread = new Thread(new ParameterizedThreadStart(LumApplyAutoComputePublic));
@@ -642,7 +642,7 @@ namespace Nova.CabinetDatabaseManager
             }
             else
             {
-                othread = new Thread(new ParameterizedThreadStart(LumApply));
+                othread = new Thread(new ParameterizedThreadStart(LumApplyAutoComputePublic));
                 othread.Start(updateInfo);
             }
             ShowProcessingTextDialog(str_RecomputeCoef, true);
@@ -774,7 +774,7 @@ namespace Nova.CabinetDatabaseManager
                     return;
                 }
 
-                othread = new Thread(new ParameterizedThreadStart(LumSave));
+                othread = new Thread(new ParameterizedThreadStart(LumSaveNew));
                 othread.Start(updateInfo);
                 ShowProcessingTextDialog(str_ComputeAndSave, true);
             }

@@ -549,7 +549,7 @@ namespace Nova.CabinetDatabaseManager
                     tip.StartPosition = FormStartPosition.CenterParent;
                     tip.ShowDialog();
                 }
-                if (LanType.Contains("zh-cn") == true)
+                if (LanType.ToLower().Contains("zh-cn") == true)
                 {
                     frm_CxCyTipZh tip = new frm_CxCyTipZh();
                     tip.StartPosition = FormStartPosition.CenterParent;

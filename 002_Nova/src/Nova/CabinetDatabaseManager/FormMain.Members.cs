@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -26,6 +27,30 @@ namespace Nova.CabinetDatabaseManager
             InitializeComponent();
             this.folderPath = folderPath;
             this.strLan = strLan;
+        }
+
+        /// <summary>
+        /// Curve exchange: the checked colour of the chosen cabinet switches between its own curve
+        /// and the public one (the label shows which it uses now), and the cabinet is shown again
+        /// in the simulation. Save (CurveSave) writes the choice with the cabinet's coefficients.
+        /// </summary>
+        private void button_CurveApply_Click(object sender, EventArgs e)
+        {
+            if (listView_DatabaseInfo.SelectedItems.Count != 1 || comboBox_CurveCabinet.Text.Trim() == "")
+            {
+                ShowMessage(str_TotalCabinetTip, str_Tips);
+                return;
+            }
+            if (updateCurveInfo == null)
+            {
+                return;
+            }
+            bool useSelf = !label1_CurveSelf.Visible;
+            label1_CurveSelf.Visible = useSelf;
+            label_CurvePublic.Visible = !useSelf;
+            uC_Simulate1.SelectedCabinet = comboBox_CurveCabinet.Text.Trim();
+            uC_Simulate1.UpdateOneSimulation(updateCurveInfo);
+            uC_Simulate1.DisplaySimulate();
         }
 
         private string folderPath;
@@ -100,6 +125,7 @@ namespace Nova.CabinetDatabaseManager
         private float _blueXyCxRatio = 0;
         private float _blueXyCyRatio = 0;
         private bool _isStartBlueFunction = false;
+        private frmBLueAmendment frmBLueAmendment;
         #endregion
 
         #region 曲线与边缘
