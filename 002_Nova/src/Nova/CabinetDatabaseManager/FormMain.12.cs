@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using Nova.Resource.Language.MultiLanguageUtils;
 using static Nova.CabinetDatabaseManager.CommonDataType;
 using static Nova.CabinetDatabaseManager.Common;
 using Nova.Database;
