@@ -64,7 +64,7 @@ namespace Nova.Diagnostics
             button_ok.Text = "确定";
             button_ok.DialogResult = DialogResult.OK;
             button_ok.SetBounds(350, 264, 118, 26);
-            Controls.AddRange(new Control[] { label_notice, textBox_message, label_mail, button_exit, button_continue, button_ok });
+            Controls.AddRange(new System.Windows.Forms.Control[] { label_notice, textBox_message, label_mail, button_exit, button_continue, button_ok });
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace Nova.Diagnostics
             }
             _caption = Lookup(table, "text", _caption);
             _mailText = Lookup(table, label_mail.Name.ToLower(), _mailText);
-            foreach (Control control in Controls)
+            foreach (System.Windows.Forms.Control control in Controls)
             {
                 control.Text = Lookup(table, control.Name.ToLower(), control.Text);
             }

@@ -12,7 +12,7 @@ namespace Nova.LanguageFile.AutoFormLanguageFile
     /// </summary>
     public static class FormLanguageFile
     {
-        public static void ExportFormLanguage(Control form, string fileName)
+        public static void ExportFormLanguage(System.Windows.Forms.Control form, string fileName)
         {
             string section = String.IsNullOrEmpty(form.Name) ? form.GetType().Name : form.Name;
             List<string> lines = new List<string>();
@@ -31,9 +31,9 @@ namespace Nova.LanguageFile.AutoFormLanguageFile
             }
         }
 
-        private static void AddChildren(List<string> lines, string section, Control parent)
+        private static void AddChildren(List<string> lines, string section, System.Windows.Forms.Control parent)
         {
-            foreach (Control child in parent.Controls)
+            foreach (System.Windows.Forms.Control child in parent.Controls)
             {
                 Add(lines, section, child.Name, child.Text);
                 ToolStrip strip = child as ToolStrip;

@@ -56,7 +56,7 @@ namespace Nova.Resource.Language
         /// Relabels a form or user control from its section of the file: its own Text, and the
         /// Text of every control, tool strip item and grid column under it whose Name is a key.
         /// </summary>
-        public static void UpdateLanguage(string fileName, Control control)
+        public static void UpdateLanguage(string fileName, System.Windows.Forms.Control control)
         {
             string section = String.IsNullOrEmpty(control.Name) ? control.GetType().Name : control.Name;
             Hashtable table;
@@ -72,9 +72,9 @@ namespace Nova.Resource.Language
             UpdateChildren(control, table);
         }
 
-        private static void UpdateChildren(Control parent, Hashtable table)
+        private static void UpdateChildren(System.Windows.Forms.Control parent, Hashtable table)
         {
-            foreach (Control child in parent.Controls)
+            foreach (System.Windows.Forms.Control child in parent.Controls)
             {
                 SetText(child.Name, table, text => child.Text = text);
                 ToolStrip strip = child as ToolStrip;
