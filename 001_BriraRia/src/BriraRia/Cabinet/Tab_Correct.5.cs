@@ -229,8 +229,8 @@ namespace BriraRia.Cabinet
                                 // luminance. For example, a target of 300 and a measured value of
                                 // 250 give 1.2, so red is scaled up. A ratio below 1 dims it.
                                 sCurRGBRatio.RStandardRatio = ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[0].LedLum / this._curCoefCabObject.MeasLvList[LEDColorType.LED_R].Lum;
-                                sCurRGBRatio.GStandardRatio = ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[1].LedLum / this._curCoefCabObject.MeasLvList[LEDColorType.LED_G].Lum;
-                                sCurRGBRatio.BStandardRatio = ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[2].LedLum / this._curCoefCabObject.MeasLvList[LEDColorType.LED_B].Lum;
+                                sCurRGBRatio.GStandardRatio = ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[LEDColorType.LED_G].LedLum / this._curCoefCabObject.MeasLvList[LEDColorType.LED_G].Lum;
+                                sCurRGBRatio.BStandardRatio = ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[LEDColorType.LED_B].LedLum / this._curCoefCabObject.MeasLvList[LEDColorType.LED_B].Lum;
                                 dwRet = Form_Main.CorrectManager.CountLedCoefficientByRatio(sCurRGBRatio, ref lCoef);
                                 if (dwRet != 0)
                                 {

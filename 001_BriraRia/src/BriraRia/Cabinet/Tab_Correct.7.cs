@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Nova.Windows.Forms;
 using Nova.Correct;
 using Nova.Correct.Base;
+using Nova.Correct.Log;
 using Nova.Scan.Barcode;
 using Nova.LCT.Config;
 using Nova.LCT.DataClass;

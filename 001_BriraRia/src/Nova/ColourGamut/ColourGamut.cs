@@ -5,13 +5,8 @@ using System.Collections;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
 using ColorGamutAdjustment;
-using Nova.Control.Correct.Common;
-using Nova.ColorGamut;
-using Nova.LCT.GigabitSystem.Common;
 using BriraRia.Cabinet;
 using System.Drawing;
-using BriraRia.Correct;
-using Nova.Correct.ComputeCommon;
 using ChromaPointLocator = BriraRia.Cabinet.ChromaPointLocator;
 
 
