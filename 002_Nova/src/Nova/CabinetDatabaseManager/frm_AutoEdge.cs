@@ -197,7 +197,7 @@ namespace Nova.CabinetDatabaseManager
         private void frm_AutoEdge_Load(object sender, EventArgs e)
         {
             Font = new Font("宋体", 9.0F);
-            foreach (Control c in Controls)
+            foreach (System.Windows.Forms.Control c in Controls)
             {
                 c.Font = new Font("宋体", 9.0F);
             }

@@ -485,7 +485,7 @@ namespace Nova.Control.ColorGamut
         }
 
         /// <summary>The chromaticity of a black body at t kelvin (1667-25000 K).</summary>
-        private static PointF BlackBody(double t)
+        public static PointF BlackBody(double t)
         {
             t = Math.Max(1667, Math.Min(25000, t));
             double x = t <= 4000

@@ -1,4 +1,7 @@
 namespace Nova.Control.Correct.AdjustmentTarget
 {
-    public class UCAdjustmentTargetCabinet : System.Windows.Forms.UserControl {}
+    /// <summary>The target gamut editor of one cabinet (the measuring screen's), the same editor as UCAdjustmentTarget.</summary>
+    public class UCAdjustmentTargetCabinet : UCAdjustmentTarget
+    {
+    }
 }
