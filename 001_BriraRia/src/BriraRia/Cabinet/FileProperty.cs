@@ -1,6 +1,7 @@
 using System.IO;
 using Nova.Correct.Log;
 using System;
+using Nova.Database;
 
 namespace BriraRia.Cabinet
 {
@@ -26,6 +27,14 @@ namespace BriraRia.Cabinet
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The kind of a database file (Nova.Database.FileProperty reads its first bytes).
+        /// </summary>
+        public static EnumFileType IsAllowedExtension(string fileName)
+        {
+            return Nova.Database.FileProperty.IsAllowedExtension(fileName);
         }
 
         /// <summary>
@@ -95,19 +104,6 @@ namespace BriraRia.Cabinet
 
             return eType;
         }
-    }
-
-    public enum EnumFileType
-    {
-        /// <summary>
-        /// 文件类型错误
-        /// </summary>
-        Err,
-        /// <summary>
-        /// Access文件,mdb
-        /// </summary>
-        Access
-
     }
 
 }

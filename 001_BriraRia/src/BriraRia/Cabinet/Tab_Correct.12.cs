@@ -475,7 +475,7 @@ namespace BriraRia.Cabinet
                 // A successful read of the stored cabinet pixel size clears the reload flag; if
                 // the read fails, the previous CabinetCorrectInfo is kept.
                 if (Form_Main.DBOperation.GetCabinetPixel(ref CabinetCorrectInfo) ==
-                    CabinetDBOperateResType.DBOperateSuccessful)
+                    Nova.Database.CabinetDBOperateResType.DBOperateSuccessful)
                 {
                     Form_Main.IsReLoadDB = false;
                 }

@@ -1691,15 +1691,15 @@ namespace BriraRia.Cabinet
                 switch (ucAdjustmentTargetAndMode.AdjustmentTargetAndModeCorrectMode)
                 {
                     case AdjustmentTargetAndModeCorrectMode.Lum:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.Lum;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.Lum;
                         break;
 
                     case AdjustmentTargetAndModeCorrectMode.NormalColor:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.NormalChroma;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.NormalChroma;
                         break;
 
                     case AdjustmentTargetAndModeCorrectMode.BinColor:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.BinChroma;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.BinChroma;
                         break;
                 }
             }

@@ -1,0 +1,12 @@
+namespace Nova.Database
+{
+    /// <summary>
+    /// IFullScreenAccessor over a SQLite cabinet database.
+    /// </summary>
+    public class FullScreenSqliteHandler : FullScreenCabinetAccessor
+    {
+        public FullScreenSqliteHandler() : base(new CabinetSqliteHandler())
+        {
+        }
+    }
+}
