@@ -8,7 +8,6 @@ using System.Drawing;
 
 using Nova.LCT.GigabitSystem.Common;
 using Nova.Correct.Application;
-using Nova.Database.CoefsAccessor;
 using Nova.Control.Correct;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Correct.Base;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Nova.Database;
 using System.Windows.Forms;
-using Nova.IO.OldAccessClass;
 using Nova.Correct.Application;
 using Nova.Correct;
 using Nova.Correct.Base;

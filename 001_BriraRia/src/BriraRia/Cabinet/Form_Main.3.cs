@@ -16,7 +16,6 @@ using Nova.Correct.Log;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Nova.Database;
 using Nova.Diagnostics;
-using Nova.IO;
 using Nova.LCT.CorrectionProtocol;
 using Nova.LCT.GigabitSystem.CommunicationProtocol;
 using Nova.LCT.GigabitSystem.DataClass;

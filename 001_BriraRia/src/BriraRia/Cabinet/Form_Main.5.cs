@@ -15,7 +15,6 @@ using Nova.Correct.ComputeCommon;
 using Nova.Correct.Log;
 using Nova.Correct.Plc;
 using Nova.Correct.SingleColorHandle;
-using Nova.IO;
 using Nova.LCT.Utility;
 using Nova.LCTXmlReaderInXls;
 using Nova.Windows.Forms;

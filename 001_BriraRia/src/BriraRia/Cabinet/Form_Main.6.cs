@@ -14,7 +14,6 @@ using Nova.Control;
 using Nova.Correct.ColorimeterManage;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.Cabinet;
-using Nova.IO;
 using Nova.Correct.Application;
 using Nova.Resource.Language;
 using Nova.Control.Correct;

@@ -10,7 +10,6 @@ using Nova.Control.ToolBar;
 using Nova.Diagnostics.ExceptionHandle;
 using Nova.Diagnostics.TextSaver;
 using Nova.Control.ToolBar.CustomPanel;
-using Nova.IO.OldAccessClass;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.Log;
 

@@ -32,7 +32,6 @@ using Nova.Correct.SingleColorHandle;
 using Nova.Correct.WindowsMediaPlayer.Sound;
 using Nova.Diagnostics;
 using Nova.Imaging;
-using Nova.IO;
 using Nova.Ip;
 using Nova.Lcm.Base;
 using Nova.Lcm.Device.MCTS300INTER361;

@@ -18,7 +18,6 @@ using Nova.Correct.ColorimeterManage;
 using Nova.Correct.Log;
 using Nova.Correct.QuickViewCorrect;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
-using Nova.IO;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;

@@ -25,7 +25,7 @@ using System.Threading.Tasks;
 using System.Drawing.Drawing2D;
 using Nova.CameraCtrl.Basic;
 using Nova.Cabinet.Correct;
-using Nova.Runtime.Serialization.DataAccessor;
+using Nova.Runtime.Serialization;
 using Nova.Correct.Core.Correct;
 
 namespace BriraRia.Cabinet

@@ -6,7 +6,7 @@ using Nova.LCT.GigabitSystem;
 using Nova.Cabinet;
 using Nova.Control.Correct;
 using Nova.Correct;
-using Nova.Runtime.Serialization.DataAccessor;
+using Nova.Runtime.Serialization;
 using Nova.Diagnostics;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;

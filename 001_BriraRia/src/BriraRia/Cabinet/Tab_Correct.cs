@@ -28,15 +28,12 @@ using BriraRia.Correct.SaturationManager;
 using Nova.Correct.MathFileBackup;
 using System.Timers;
 using System.Configuration;
-using Nova.Database.CoefsAccessor;
-using Nova.Database.Definition;
 using Nova.LCT.Cabinet.BarCodeModule;
 using ExcelExport;
 using Nova.Correct.AutoEquipmentMoudle.Interface;
 using Nova.Correct.CorrectProcess.LedDevice;
 using Nova.Correct.CorrectProcess.LedDevice.AutoCorrect;
 using System.IO;
-using Nova.Database.CoefsAccessor.Entity;
 
 
 namespace BriraRia.Cabinet

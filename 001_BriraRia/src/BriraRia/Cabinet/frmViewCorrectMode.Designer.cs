@@ -7,7 +7,6 @@ namespace BriraRia.Cabinet
     using Nova.Correct.CorrectProcess;
     using Nova.Correct.QuickViewCorrect.CommunicationFile;
     using Nova.Correct.QuickViewCorrectCommon;
-    using Nova.Database.CoefsAccessor;
     using Nova.LCT.CorrectionProtocol;
     using Nova.Resource.Language;
     using Nova.Windows.Forms;

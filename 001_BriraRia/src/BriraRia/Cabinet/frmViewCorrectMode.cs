@@ -9,7 +9,6 @@ using Nova.Correct.Log;
 using Nova.Correct.QuickViewCorrect;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Nova.Correct.QuickViewCorrectCommon;
-using Nova.Database.CoefsAccessor;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
 using Nova.Resource.Language.MultiLanguageUtils;

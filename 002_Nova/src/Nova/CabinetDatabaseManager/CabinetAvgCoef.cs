@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Nova.Correct.CorrectDataAnalyse;
 using Nova.Control.ProgressControls;
 using Nova.Resource.Language;
-using Nova.Database.CoefsAccessor;
 namespace Nova.CabinetDatabaseManager
 {
     /// <summary>

@@ -14,7 +14,6 @@ using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Process.CreateCoef.CrossHandle;
 using Nova.Database;
 using Nova.Diagnostics.ExceptionHandle;
-using Nova.IO;
 using Nova.LanguageFile.AutoFormLanguageFile;
 using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms.CustomMessageBox;

@@ -7,6 +7,7 @@ using Nova.Resource.Language;
 using Nova.Database;
 using Nova.Control;
 using Nova.Cabinet;
+using ProjectManage = Nova.Cabinet.ProjectManage;
 using System.Threading;
 using System.Globalization;
 namespace Nova.CabinetDatabaseManager
