@@ -16,7 +16,6 @@ namespace BriraRia.Cabinet
     using System.Windows.Forms;
     using ColorTriangleObject = Nova.Control.Correct.AdjustmentTarget.ColorTriangleObject;
     using LEDColorType = Nova.Correct.Base.LEDColorType;
-    using MultiLanguage = Nova.Resource.Language.MultiLanguage;
     using TargetGamutInfo = Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo;
     using XmlNodeList = System.Xml.XmlNodeList;
 
@@ -282,7 +281,7 @@ namespace BriraRia.Cabinet
             // 
             // ucAdjustmentTargetAndMode
             // 
-            this.ucAdjustmentTargetAndMode.AdjustmentTargetAndModeCorrectMode = Nova.Control.Correct.AdjustmentTarget.AdjustmentTargetAndModeCorrectMode.NormalColor;
+            this.ucAdjustmentTargetAndMode.AdjustmentTargetAndModeCorrectMode = BriraRia.Cabinet.AdjustmentTargetAndModeCorrectMode.NormalColor;
             this.ucAdjustmentTargetAndMode.BackColor = System.Drawing.Color.AliceBlue;
             this.ucAdjustmentTargetAndMode.IsRelativeChroma = false;
             this.ucAdjustmentTargetAndMode.Location = new System.Drawing.Point(4, 35);

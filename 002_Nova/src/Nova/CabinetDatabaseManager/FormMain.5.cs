@@ -15,8 +15,6 @@ using Nova.Correct.Process.CreateCoef.CrossHandle;
 using Nova.Database;
 using Nova.Diagnostics.ExceptionHandle;
 using Nova.LanguageFile.AutoFormLanguageFile;
-using Nova.Resource.Language.MultiLanguageUtils;
-using Nova.Windows.Forms.CustomMessageBox;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

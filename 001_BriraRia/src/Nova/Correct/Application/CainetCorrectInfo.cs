@@ -1,7 +1,7 @@
 namespace Nova.Correct.Application
 {
     /// <summary>
-    /// A corrected cabinet as the project database lists it: its name and pixel size.
+    /// A corrected cabinet of a project database: its name and its size in pixels.
     /// </summary>
     public class CainetCorrectInfo
     {
