@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Nova.Correct.CommonEnum;
 using System.Windows.Forms;
-using Nova.ExcelExportOperate;
 using System.Drawing;
 
 namespace Nova.CabinetDatabaseManager

@@ -7,7 +7,6 @@ using Nova.Control.SpectrumMeasurementTool;
 using Nova.Correct;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Correct.ComputeCommon;
-using Nova.Correct.ExcelExportOperate;
 using Nova.Correct.VS2015;
 using Nova.CorrectFiles;
 using Nova.Database;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.AnalyseAlgorithm;
 using Nova.Correct.Log;
-using Nova.ExcelExportOperate;
 
 namespace Nova.CabinetDatabaseManager
 {

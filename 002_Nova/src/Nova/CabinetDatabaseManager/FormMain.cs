@@ -20,7 +20,6 @@ using Nova.Correct.ComputePublicParam;
 using Nova.Correct.CorrectDataAnalyse;
 using Nova.Correct.QSICoefDataManage;
 
-using Nova.ExcelExportOperate;
 
 using Microsoft.Win32;
 using Nova.Diagnostics;
