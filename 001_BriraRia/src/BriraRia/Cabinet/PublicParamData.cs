@@ -659,6 +659,8 @@ namespace BriraRia.Cabinet
         }
     }
 
+    public delegate void LoadPublicParamDataEventHandler(object sender, LoadPublicParamDataEventArgs e);
+
     public class LoadPublicParamDataEventArgs : EventArgs
     {
         private bool _isOk;

@@ -1322,13 +1322,27 @@ namespace Nova.Database
             return res;
         }
 
+        /// <summary>
+        /// A cabinet's curves with whether each is the public one: a cabinet without curves of its
+        /// own (the correction stores only the public ones) gets the public curves, all marked
+        /// public.
+        /// </summary>
         public CabinetDBOperateResType GetCurve(string cabinetName, out double[] redCurve, out double[] greenCurve, out double[] blueCurve, out bool isRedUsePublic, out bool isGreenUsePublic, out bool isBlueUsePublic)
         {
             double[] r = null, g = null, b = null;
             bool rp = false, gp = false, bp = false;
             CabinetDBOperateResType res = Read(delegate
             {
-                List<object[]> found = Rows("SELECT RedCurve, GreenCurve, BlueCurve, IsRedUsePublic, IsGreenUsePublic, IsBlueUsePublic FROM CurveCoe WHERE CabinetName = ?", cabinetName ?? "");
+                const string sql = "SELECT RedCurve, GreenCurve, BlueCurve, IsRedUsePublic, IsGreenUsePublic, IsBlueUsePublic FROM CurveCoe WHERE CabinetName = ?";
+                List<object[]> found = Rows(sql, cabinetName ?? "");
+                if (found.Count == 0 && !string.IsNullOrEmpty(cabinetName))
+                {
+                    found = Rows(sql, PublicName);
+                    if (found.Count > 0)
+                    {
+                        found[0][3] = found[0][4] = found[0][5] = 1;
+                    }
+                }
                 if (found.Count == 0)
                 {
                     return CabinetDBOperateResType.NoData;
