@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ProgressControls;
-using CommonDataType;
+using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova;
 using Nova.CabinetDatabaseManager;
 using Nova.Control.Correct.AdjustmentTarget;
@@ -549,7 +549,7 @@ namespace Nova.CabinetDatabaseManager
                     tip.StartPosition = FormStartPosition.CenterParent;
                     tip.ShowDialog();
                 }
-                if (LanType.Contains("zh-cn") == true)
+                if (LanType.ToLower().Contains("zh-cn") == true)
                 {
                     frm_CxCyTipZh tip = new frm_CxCyTipZh();
                     tip.StartPosition = FormStartPosition.CenterParent;
