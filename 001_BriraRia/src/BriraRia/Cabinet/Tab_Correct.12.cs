@@ -32,7 +32,6 @@ using Nova.Correct.SingleColorHandle;
 using Nova.Correct.WindowsMediaPlayer.Sound;
 using Nova.Diagnostics;
 using Nova.Imaging;
-using Nova.IO;
 using Nova.Ip;
 using Nova.Lcm.Base;
 using Nova.Lcm.Device.MCTS300INTER361;
@@ -475,7 +474,7 @@ namespace BriraRia.Cabinet
                 // A successful read of the stored cabinet pixel size clears the reload flag; if
                 // the read fails, the previous CabinetCorrectInfo is kept.
                 if (Form_Main.DBOperation.GetCabinetPixel(ref CabinetCorrectInfo) ==
-                    CabinetDBOperateResType.DBOperateSuccessful)
+                    Nova.Database.CabinetDBOperateResType.DBOperateSuccessful)
                 {
                     Form_Main.IsReLoadDB = false;
                 }

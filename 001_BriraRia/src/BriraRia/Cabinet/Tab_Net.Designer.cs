@@ -33,7 +33,7 @@ namespace BriraRia.Cabinet
         private string strSendingConfigFile = "正在发送配置文件...";
         private string strGetConfigFile = "正在获取配置文件...";
         private string str_cofigError = "载入的配置文件格式有误！";
-        private Nova.File.FileWatcher watcher = new Nova.File.FileWatcher();
+        private Nova.IO.FileWatcher watcher = new Nova.IO.FileWatcher();
         private string _strMrvConfigBaseName = "";
         private BriraRia.Correct.LCTScannerCommunicate.LCTScannerComNew lctScannerCom = new BriraRia.Correct.LCTScannerCommunicate.LCTScannerComNew();
         private string _comPort = "";
@@ -1299,7 +1299,7 @@ namespace BriraRia.Cabinet
         {
             watcher.FilePath = Dir;
             watcher.Start(Dir);
-            watcher.FloderFileChangeEvent += new Nova.File.FileWatcher.FloderFileChangeHandle(watcher_FloderFileChangeEvent);
+            watcher.FloderFileChangeEvent += new Nova.IO.FileWatcher.FloderFileChangeHandle(watcher_FloderFileChangeEvent);
         }
 
         private void watcher_FloderFileChangeEvent(object sender, FileSystemEventArgs arg)

@@ -788,7 +788,7 @@ namespace Nova.Correct.CorrectProcess
                     foreach (Point p in deadLists[c]) dead.Add(p.Y * cols + p.X);
                 }
             }
-            bool chroma = ZoneCorrectInfo.CorrectModeType != CorrectModeType.Lum && ZoneCorrectInfo.CorrectModeType != CorrectModeType.RGBLumMode
+            bool chroma = ZoneCorrectInfo.CorrectModeType != Nova.Database.CorrectModeType.Lum && ZoneCorrectInfo.CorrectModeType != Nova.Database.CorrectModeType.RGBLumMode
                 && stanY[0] > 0 && stanY[1] > 0 && stanY[2] > 0;
             ushort[] ledCoefs = CoefficientCreator.Create(cols, rows, lum, cx, cy, stanX, stanY, aimX, aimY, aimLum, chroma, dead);
             if (ClearDifferenceSetting != null && ClearDifferenceSetting.IsUseDifferenceCoef)

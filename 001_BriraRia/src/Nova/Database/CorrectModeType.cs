@@ -1,7 +1,9 @@
-namespace Nova.Correct.Application
+namespace Nova.Database
 {
     /// <summary>
-    /// How a cabinet is corrected: luminance only, or luminance and chromaticity.
+    /// How a cabinet is corrected: luminance only, or luminance and chromaticity. The correction
+    /// run sets it (ZoneCorrectInfo) and the database stores it with a cabinet's measured values
+    /// and targets.
     /// </summary>
     public enum CorrectModeType
     {
