@@ -111,7 +111,7 @@ namespace Nova.Windows.Forms
             MessageBoxIconType icon, bool topMost)
         {
             // Callers on a worker thread pass their form: the box is shown on the form's thread.
-            Control ownerControl = owner as Control;
+            System.Windows.Forms.Control ownerControl = owner as System.Windows.Forms.Control;
             if (ownerControl != null && ownerControl.IsHandleCreated && ownerControl.InvokeRequired)
             {
                 return (DialogResult)ownerControl.Invoke(new Func<DialogResult>(
