@@ -35,6 +35,7 @@ using Nova.Database;
 using System.Diagnostics;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct;
+using BriraRia.Correct.SaturationManager;
 using HintType = Nova.Correct.Saturability.SaturabilityAndImagingArea.HintType;
 namespace BriraRia.Cabinet
 {

@@ -1,4 +1,4 @@
 namespace Nova.Correct.Application
 {
-    public delegate void SingleColorResultHandler(object sender, Nova.Correct.SingleColorHandle.SingleColorResultEventArgs e);
+    public delegate void SingleColorResultHandler(object sender, SingleColorResultEventArgs e);
 }

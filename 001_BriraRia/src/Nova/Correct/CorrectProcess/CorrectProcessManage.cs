@@ -319,7 +319,7 @@ namespace Nova.Correct.CorrectProcess
             }
         }
 
-        private StepsErrType Execute(StepsType step, ref object sender)
+        protected virtual StepsErrType Execute(StepsType step, ref object sender)
         {
             switch (step)
             {

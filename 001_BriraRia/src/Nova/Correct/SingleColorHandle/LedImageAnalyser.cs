@@ -149,8 +149,24 @@ namespace Nova.Correct.SingleColorHandle
         }
 
         /// <summary>
+        /// How many lit spots an image holds and their mean area in pixels.
+        /// </summary>
+        public static int CountSpots(byte[] gray, int width, int height, out double meanArea)
+        {
+            int threshold = OtsuThreshold(gray);
+            List<double[]> spots = FindSpots(gray, width, height, threshold, 0);
+            double area = 0;
+            foreach (double[] spot in spots)
+            {
+                area += spot[3];
+            }
+            meanArea = spots.Count == 0 ? 0 : area / spots.Count;
+            return spots.Count;
+        }
+
+        /// <summary>
         /// The connected spots (4-neighbours) brighter than the threshold: centre x, centre y
-        /// (weighted by brightness) and summed brightness above the background.
+        /// (weighted by brightness), summed brightness above the background and area (pixels).
         /// </summary>
         private static List<double[]> FindSpots(byte[] gray, int width, int height, int threshold, double background)
         {
@@ -164,6 +180,7 @@ namespace Nova.Correct.SingleColorHandle
                     continue;
                 }
                 double sum = 0, sumX = 0, sumY = 0;
+                int area = 0;
                 seen[start] = true;
                 stack.Push(start);
                 while (stack.Count > 0)
@@ -174,6 +191,7 @@ namespace Nova.Correct.SingleColorHandle
                     sum += weight;
                     sumX += weight * x;
                     sumY += weight * y;
+                    area++;
                     if (x > 0) Visit(gray, seen, stack, p - 1, threshold);
                     if (x < width - 1) Visit(gray, seen, stack, p + 1, threshold);
                     if (y > 0) Visit(gray, seen, stack, p - width, threshold);
@@ -181,7 +199,7 @@ namespace Nova.Correct.SingleColorHandle
                 }
                 if (sum > 0)
                 {
-                    spots.Add(new double[] { sumX / sum, sumY / sum, sum });
+                    spots.Add(new double[] { sumX / sum, sumY / sum, sum, area });
                 }
             }
             return spots;

@@ -1,7 +1,6 @@
 using System;
-using Nova.Correct.Application;
 
-namespace Nova.Correct.SingleColorHandle
+namespace Nova.Correct.Application
 {
     /// <summary>
     /// The analysis of one colour's images ended. ErrType is 0 when it succeeded; a handler
