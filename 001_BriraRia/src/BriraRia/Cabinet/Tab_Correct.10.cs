@@ -685,13 +685,13 @@ namespace BriraRia.Cabinet
             switch (((CabinetParasData)Form_Main.BindingParas.List[0]).CorrectTargetMode)
             {
                 case CorrectTargetMode.Lum:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.Lum;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.Lum;
                     break;
                 case CorrectTargetMode.NormalChroma:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.NormalChroma;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.NormalChroma;
                     break;
                 case CorrectTargetMode.BinChroma:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.BinChroma;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.BinChroma;
                     break;
             }
 

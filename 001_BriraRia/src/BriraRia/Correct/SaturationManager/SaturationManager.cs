@@ -241,25 +241,33 @@ namespace BriraRia.Correct.SaturationManager
 
         private bool Capture(string imagePath)
         {
+            // A digital camera writes into its own folder: the picture it reports is copied.
             AutoResetEvent done = new AutoResetEvent(false);
             bool captured = false;
+            string shot = null;
             CaptureEventHandler onCaptured = delegate(object sender, CaptureEventArgs e)
             {
-                if (e.ImagePath == imagePath)
-                {
-                    captured = e.CaptureResult;
-                    done.Set();
-                }
+                captured = e.CaptureResult;
+                shot = e.ImagePath;
+                done.Set();
             };
             ICameraController.CaptureImageEvent += onCaptured;
             try
             {
-                return ICameraController.Capture(imagePath) && done.WaitOne(60000) && captured && File.Exists(imagePath);
+                if (!ICameraController.Capture(imagePath) || !done.WaitOne(60000) || !captured)
+                {
+                    return false;
+                }
             }
             finally
             {
                 ICameraController.CaptureImageEvent -= onCaptured;
             }
+            if (!string.IsNullOrEmpty(shot) && shot != imagePath && File.Exists(shot))
+            {
+                File.Copy(shot, imagePath, true);
+            }
+            return File.Exists(imagePath);
         }
     }
 }

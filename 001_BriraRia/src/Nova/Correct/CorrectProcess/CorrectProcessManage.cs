@@ -37,12 +37,7 @@ namespace Nova.Correct.CorrectProcess
         private Thread _worker;
         private volatile bool _isCancel;
         private volatile bool _isStopDispatch;
-        private readonly AutoResetEvent _captureDone = new AutoResetEvent(false);
-        private string _capturePath;
-        private bool _captureResult;
         private readonly double[][] _ledBrightness = new double[3][];
-        private readonly double[][] _ledBrightnessX = new double[3][];
-        private readonly double[][] _ledBrightnessZ = new double[3][];
 
         public CorrectProcessManage(ICalibrationCapture calibrationCapture)
         {
@@ -166,7 +161,6 @@ namespace Nova.Correct.CorrectProcess
             {
                 _steps.Clear();
             }
-            _captureDone.Set();
         }
 
         /// <summary>The step under way ends as it would; no further step is started.</summary>
@@ -395,8 +389,7 @@ namespace Nova.Correct.CorrectProcess
         /// <summary>
         /// Captures colour c in its dot patterns (one LED of every unit of the visual angle lit
         /// at a time; the whole cabinet at once when the visual angle is small), locates the LEDs
-        /// in each image and puts their brightness together, once through the luminance (Y)
-        /// filter and, when the camera has them and exposures are set, through X and Z.
+        /// in each image and puts their brightness together into one per LED.
         /// </summary>
         private StepsErrType AnalyseColor(int c)
         {
@@ -405,7 +398,7 @@ namespace Nova.Correct.CorrectProcess
             {
                 return StepsErrType.NoLedData;
             }
-            if (ICameraController == null || !ICameraController.IsConnect)
+            if (ICameraController == null || !ICameraController.IsConnect || CalibrationCaptureRef == null)
             {
                 return StepsErrType.CameraNotConnected;
             }
@@ -413,91 +406,55 @@ namespace Nova.Correct.CorrectProcess
             {
                 return StepsErrType.LctFailed;
             }
-            CameraProperty property = ColorProperty(c);
             bool bigAngle = VisualAngleInfo != null && VisualAngleInfo.IsBigVisualAngle;
             int unitCol = bigAngle ? Math.Max(1, VisualAngleInfo.PixelCol) : 1;
             int unitRow = bigAngle ? Math.Max(1, VisualAngleInfo.PixelRow) : 1;
-
-            List<FilterWheelType> filters = new List<FilterWheelType> { FilterWheelType.Y };
-            if (!IsUseDigitalCamera && property != null && !string.IsNullOrEmpty(property.XTv) && !string.IsNullOrEmpty(property.ZTv))
+            CalibrationCaptureRef.ICameraController = ICameraController;
+            CalibrationCaptureRef.LctCorrection = LctCorrection;
+            if (CameraProperys != null)
             {
-                filters.Add(FilterWheelType.X);
-                filters.Add(FilterWheelType.Z);
+                CalibrationCaptureRef.CameraProperys = CameraProperys;
             }
 
+            double[] leds = new double[cols * rows];
             CaptureParam lastParam = null;
-            foreach (FilterWheelType filter in filters)
+            for (int r = 0; r < unitRow; r++)
             {
-                double[] leds = new double[cols * rows];
-                if (!IsUseDigitalCamera)
+                for (int u = 0; u < unitCol; u++)
                 {
-                    ICameraController.SetFilterWheelPosition((int)filter);
-                }
-                if (property != null)
-                {
-                    string tv = filter == FilterWheelType.X ? property.XTv : filter == FilterWheelType.Z ? property.ZTv : property.Tv;
-                    if (!string.IsNullOrEmpty(tv)) ICameraController.SetCameraTv(tv);
-                    if (!string.IsNullOrEmpty(property.Av)) ICameraController.SetCameraAv(property.Av);
-                }
-                for (int r = 0; r < unitRow; r++)
-                {
-                    for (int u = 0; u < unitCol; u++)
+                    if (_isCancel)
                     {
-                        if (_isCancel)
-                        {
-                            return StepsErrType.Canceled;
-                        }
-                        ScreenViewInfo view = new ScreenViewInfo { CurrentCol = u, CurrentRow = r, UintCol = unitCol, UintRow = unitRow };
-                        lastParam = new CaptureParam { ColorType = DisplayColors[c], ScreenViewInfo = view, FilterWheelType = filter };
-                        string index = (r * unitCol + u + 1).ToString();
-                        OnProcessStep(ProcessStep.Capture, c, view, filter, index);
-                        string image;
-                        StepsErrType err = ShowAndCapture(lastParam, out image);
-                        if (err != StepsErrType.None)
-                        {
-                            OnSingleColorResult(lastParam, err);
-                            return err;
-                        }
-                        OnProcessStep(ProcessStep.AnalyzingLedImage, c, view, filter, index);
+                        return StepsErrType.Canceled;
+                    }
+                    ScreenViewInfo view = new ScreenViewInfo { CurrentCol = u, CurrentRow = r, UintCol = unitCol, UintRow = unitRow };
+                    lastParam = new CaptureParam { ColorType = DisplayColors[c], ScreenViewInfo = view, FilterWheelType = FilterWheelType.Y };
+                    string index = (r * unitCol + u + 1).ToString();
+                    OnProcessStep(ProcessStep.Capture, c, view, index);
+                    string image;
+                    StepsErrType err = ShowAndCapture(lastParam, out image);
+                    if (err == StepsErrType.None)
+                    {
+                        OnProcessStep(ProcessStep.AnalyzingLedImage, c, view, index);
                         err = AnalyseImage(image, view, cols, rows, leds);
-                        if (err != StepsErrType.None)
-                        {
-                            OnSingleColorResult(lastParam, err);
-                            return err;
-                        }
+                    }
+                    if (err != StepsErrType.None)
+                    {
+                        OnSingleColorResult(lastParam, err);
+                        return err;
                     }
                 }
-                switch (filter)
-                {
-                    case FilterWheelType.X: _ledBrightnessX[c] = leds; break;
-                    case FilterWheelType.Z: _ledBrightnessZ[c] = leds; break;
-                    default: _ledBrightness[c] = leds; break;
-                }
             }
-            if (filters.Count == 1)
-            {
-                _ledBrightnessX[c] = _ledBrightnessZ[c] = null;
-            }
-            OnProcessStep(ProcessStep.AnalyzingLedImage, c, new ScreenViewInfo { UintCol = unitCol, UintRow = unitRow }, FilterWheelType.Y, "OK");
+            _ledBrightness[c] = leds;
+            OnProcessStep(ProcessStep.AnalyzingLedImage, c, new ScreenViewInfo { UintCol = unitCol, UintRow = unitRow }, "OK");
 
             StepsErrType result = MeasureColor(c);
             OnSingleColorResult(lastParam, result);
             return result;
         }
 
-        private CameraProperty ColorProperty(int c)
-        {
-            RGBCameraPro rgb = CameraProperys as RGBCameraPro;
-            if (rgb == null)
-            {
-                return null;
-            }
-            return c == 0 ? rgb.RLed : c == 1 ? rgb.GLed : rgb.BLed;
-        }
-
         /// <summary>
-        /// Shows a dot pattern of the colour on the zone (inside its structure border), waits
-        /// the capture delay, and takes an image; the image's path comes back.
+        /// Shows a dot pattern of the colour on the zone (inside its structure border) and takes
+        /// the picture with the colour's camera settings; the image's path comes back.
         /// </summary>
         private StepsErrType ShowAndCapture(CaptureParam param, out string imagePath)
         {
@@ -510,8 +467,8 @@ namespace Nova.Correct.CorrectProcess
             long result;
             if (view.UintCol > 1 || view.UintRow > 1)
             {
-                string dot = CreateDotBitmap(view, param.ColorType);
-                result = LctCorrection.LCT3_SetDisplayCustomBitmap(begCol, begRow, endCol, endRow, 0, dot);
+                DisplayInfo unit = new DisplayInfo { CurrentCol = view.CurrentCol, CurrentRow = view.CurrentRow, UintCol = view.UintCol, UintRow = view.UintRow };
+                result = LctCorrection.LCT3_SetDisplaySection(begCol, begRow, endCol, endRow, 100, (long)param.ColorType, unit);
             }
             else
             {
@@ -521,65 +478,14 @@ namespace Nova.Correct.CorrectProcess
             {
                 return StepsErrType.LctFailed;
             }
-            if (CalibrationCaptureRef != null && CalibrationCaptureRef.DelayTime > 0)
-            {
-                Thread.Sleep((int)CalibrationCaptureRef.DelayTime);
-            }
-
             string folder = string.IsNullOrEmpty(FileDirectory) ? Path.GetTempPath() : FileDirectory;
             Directory.CreateDirectory(folder);
-            imagePath = Path.Combine(folder, string.Format("{0}_{1}_{2}_{3}.bmp", param.ColorType, param.FilterWheelType, view.CurrentRow, view.CurrentCol));
-            _capturePath = imagePath;
-            _captureResult = false;
-            _captureDone.Reset();
-            ICameraController.CaptureImageEvent += OnCaptureImage;
-            try
+            imagePath = Path.Combine(folder, string.Format("{0}_{1}_{2}.bmp", param.ColorType, view.CurrentRow, view.CurrentCol));
+            if (!CalibrationCaptureRef.Capture((int)param.ColorType, imagePath, 60000))
             {
-                if (!ICameraController.Capture(imagePath))
-                {
-                    return StepsErrType.CaptureFailed;
-                }
-                if (!_captureDone.WaitOne(60000) || _isCancel)
-                {
-                    return _isCancel ? StepsErrType.Canceled : StepsErrType.CaptureFailed;
-                }
+                return _isCancel ? StepsErrType.Canceled : StepsErrType.CaptureFailed;
             }
-            finally
-            {
-                ICameraController.CaptureImageEvent -= OnCaptureImage;
-            }
-            return _captureResult && File.Exists(imagePath) ? StepsErrType.None : StepsErrType.CaptureFailed;
-        }
-
-        private void OnCaptureImage(object sender, CaptureEventArgs e)
-        {
-            if (e.ImagePath == _capturePath)
-            {
-                _captureResult = e.CaptureResult;
-                _captureDone.Set();
-            }
-        }
-
-        /// <summary>
-        /// A bitmap of one unit of the visual angle with one LED lit at the pattern's place; the
-        /// screen repeats it over the zone.
-        /// </summary>
-        private string CreateDotBitmap(ScreenViewInfo view, DisplayColorType color)
-        {
-            string folder = string.IsNullOrEmpty(FileDirectory) ? Path.GetTempPath() : FileDirectory;
-            Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, "dot.bmp");
-            using (Bitmap dot = new Bitmap(view.UintCol, view.UintRow))
-            {
-                using (Graphics g = Graphics.FromImage(dot))
-                {
-                    g.Clear(Color.Black);
-                }
-                dot.SetPixel(view.CurrentCol, view.CurrentRow,
-                    color == DisplayColorType.Red ? Color.FromArgb(255, 0, 0) : color == DisplayColorType.Green ? Color.FromArgb(0, 255, 0) : Color.FromArgb(0, 0, 255));
-                dot.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
-            }
-            return path;
+            return File.Exists(imagePath) ? StepsErrType.None : StepsErrType.CaptureFailed;
         }
 
         /// <summary>Locates the pattern's LEDs in an image and puts their brightness into leds.</summary>
@@ -619,7 +525,7 @@ namespace Nova.Correct.CorrectProcess
         {
             int cols = LedCols, rows = LedRows;
             CIEValue stan = Stan(c);
-            double measuredLum = stan == null || stan.y <= 0 ? 0 : stan.XYZ * stan.y;
+            double measuredLum = stan.y <= 0 ? 0 : stan.XYZ * stan.y;
             if (!(measuredLum > 0))
             {
                 measuredLum = CoefficientCreator.LitMean(_ledBrightness[c]);
@@ -662,42 +568,11 @@ namespace Nova.Correct.CorrectProcess
 
             switch (c)
             {
-                case 0: ZoneCorrectInfo.RgLum = lum; ZoneCorrectInfo.OldRedOrgLum = relative; ZoneCorrectInfo.RdeadLedList = deadList; ZoneCorrectInfo.IsHasRed = true; ZoneCorrectInfo.IsHasXRed = _ledBrightnessX[c] != null; ZoneCorrectInfo.IsHasZRed = _ledBrightnessZ[c] != null; break;
-                case 1: ZoneCorrectInfo.GLum = lum; ZoneCorrectInfo.OldGreenOrgLum = relative; ZoneCorrectInfo.GdeadLedList = deadList; ZoneCorrectInfo.IsHasGreen = true; ZoneCorrectInfo.IsHasXGreen = _ledBrightnessX[c] != null; ZoneCorrectInfo.IsHasZGreen = _ledBrightnessZ[c] != null; break;
-                default: ZoneCorrectInfo.BgLum = lum; ZoneCorrectInfo.OldBlueOrgLum = relative; ZoneCorrectInfo.BdeadLedList = deadList; ZoneCorrectInfo.IsHasBlue = true; ZoneCorrectInfo.IsHasXBlue = _ledBrightnessX[c] != null; ZoneCorrectInfo.IsHasZBlue = _ledBrightnessZ[c] != null; break;
+                case 0: ZoneCorrectInfo.RgLum = lum; ZoneCorrectInfo.OldRedOrgLum = relative; ZoneCorrectInfo.RdeadLedList = deadList; ZoneCorrectInfo.IsHasRed = true; break;
+                case 1: ZoneCorrectInfo.GLum = lum; ZoneCorrectInfo.OldGreenOrgLum = relative; ZoneCorrectInfo.GdeadLedList = deadList; ZoneCorrectInfo.IsHasGreen = true; break;
+                default: ZoneCorrectInfo.BgLum = lum; ZoneCorrectInfo.OldBlueOrgLum = relative; ZoneCorrectInfo.BdeadLedList = deadList; ZoneCorrectInfo.IsHasBlue = true; break;
             }
             return StepsErrType.None;
-        }
-
-        /// <summary>
-        /// Per-LED chromaticity of colour c from its X, Y and Z filter images, the camera's
-        /// filters scaled so that the cabinet's mean comes out as its measured chromaticity; null
-        /// when no X and Z images were taken.
-        /// </summary>
-        private void LedChroma(int c, out double[] cx, out double[] cy)
-        {
-            cx = cy = null;
-            CIEValue stan = Stan(c);
-            double[] y = _ledBrightness[c], x = _ledBrightnessX[c], z = _ledBrightnessZ[c];
-            if (x == null || z == null || y == null || stan == null || stan.y <= 0)
-            {
-                return;
-            }
-            double meanX = CoefficientCreator.LitMean(x), meanY = CoefficientCreator.LitMean(y), meanZ = CoefficientCreator.LitMean(z);
-            if (meanX <= 0 || meanY <= 0 || meanZ <= 0)
-            {
-                return;
-            }
-            double scaleX = stan.x / stan.y / (meanX / meanY);
-            double scaleZ = stan.z / stan.y / (meanZ / meanY);
-            cx = new double[y.Length];
-            cy = new double[y.Length];
-            for (int i = 0; i < y.Length; i++)
-            {
-                double sum = x[i] * scaleX + y[i] + z[i] * scaleZ;
-                cx[i] = sum > 0 ? x[i] * scaleX / sum : stan.x;
-                cy[i] = sum > 0 ? y[i] / sum : stan.y;
-            }
         }
 
         private CIEValue Stan(int c)
@@ -710,7 +585,7 @@ namespace Nova.Correct.CorrectProcess
             return c == 0 ? ZoneCorrectInfo.RLedCIEAim : c == 1 ? ZoneCorrectInfo.GLedCIEAim : ZoneCorrectInfo.BLedCIEAim;
         }
 
-        private void OnProcessStep(ProcessStep step, int c, ScreenViewInfo view, FilterWheelType filter, string index)
+        private void OnProcessStep(ProcessStep step, int c, ScreenViewInfo view, string index)
         {
             ProcessStepInfoHandler handler = ProcessStepInfoEvent;
             if (handler != null)
@@ -721,7 +596,7 @@ namespace Nova.Correct.CorrectProcess
                     ProcessState = ProcessState.Start,
                     LedColorType = LedColors[c],
                     ScreenViewInfo = view,
-                    FilterWheelType = filter,
+                    FilterWheelType = FilterWheelType.Y,
                     CurrentIndex = index
                 });
             }
@@ -739,8 +614,8 @@ namespace Nova.Correct.CorrectProcess
 
         #region coefficients
         /// <summary>
-        /// Makes the zone's coefficients from the three colours' per-LED luminance (and
-        /// chromaticity): the edge LEDs are taken back by the edge divisors, the seams keep their
+        /// Makes the zone's coefficients from the three colours' per-LED luminance, the LEDs
+        /// taking the cabinet's measured chromaticity: the edge LEDs are taken back by the edge divisors, the seams keep their
         /// level unless the gap correction is on, and each pixel is brought to the target
         /// colours (ZoneCorrectInfo's aim values) as the correct mode says.
         /// </summary>
@@ -776,19 +651,18 @@ namespace Nova.Correct.CorrectProcess
             List<Point>[] deadLists = { ZoneCorrectInfo.RdeadLedList, ZoneCorrectInfo.GdeadLedList, ZoneCorrectInfo.BdeadLedList };
             for (int c = 0; c < 3; c++)
             {
-                LedChroma(c, out cx[c], out cy[c]);
                 CIEValue stan = Stan(c), aim = Aim(c);
-                stanX[c] = stan == null ? 0 : stan.x;
-                stanY[c] = stan == null ? 0 : stan.y;
-                aimX[c] = aim == null ? 0 : aim.x;
-                aimY[c] = aim == null ? 0 : aim.y;
-                aimLum[c] = aim == null ? 0 : aim.XYZ * aim.y;
+                stanX[c] = stan.x;
+                stanY[c] = stan.y;
+                aimX[c] = aim.x;
+                aimY[c] = aim.y;
+                aimLum[c] = aim.XYZ * aim.y;
                 if (deadLists[c] != null)
                 {
                     foreach (Point p in deadLists[c]) dead.Add(p.Y * cols + p.X);
                 }
             }
-            bool chroma = ZoneCorrectInfo.CorrectModeType != CorrectModeType.Lum && ZoneCorrectInfo.CorrectModeType != CorrectModeType.RGBLumMode
+            bool chroma = ZoneCorrectInfo.CorrectModeType != Nova.Database.CorrectModeType.Lum && ZoneCorrectInfo.CorrectModeType != Nova.Database.CorrectModeType.RGBLumMode
                 && stanY[0] > 0 && stanY[1] > 0 && stanY[2] > 0;
             ushort[] ledCoefs = CoefficientCreator.Create(cols, rows, lum, cx, cy, stanX, stanY, aimX, aimY, aimLum, chroma, dead);
             if (ClearDifferenceSetting != null && ClearDifferenceSetting.IsUseDifferenceCoef)
