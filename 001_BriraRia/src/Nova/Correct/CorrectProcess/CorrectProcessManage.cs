@@ -398,7 +398,7 @@ namespace Nova.Correct.CorrectProcess
             {
                 return StepsErrType.NoLedData;
             }
-            if (ICameraController == null || !ICameraController.IsConnect || CalibrationCaptureRef == null)
+            if (ICameraController == null || !ICameraController.IsConnect)
             {
                 return StepsErrType.CameraNotConnected;
             }
@@ -409,12 +409,6 @@ namespace Nova.Correct.CorrectProcess
             bool bigAngle = VisualAngleInfo != null && VisualAngleInfo.IsBigVisualAngle;
             int unitCol = bigAngle ? Math.Max(1, VisualAngleInfo.PixelCol) : 1;
             int unitRow = bigAngle ? Math.Max(1, VisualAngleInfo.PixelRow) : 1;
-            CalibrationCaptureRef.ICameraController = ICameraController;
-            CalibrationCaptureRef.LctCorrection = LctCorrection;
-            if (CameraProperys != null)
-            {
-                CalibrationCaptureRef.CameraProperys = CameraProperys;
-            }
 
             double[] leds = new double[cols * rows];
             CaptureParam lastParam = null;
@@ -481,9 +475,55 @@ namespace Nova.Correct.CorrectProcess
             string folder = string.IsNullOrEmpty(FileDirectory) ? Path.GetTempPath() : FileDirectory;
             Directory.CreateDirectory(folder);
             imagePath = Path.Combine(folder, string.Format("{0}_{1}_{2}.bmp", param.ColorType, view.CurrentRow, view.CurrentCol));
-            if (!CalibrationCaptureRef.Capture((int)param.ColorType, imagePath, 60000))
+            return Capture((int)param.ColorType, imagePath);
+        }
+
+        /// <summary>
+        /// Takes the picture of colour index c (1 red, 2 green, 3 blue) with the colour's camera
+        /// settings, after the capture delay; the scientific camera first turns its filter wheel
+        /// to the colour. A digital camera writes into its own folder: its picture is copied.
+        /// </summary>
+        private StepsErrType Capture(int colorIndex, string imagePath)
+        {
+            RGBCameraPro settings = CameraProperys as RGBCameraPro;
+            CameraProperty property = settings == null ? null : colorIndex == 1 ? settings.RLed : colorIndex == 2 ? settings.GLed : settings.BLed;
+            if (!IsUseDigitalCamera)
             {
-                return _isCancel ? StepsErrType.Canceled : StepsErrType.CaptureFailed;
+                ICameraController.SetFilterWheelPosition(colorIndex);
+            }
+            if (property != null)
+            {
+                if (!string.IsNullOrEmpty(property.Av)) ICameraController.SetCameraAv(property.Av);
+                if (!string.IsNullOrEmpty(property.Tv)) ICameraController.SetCameraTv(property.Tv);
+            }
+            if (CalibrationCaptureRef != null && CalibrationCaptureRef.DelayTime > 0)
+            {
+                Thread.Sleep(CalibrationCaptureRef.DelayTime);
+            }
+            AutoResetEvent done = new AutoResetEvent(false);
+            bool captured = false;
+            string shot = null;
+            CaptureEventHandler onCaptured = delegate(object sender, CaptureEventArgs e)
+            {
+                captured = e.CaptureResult;
+                shot = e.ImagePath;
+                done.Set();
+            };
+            ICameraController.CaptureImageEvent += onCaptured;
+            try
+            {
+                if (!ICameraController.Capture(IsUseDigitalCamera ? "" : imagePath) || !done.WaitOne(60000) || !captured)
+                {
+                    return _isCancel ? StepsErrType.Canceled : StepsErrType.CaptureFailed;
+                }
+            }
+            finally
+            {
+                ICameraController.CaptureImageEvent -= onCaptured;
+            }
+            if (!string.IsNullOrEmpty(shot) && shot != imagePath && File.Exists(shot))
+            {
+                File.Copy(shot, imagePath, true);
             }
             return File.Exists(imagePath) ? StepsErrType.None : StepsErrType.CaptureFailed;
         }
