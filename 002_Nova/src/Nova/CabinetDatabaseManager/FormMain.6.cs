@@ -16,7 +16,6 @@ using Nova.Correct.LumChroma;
 using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Base;
 using Nova.Correct.CommonEnum;
-using Nova.Diagnostics.ExceptionHandle;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Database;
 using Nova.Windows.Forms;
@@ -847,18 +846,18 @@ namespace Nova.CabinetDatabaseManager
             this.Font = new Font("宋体", 9);
             // Controls holds only direct children, so the tab pages and groupBox3 are walked
             // separately to reach their own children.
-            foreach (Control ctl in this.Controls)
+            foreach (System.Windows.Forms.Control ctl in this.Controls)
             {
                 ctl.Font = new Font("宋体", 9);
             }
 
-            foreach (Control ctl in this.tabControl_CoefAdjust.Controls)
+            foreach (System.Windows.Forms.Control ctl in this.tabControl_CoefAdjust.Controls)
             {
                 ctl.Font = new Font("宋体", 9);
             }
 
 
-            foreach (Control ctl in this.groupBox3.Controls)
+            foreach (System.Windows.Forms.Control ctl in this.groupBox3.Controls)
             {
                 ctl.Font = new Font("宋体", 9);
             }
