@@ -68,6 +68,7 @@ namespace BriraRia.Cabinet
             }
             _calibrationCapture.LctCorrection = Form_Main.LCTCorrection;
             _calibrationCapture.ICameraController = Form_Main.CameraController;
+            Form_Main.CorrectManager.ICameraController = Form_Main.CameraController;
             _calibrationCapture.CameraProperys = GetRGBCameraPro();
             _calibrationCapture.DelayTime = _delayTime;
             

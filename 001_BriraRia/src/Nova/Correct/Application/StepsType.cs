@@ -5,7 +5,7 @@ namespace Nova.Correct.Application
     /// </summary>
     public enum StepsType
     {
-        // Steps a caller queues with AddCorrectStep; each runs the steps after it in this list.
+        // Steps a caller queues with AddCorrectStep; each stands for one or more of the steps below.
         A_SendLctParaFile,
         A_PreWarm,
         A_AnalyseRLed,
