@@ -1,0 +1,6 @@
+namespace Nova.Correct.QSICoefDataManage
+{
+    public class QSICreatCoefManager
+    {
+    }
+}
