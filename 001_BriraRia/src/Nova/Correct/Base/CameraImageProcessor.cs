@@ -16,7 +16,7 @@ namespace Nova.Correct.Base
         /// widened to 16 bits; any other file is taken as the raw 16-bit values, low byte first.
         /// A smaller image leaves the rest of buffer 0.
         /// </summary>
-        public static void ReadImageByQSI(string path, CameraCtrl.ICameraInfo camera, ref ushort[] buffer)
+        public static void ReadImageByQSI(string path, global::CameraCtrl.ICameraInfo camera, ref ushort[] buffer)
         {
             int width = camera.NImageWidth;
             int height = camera.NImageHeight;
