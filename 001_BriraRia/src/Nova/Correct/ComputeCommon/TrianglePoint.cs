@@ -10,15 +10,15 @@ namespace Nova.Correct.ComputeCommon
     {
         public TrianglePoint(PointF red, PointF green, PointF blue)
         {
-            R = red;
-            G = green;
-            B = blue;
+            Red = red;
+            Green = green;
+            Blue = blue;
         }
 
-        public PointF R { get; set; }
+        public PointF Red { get; set; }
 
-        public PointF G { get; set; }
+        public PointF Green { get; set; }
 
-        public PointF B { get; set; }
+        public PointF Blue { get; set; }
     }
 }
