@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using MatrixEx;
 using Nova.CabinetDatabaseManager;
+using Nova.Correct.Algorithm.TCInterpolation;
 using ChromaSets = Nova.ColourGamut.ChromaSets;
 using Nova.Correct.Base;
 using Nova.Correct.ColorGamutInfo;
@@ -316,6 +317,20 @@ namespace Tests
             Assert.Equal(1, read.FileResultType);
             Assert.Equal(QuickViewCorrectOperType.View, read.QuickViewCorrectOperType);
             Assert.Equal(CommunicationFileFileOperResult.NoApplicableCorrectcoeFileFound, read.CommunicationFileFileOperResult);
+        }
+
+        [Fact]
+        public void LuminanceAtATemperatureFollowsTheMeasuredCurveAndItsEndSlopes()
+        {
+            double[] t = { 40, 20, 30, 20 }, lum = { 80, 100, 90, 102 };
+            Interpolation.ProcessTAndL(1.5, ref t, ref lum);
+            Assert.Equal(20, t[0]);
+            Assert.Equal(101, lum[0]);
+            Assert.True(t.Zip(t.Skip(1), (a, b) => b - a).All(d => d > 0 && d <= 1.5 + 1e-9));
+            Assert.Equal(95.5, Interpolation.LinearInterpolation(t, lum, 25), 9);
+            Assert.Equal(85, Interpolation.LinearInterpolation(t, lum, 35), 9);
+            Assert.Equal(70, Interpolation.LinearInterpolation(t, lum, 50), 9);
+            Assert.Equal(106.5, Interpolation.LinearInterpolation(t, lum, 15), 9);
         }
     }
 }
