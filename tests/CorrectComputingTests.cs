@@ -332,5 +332,16 @@ namespace Tests
             Assert.Equal(70, Interpolation.LinearInterpolation(t, lum, 50), 9);
             Assert.Equal(106.5, Interpolation.LinearInterpolation(t, lum, 15), 9);
         }
+
+        [Fact]
+        public void ACabinetKeepsWithinItsThresholdsOrIsFlagged()
+        {
+            Assert.True(ThresholdCheck.CheckNMSE(0.02, 0.03, 0.01, 0.05));
+            Assert.False(ThresholdCheck.CheckNMSE(0.02, 0.06, 0.01, 0.05));
+            Assert.True(ThresholdCheck.CheckEdgeRatio(new[] { 0.99, 1.0, 0.98, 1.0 }, new[] { 1.0, 1.0, 1.0, 0.99 }, 0.97, 1.02));
+            Assert.False(ThresholdCheck.CheckEdgeRatio(new[] { 0.95, 1.0, 1.0, 1.0 }, new[] { 1.0, 1.0, 1.0, 1.0 }, 0.97, 1.02));
+            Assert.True(ThresholdCheck.CheckLum(450, 500, 0.8, 1.2));
+            Assert.False(ThresholdCheck.CheckLum(350, 500, 0.8, 1.2));
+        }
     }
 }
