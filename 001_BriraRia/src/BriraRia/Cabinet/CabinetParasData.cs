@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Drawing;
 
-using Nova.LCT.GigabitSystem.Common;
+using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Correct.Application;
 using Nova.Database.CoefsAccessor;
 using Nova.Control.Correct;

@@ -234,7 +234,7 @@ namespace BriraRia.Cabinet
             // subscribed below.
             if (IsUseDigitalCamera)
             {
-                CameraController = new CameraCtrl();
+                CameraController = new Nova.Correct.CameraInterface.CameraCtrl();
             }
             else
             {

@@ -15,7 +15,6 @@ using Nova.Correct.LogManager;
 using Nova.FileUtil;
 using Microsoft.Win32;
 using Nova.Cabinet.ProjectManage;
-using Nova.LCT.GigabitSystem.NPC;
 using Nova.Correct.AuthorManage;
 
 namespace BriraRia.Cabinet

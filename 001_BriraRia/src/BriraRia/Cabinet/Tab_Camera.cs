@@ -20,7 +20,6 @@ using Nova.Correct.Base;
 using Nova.Correct.CameraInterface;
 using Nova.Correct.Cabinet;
 using Nova.Correct.FullScreen.NewCorrect;
-using Nova.Correct.LCT;
 using Nova.Correct.Log;
 using Nova.Correct.Saturability;
 using Nova.Correct.SingleColorHandle;

@@ -36,10 +36,8 @@ using Nova.IO;
 using Nova.Ip;
 using Nova.Lcm.Base;
 using Nova.Lcm.Device.MCTS300INTER361;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Resource.Language;
 using Nova.FileBackUp;
-using Nova.Resource.SingleLCT;
 using Nova.Windows.Forms;
 #endregion
 namespace BriraRia.Cabinet

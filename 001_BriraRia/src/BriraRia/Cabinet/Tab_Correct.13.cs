@@ -4,7 +4,6 @@ using Nova.Correct.CorrectProcess;
 using Nova.Correct.SingleColorHandle;
 using Nova.Database;
 using Nova.LCT.GigabitSystem.DataClass;
-using Nova.LCT.GigabitSystem.Repository;
 using Nova.Messages;
 using Nova.Resource.Language;
 using BriraRia.Cabinet.Correct;

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using Nova.LCT.GigabitSystem.WindowsForm;
 using NovaControl;
 using Nova.Correct.CorrectProcess;
 using Nova.Diagnostics;

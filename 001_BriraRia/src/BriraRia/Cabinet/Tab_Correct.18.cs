@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Nova.CommonData;
-using Nova.Communication.LCT;
 using Nova.Control.ColorGamut;
 using Nova.Control.CrystalButton;
 using Nova.Control.PicViewer;
@@ -14,10 +13,8 @@ using Nova.Correct.SingleColorHandle.ModuleCorrect;
 using Nova.Database;
 using Nova.Diagnostics;
 using Nova.LCT.CorrectionProtocol;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using Nova.Windows.Forms.CustomControlEx;
-using CameraManagement = Nova.CameraCtrl.CameraManagement;
 
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Correct.AutoEquipmentMoudle;

@@ -21,7 +21,6 @@ using Nova.Correct.CorrectProcess;
 using Nova.Correct.Curve;
 using Nova.Correct.Log;
 using Nova.Correct.LostPixel;
-using Nova.Correct.RedThermometric;
 using Nova.LCT.CorrectionProtocol;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Resource.Language;

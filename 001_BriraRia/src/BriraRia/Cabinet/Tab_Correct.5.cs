@@ -22,7 +22,6 @@ using Nova.Correct.Log;
 using Nova.Database;
 using Nova.Diagnostics;
 using Nova.IO;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.NVControl;
 using Nova.Runtime.Serialization.DataAccessor;

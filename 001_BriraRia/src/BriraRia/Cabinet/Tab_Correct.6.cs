@@ -23,7 +23,6 @@ using Nova.Windows.Forms;
 using Nova.Correct.Core.PicSplit;
 using System.Threading.Tasks;
 using System.Drawing.Drawing2D;
-using Nova.CameraCtrl.Basic;
 using Nova.Cabinet.Correct;
 using Nova.Runtime.Serialization.DataAccessor;
 using Nova.Correct.Core.Correct;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Drawing.Imaging;
 using Nova.Correct.Cabinet;
-using Scanner=LCT3Lib.Scanner;
+using Nova.CameraCtrl;
 using Nova.Resource.Language;
 using Nova.Correct.Measurement;
 using Nova.Correct.AuthorManage;

@@ -8,7 +8,6 @@ using Nova.Correct.Application;
 using Nova.Correct.Cabinet;
 using Nova.Database;
 using Nova.LCT.CorrectionProtocol;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;

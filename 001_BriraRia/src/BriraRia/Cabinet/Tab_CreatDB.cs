@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Database;
 using Nova.Control;
 using Nova.Control.Panel;

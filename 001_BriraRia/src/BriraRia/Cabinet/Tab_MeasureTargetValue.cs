@@ -9,7 +9,6 @@ using System.Drawing;
 
 using BriraRia.Setting;
 using Nova.Correct.Base;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.CellLimit;
 using Nova.Windows.Forms;

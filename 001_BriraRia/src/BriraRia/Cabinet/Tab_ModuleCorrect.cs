@@ -17,6 +17,9 @@ using Nova.Windows.Forms;
 using Nova.Control.Panel;
 using Nova.Correct.Log;
 using Nova.Correct.ModuleCorrect;
+using Nova.CameraCtrl;
+using Nova.Correct.CameraInterface;
+using Nova.Correct.AppCaptureImage;
 using Nova.Database;
 using Nova.Diagnostics;
 

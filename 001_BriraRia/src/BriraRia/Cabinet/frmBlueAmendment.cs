@@ -9,13 +9,9 @@ using Nova.Correct.Application;
 using Nova.Correct.ColorGamut;
 using Nova.Correct.PictureColorCollector;
 using Nova.LCT.CorrectionProtocol;
-using Nova.LCT.GigabitSystem.CommunicationStrategy;
 using Nova.Runtime.Serialization;
 using Nova.Diagnostics;
 
-using Nova.LCT.GigabitSystem.Common;
-using Nova.LCT.Configuration;
-using Nova.LCT.Database;
 using Nova.NVControl;
 
 using Nova.Correct.CommunicationProcess;

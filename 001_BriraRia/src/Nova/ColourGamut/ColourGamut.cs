@@ -6,7 +6,6 @@ using Nova.Windows.Forms;
 using ColorGamutAdjustment;
 using Nova.Control.Correct.Common;
 using Nova.ColorGamut;
-using Nova.LCT.GigabitSystem.Common;
 using BriraRia.Cabinet;
 using System.Drawing;
 using BriraRia.Correct;

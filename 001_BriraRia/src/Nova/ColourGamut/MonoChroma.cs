@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Nova.LCT.GigabitSystem.Common;
 
 namespace Nova.ColourGamut
 {

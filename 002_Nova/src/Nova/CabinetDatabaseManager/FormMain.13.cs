@@ -10,8 +10,6 @@ using Nova.Test.RCRControl;
 using Nova.ColourGamut;
 using Nova.LCM;
 using Nova.Controls;
-using Nova.LCT.GigabitSystem.Common;
-using Nova.LCT.PublicHandle;
 using Nova.Cabinet.ProjectManage;
 using Nova.Database;
 using Nova.Control.Correct.CommonControl;
@@ -25,7 +23,6 @@ using Nova.Correct.ColorGamutInfo;
 using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Security;
 using Nova.ImgManager;
-using Msg=Nova.LCT.GigabitSystem.Common.Msg;
 
 namespace Nova.CabinetDatabaseManager
 {

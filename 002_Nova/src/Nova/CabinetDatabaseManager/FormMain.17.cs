@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
-using Nova.LCT.GigabitSystem.Common;
 
 namespace Nova.CabinetDatabaseManager
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using WMPLib;
 
 using Nova.LCD.CTSUnitTest;
 using Nova.Correct.ComputePublicParam;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Nova.LCT.Utils;
 using Nova.Comm;
 using Nova.Control.Correct;
 using Nova.Correct.QuickViewCorrect;

@@ -1,0 +1,121 @@
+// Stand-in for the camera interface library (Nova.Correct.CameraInterface): the interface through
+// which the calibration program drives a camera, its events, and the capture interface that the
+// correction run uses. The cameras can't be had here: the stand-in cameras (StandInCamera.cs)
+// implement it.
+using System;
+using LCT3Lib;
+using Nova.CameraCtrl;
+
+namespace Nova.Correct.CameraInterface
+{
+    public delegate void CaptureEventHandler(object sender, CaptureEventArgs e);
+    public delegate void SendCaptureData(object sender, CaptureEventArgs e);
+    public delegate void ConnectCameraResultEventHandler(object sender, ConnectCameraResultEventArgs e);
+    public delegate void LensStatusChangeEventHandler(object sender, LensStatusChangeEventArgs e);
+
+    /// <summary>A picture taken (or not): where it was written.</summary>
+    public class CaptureEventArgs : EventArgs
+    {
+        public CaptureEventArgs(bool captureResult, string imagePath)
+        {
+            CaptureResult = captureResult;
+            ImagePath = imagePath;
+        }
+
+        public bool CaptureResult { get; private set; }
+
+        public string ImagePath { get; private set; }
+    }
+
+    public class ConnectCameraResultEventArgs : EventArgs
+    {
+        public ConnectCameraResultEventArgs(bool connectResult)
+        {
+            BConnectResult = connectResult;
+        }
+
+        public bool BConnectResult { get; private set; }
+    }
+
+    /// <summary>The lens was changed or moved, so the apertures it offers may differ.</summary>
+    public class LensStatusChangeEventArgs : EventArgs
+    {
+    }
+
+    public interface ICameraController
+    {
+        bool IsConnect { get; set; }
+
+        /// <summary>Whether a picture is being taken now.</summary>
+        bool IsCapturing { get; }
+
+        /// <summary>The camera's model ("6120", "683", or the digital camera's name).</summary>
+        string CameraType { get; }
+
+        global::CameraCtrl.ICameraInfo ICameraInfo { get; }
+
+        string[] AVSupport { get; }
+
+        string[] TVSupport { get; }
+
+        string[] ISOSupport { get; }
+
+        event EventHandler ShutDownEvent;
+
+        event CaptureEventHandler CaptureImageEvent;
+
+        event SendCaptureData SendCaptureDataEvent;
+
+        event ConnectCameraResultEventHandler OpenSucceedEvent;
+
+        event LensStatusChangeEventHandler LensStatusChangeEvent;
+
+        short GetCameraCount();
+
+        string EnumCamera(short index);
+
+        bool ConnectToCamera(short index);
+
+        bool DisconnectCamera();
+
+        string GetCameraID();
+
+        /// <summary>Asks the camera again for the apertures its lens offers.</summary>
+        void GetCameraAvMode();
+
+        string[] GetAvMode();
+
+        string[] GetTvMode();
+
+        bool SetCameraAv(string av);
+
+        bool SetCameraTv(string tv);
+
+        bool SetCameraIso(string iso);
+
+        bool SetFilterWheelPosition(int position);
+
+        /// <summary>Takes a picture into imagePath (the camera's own folder when empty); the result comes by CaptureImageEvent.</summary>
+        bool Capture(string imagePath);
+    }
+
+    /// <summary>Takes the picture of one colour for the correction run, with that colour's camera settings.</summary>
+    public interface ICalibrationCapture
+    {
+        ICameraController ICameraController { get; set; }
+
+        LCTCorrection LctCorrection { get; set; }
+
+        CameraProperys CameraProperys { get; set; }
+
+        /// <summary>Milliseconds to wait after the screen changes before the picture is taken.</summary>
+        int DelayTime { get; set; }
+
+        /// <summary>
+        /// Takes the picture of the colour the screen shows (1 red, 2 green, 3 blue) with that
+        /// colour's settings and writes it to imagePath; false when the camera refuses or no
+        /// picture comes within timeoutMs.
+        /// </summary>
+        bool Capture(int colorIndex, string imagePath, int timeoutMs);
+    }
+}
