@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using Nova.CommonData;
 using Nova.Control.ColorGamut;
-using Nova.Control.CrystalButton;
 using Nova.Control.PicViewer;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.BarcodeManage;

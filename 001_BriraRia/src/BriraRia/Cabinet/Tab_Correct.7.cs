@@ -14,7 +14,6 @@ using System.Threading;
 using Nova.Correct.ComputeCommon;
 using System.Timers;
 using Nova.Correct.WindowsMediaPlayer;
-using Nova.Resource.Language.MultiLanguageUtils;
 using LEDColorType = Nova.Correct.Base.LEDColorType;
 
 

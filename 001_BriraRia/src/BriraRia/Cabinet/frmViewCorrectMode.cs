@@ -12,7 +12,6 @@ using Nova.Correct.QuickViewCorrectCommon;
 using Nova.Database.CoefsAccessor;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms;
 using System;
 using System.Collections;
@@ -23,7 +22,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ColorTriangleObject = Nova.Control.Correct.AdjustmentTarget.ColorTriangleObject;
 using LEDColorType = Nova.Correct.Base.LEDColorType;
-using MultiLanguage = Nova.Resource.Language.MultiLanguage;
 using TargetGamutInfo = Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo;
 using TrianglePoint = Nova.Control.Correct.AdjustmentTarget.TrianglePoint;
 using XmlNodeList = System.Xml.XmlNodeList;
@@ -2096,7 +2094,7 @@ namespace BriraRia.Cabinet
             aimColorGamutAim.BCy = (float)((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[LEDColorType.BLUE].LedCy;
             //放在枚举中 是说对应亮度还是Xy
             Nova.Correct.ComputeCommon.LEDColorType errorLedColor = Nova.Correct.ComputeCommon.LEDColorType.RED;
-            if (!CheckTarget.CheckTargetIsOk(cabinetColorGamutAimValue, aimColorGamutAim, out errorLedColor))
+            if (!CheckTarget.CheckTargetIsOk(cabinetColorGamutAimValue, aimColorGamutAim, ref errorLedColor))
             {
                 switch (errorLedColor)
                 {
