@@ -8,18 +8,6 @@ using Nova.LCT.CorrectionProtocol;
 
 namespace LCT3Lib
 {
-    /// <summary>The unit grid of a section shown "point by point": one lit pixel every UintCol x UintRow, starting at CurrentCol, CurrentRow.</summary>
-    public class DisplayInfo
-    {
-        public int UintCol { get; set; }
-
-        public int UintRow { get; set; }
-
-        public int CurrentCol { get; set; }
-
-        public int CurrentRow { get; set; }
-    }
-
     /// <summary>A receiving card, by sending card, port and place on the port.</summary>
     public class MrvInfo
     {
@@ -37,8 +25,12 @@ namespace LCT3Lib
         public int ConnectIndex { get; private set; }
     }
 
-    /// <summary>The screen the controller drives.</summary>
-    public class DisplayScreenInfo
+    /// <summary>
+    /// A display: the screen the controller drives, as the controller answers it, and the unit
+    /// grid of a section shown "point by point" (one lit pixel every UintCol x UintRow, starting
+    /// at CurrentCol, CurrentRow), as the program sends it.
+    /// </summary>
+    public class DisplayInfo
     {
         public int ScreenWidth { get; set; }
 
@@ -53,6 +45,14 @@ namespace LCT3Lib
 
         /// <summary>The serial port of the receiving cards' scanner link.</summary>
         public string CommPort { get; set; }
+
+        public int UintCol { get; set; }
+
+        public int UintRow { get; set; }
+
+        public int CurrentCol { get; set; }
+
+        public int CurrentRow { get; set; }
     }
 
     public delegate void GetDisplayCountEventHandler(object sender, GetDisplayCountEventArgs e);
@@ -79,12 +79,12 @@ namespace LCT3Lib
 
     public class GetDisplayInfoEventArgs : EventArgs
     {
-        public GetDisplayInfoEventArgs(DisplayScreenInfo displayInfo)
+        public GetDisplayInfoEventArgs(DisplayInfo displayInfo)
         {
             DisplayInfo = displayInfo;
         }
 
-        public DisplayScreenInfo DisplayInfo { get; private set; }
+        public DisplayInfo DisplayInfo { get; private set; }
     }
 
     public class GetDisplayComPortEventArgs : EventArgs

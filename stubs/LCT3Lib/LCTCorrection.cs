@@ -145,7 +145,7 @@ namespace LCT3Lib
 
         public long LCT3_GetDisplayInfo(int displayIndex)
         {
-            DisplayScreenInfo info = ScreenInfo();
+            DisplayInfo info = ScreenInfo();
             if (!_isConnect)
             {
                 return (long)NetFreamResults.NoResp;
@@ -400,7 +400,7 @@ namespace LCT3Lib
         }
 
         /// <summary>The screen as the display setting describes it, or null when none is set.</summary>
-        internal DisplayScreenInfo ScreenInfo()
+        internal DisplayInfo ScreenInfo()
         {
             Dictionary<string, string> display = Display();
             int width, height, moduleWidth = 0, moduleHeight = 0;
@@ -418,7 +418,7 @@ namespace LCT3Lib
             {
                 int.TryParse(value, out moduleHeight);
             }
-            DisplayScreenInfo info = new DisplayScreenInfo();
+            DisplayInfo info = new DisplayInfo();
             info.ScreenWidth = width;
             info.ScreenHeight = height;
             info.MoudelWidth = moduleWidth;
@@ -467,7 +467,7 @@ namespace LCT3Lib
         private bool TryArea(long beginCol, long beginRow, long endCol, long endRow, out Rectangle area)
         {
             area = Rectangle.Empty;
-            DisplayScreenInfo screen = ScreenInfo();
+            DisplayInfo screen = ScreenInfo();
             if (screen == null || beginCol < 0 || beginRow < 0 || endCol < beginCol || endRow < beginRow
                 || endCol >= screen.ScreenWidth || endRow >= screen.ScreenHeight)
             {
