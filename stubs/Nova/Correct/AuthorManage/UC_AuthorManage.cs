@@ -98,13 +98,11 @@ namespace Nova.Correct.AuthorManage
                 infos.Add(dataFile);
             }
             _files.Items.Clear();
-            AuthrizeRes result = AuthrizeRes.NoDog;
             foreach (AuthorInfo info in infos)
             {
-                result = DogAndDataMatcher.IsAuthrize(info.FilePath, true, AuthorType1.ToString());
-                _files.Items.Add(Path.GetFileName(info.FilePath) + "  (" + result + ")");
+                _files.Items.Add(Path.GetFileName(info.FilePath) + "  (" + DogAndDataMatcher.IsAuthrize(info.FilePath, true, AuthorType1.ToString()) + ")");
             }
-            _status.Text = result == AuthrizeRes.NoDog ? "No licence dongle found. Authorization files: " + infos.Count : "Authorization files: " + infos.Count;
+            _status.Text = "Licence dongle: " + DogAndDataMatcher.IsAuthrize(DataFilePath, true, AuthorType1.ToString()) + ". Authorization files: " + infos.Count;
         }
     }
 }
