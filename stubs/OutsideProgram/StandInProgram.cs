@@ -15,10 +15,12 @@ namespace StandIn
         [STAThread]
         private static void Main(string[] args)
         {
-            string name = Path.GetFileNameWithoutExtension(typeof(OutsideProgram).Assembly.Location);
+            // Started as "Tool\\Tool.exe" under Mono the path keeps its backslash: read it as a separator.
+            string location = typeof(OutsideProgram).Assembly.Location.Replace('\\', Path.DirectorySeparatorChar);
+            string name = Path.GetFileNameWithoutExtension(location);
             string arguments = string.Join(" ", args);
             string started = string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} started with arguments: {2}", DateTime.Now, name, arguments);
-            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "started.log"), started + Environment.NewLine);
+            File.AppendAllText(Path.Combine(Path.GetDirectoryName(location), "started.log"), started + Environment.NewLine);
 
             Application.EnableVisualStyles();
             Form form = new Form();

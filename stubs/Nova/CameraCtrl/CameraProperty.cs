@@ -38,22 +38,6 @@ namespace Nova.CameraCtrl
         public CameraProperty GLed { get; set; }
 
         public CameraProperty BLed { get; set; }
-
-        /// <summary>The settings for a colour index as the screen controller numbers them (1 red, 2 green, 3 blue), or null.</summary>
-        public CameraProperty ForColor(int colorIndex)
-        {
-            switch (colorIndex)
-            {
-                case 1:
-                    return RLed;
-                case 2:
-                    return GLed;
-                case 3:
-                    return BLed;
-                default:
-                    return null;
-            }
-        }
     }
 
     /// <summary>The red, green and blue settings as the camera screen fills them.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the camera interface library (Nova.Correct.CameraInterface): the interface through
 // which the calibration program drives a camera, its events, and the capture interface that the
-// correction run uses. The cameras can't be had here: the stand-in cameras (StandInCamera.cs)
+// correction run is handed. The cameras can't be had here: the stand-in cameras (StandInCamera.cs)
 // implement it.
 using System;
 using LCT3Lib;
@@ -91,15 +91,13 @@ namespace Nova.Correct.CameraInterface
 
         bool SetCameraTv(string tv);
 
-        bool SetCameraIso(string iso);
-
         bool SetFilterWheelPosition(int position);
 
         /// <summary>Takes a picture into imagePath (the camera's own folder when empty); the result comes by CaptureImageEvent.</summary>
         bool Capture(string imagePath);
     }
 
-    /// <summary>Takes the picture of one colour for the correction run, with that colour's camera settings.</summary>
+    /// <summary>What the correction run takes its pictures with: the camera, the screen, each colour's camera settings and the settle time.</summary>
     public interface ICalibrationCapture
     {
         ICameraController ICameraController { get; set; }
@@ -110,12 +108,5 @@ namespace Nova.Correct.CameraInterface
 
         /// <summary>Milliseconds to wait after the screen changes before the picture is taken.</summary>
         int DelayTime { get; set; }
-
-        /// <summary>
-        /// Takes the picture of the colour the screen shows (1 red, 2 green, 3 blue) with that
-        /// colour's settings and writes it to imagePath; false when the camera refuses or no
-        /// picture comes within timeoutMs.
-        /// </summary>
-        bool Capture(int colorIndex, string imagePath, int timeoutMs);
     }
 }

@@ -1,9 +1,10 @@
 // Stand-in camera (behind Nova.Correct.CameraInterface.CameraCtrl and CameraCtrl.QSICameratrl): no
 // camera can be had here. The setting StandIn.Camera describes the one "plugged in":
 //   folder=<pictures>;id=<serial>;model=<name>;av=5.6,8,11;tv=1/30,1/15,300;iso=100,200;width=..;height=..
-// It is found when its folder exists, takes only the apertures, exposures and ISOs listed, and a
-// picture is a copy of a file of the folder: the one named after the colour the stand-in screen
-// controller shows (red*/r*, green*/g*, blue*/b*, white*/w*), else the next in name order.
+// It is found when its folder exists, takes only the apertures and exposures listed (and offers
+// the ISOs listed), and a picture is a copy of a file of the folder: the one named after the
+// colour the stand-in screen controller shows (red*/r*, green*/g*, blue*/b*, white*/w*), else the
+// next in name order.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -69,16 +70,14 @@ namespace Nova.Correct.CameraInterface
             get { return List("iso"); }
         }
 
-        /// <summary>The aperture, exposure, ISO and filter-wheel position set now.</summary>
+        /// <summary>The aperture, exposure and filter-wheel position set now.</summary>
         public string Av { get; private set; }
 
         public string Tv { get; private set; }
 
-        public string Iso { get; private set; }
-
         public int FilterWheelPosition { get; private set; }
 
-        /// <summary>The folder picture the last capture copied, with the settings it was taken with.</summary>
+        /// <summary>The folder picture the last capture copied.</summary>
         public string LastPictureSource { get; private set; }
 
         protected abstract global::CameraCtrl.ICameraInfo CreateCameraInfo();
@@ -167,16 +166,6 @@ namespace Nova.Correct.CameraInterface
                 return false;
             }
             Tv = tv;
-            return true;
-        }
-
-        public bool SetCameraIso(string iso)
-        {
-            if (!IsConnect || !ISOSupport.Contains(iso))
-            {
-                return false;
-            }
-            Iso = iso;
             return true;
         }
 
