@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using Nova.Windows.Forms;
+using Nova.Resource.Language;
 using ColorGamutAdjustment;
-using Nova.Control.Correct.Common;
-using Nova.ColorGamut;
 using BriraRia.Cabinet;
 using System.Drawing;
-using BriraRia.Correct;
-using Nova.Correct.ComputeCommon;
 using ChromaPointLocator = BriraRia.Cabinet.ChromaPointLocator;
 
 
@@ -128,6 +125,15 @@ namespace Nova.ColourGamut
 
            
             
+        }
+
+        /// <summary>
+        /// Takes the control's texts from the "ColourGamut_String" section of the language file.
+        /// </summary>
+        private void RelaodLangMsg()
+        {
+            MultiLanguageUtils.ReadLanguageResource(str_LangResFile, "ColourGamut_String", out _infoTable);
+            UpdateMessageString(_infoTable);
         }
 
         private void UpdateMessageString(Hashtable infoTable)
