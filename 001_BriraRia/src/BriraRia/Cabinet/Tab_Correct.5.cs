@@ -21,7 +21,6 @@ using Nova.Correct.CorrectionProtocol;
 using Nova.Correct.Log;
 using Nova.Database;
 using Nova.Diagnostics;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.NVControl;
 using Nova.Runtime.Serialization;
