@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using IPAddressControlLib;
 using Nova.CameraCtrl;
 using Nova.Control.Correct.ImagePointLocation;
-using Nova.Control.SeperatePanel;
 using Nova.Correct.Application;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.Base;

@@ -9,7 +9,6 @@ using Nova.Control.Correct.ImagePointLocation;
 using Nova.Control.ToolBar;
 using Nova.Diagnostics.ExceptionHandle;
 using Nova.Diagnostics.TextSaver;
-using Nova.Control.ToolBar.CustomPanel;
 using Nova.IO.OldAccessClass;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.Log;
@@ -26,11 +25,8 @@ using Nova.Correct.CommonEnum;
 using Nova.Database;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
-using Nova.Control.PicViewer;
 using Nova.Runtime.Serialization;
 using nscreateprojectcfg;
-using Nova.Control.CorrectDataGridView;
-using Nova.Control.SeperatePanel;
 using Nova.Correct.Base;
 using Nova.Correct.QSICaptureImage;
 using nbarcodejar;
@@ -42,7 +38,6 @@ using Nova.Windows.Forms;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Ini;
 using Nova.Correct.DataAnalysis;
-using Nova.Control.Panel.DoubleBuffenPanel;
 
 namespace BriraRia.Cabinet
 {

@@ -13,7 +13,6 @@ using NCard;
 using Nova.CameraCtrl;
 using Nova.Control.Correct;
 using Nova.Control.Panel;
-using Nova.Control.SeperatePanel;
 using Nova.Correct;
 using Nova.Correct.Algorithm.MathModel;
 using Nova.Correct.Algorithm.TCInterpolation;

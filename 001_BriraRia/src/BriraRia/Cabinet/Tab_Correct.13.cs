@@ -1,4 +1,3 @@
-using Nova.Control.PicViewer;
 using Nova.Control.ToolBar;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.SingleColorHandle;

@@ -7,7 +7,6 @@ using Nova.Cabinet;
 using Nova.CameraCtrl;
 using Nova.Control;
 using Nova.Control.Correct;
-using Nova.Control.RectangularGridLayout;
 using Nova.Control.Panel;
 using Nova.Control.ToolBar;
 using Nova.Correct;

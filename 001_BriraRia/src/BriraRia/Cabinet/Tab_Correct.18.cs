@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Nova.CommonData;
 using Nova.Communication.LCT;
 using Nova.Control.ColorGamut;
-using Nova.Control.PicViewer;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.BarcodeManage;
 using Nova.Correct.RedThermometricInstrumentManage;
@@ -15,7 +14,6 @@ using Nova.Diagnostics;
 using Nova.LCT.CorrectionProtocol;
 using Nova.LCT.GigabitSystem.Common;
 using Nova.Windows.Forms;
-using Nova.Windows.Forms.CustomControlEx;
 using CameraManagement = Nova.CameraCtrl.CameraManagement;
 
 using Nova.LCT.GigabitSystem.DataClass;

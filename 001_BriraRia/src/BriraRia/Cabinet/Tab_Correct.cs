@@ -22,7 +22,6 @@ using System.Windows.Forms;
 using IPAddressControlLib;
 using Nova.Windows.Forms;
 using Nova.Correct.Log;
-using Nova.Control.Correct.PreviewForm;
 using Nova.Correct.WindowsMediaPlayer.Sound;
 using BriraRia.Correct.SaturationManager;
 using Nova.Correct.MathFileBackup;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Nova.Control.ColorGamut;
 using Nova.Correct.Application;
 using Nova.Resource.Language;
-using Nova.Control.Correct.Single;
 using Nova.Correct.Base;
 using Nova.Windows.Forms;
 

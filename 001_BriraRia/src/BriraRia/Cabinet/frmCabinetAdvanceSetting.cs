@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Nova.Correct.Application;
 using Nova.Correct.Cabinet;
 using Nova.Correct.Cabinet.Manager;
-using Nova.Control.Correct.PreviewForm;
 using Nova.IO.OldAccessClass;
 using Nova.Correct.CommonEnum;
 using Nova.Resource.Language;

@@ -4,7 +4,6 @@ using Nova.Cabinet.ProjectManage;
 using Nova.Correct.CoefDataManage;
 using System.Windows.Forms;
 using Nova.Correct.CorrectDataAnalyse;
-using Nova.Control.ProgressControls;
 using Nova.Resource.Language;
 using Nova.Database.CoefsAccessor;
 namespace Nova.CabinetDatabaseManager

@@ -3,7 +3,6 @@ using Common.Language;
 using Nova.CCS.Communication.BufferHandle;
 using Nova.Control.ColorGamut;
 using Nova.Control.Panel;
-using Nova.Control.SpectrumMeasurementTool;
 using Nova.Correct;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Correct.ComputeCommon;

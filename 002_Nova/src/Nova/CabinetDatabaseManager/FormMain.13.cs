@@ -9,12 +9,10 @@ using Nova.Test;
 using Nova.Test.RCRControl;
 using Nova.ColourGamut;
 using Nova.LCM;
-using Nova.Controls;
 using Nova.LCT.GigabitSystem.Common;
 using Nova.LCT.PublicHandle;
 using Nova.Cabinet.ProjectManage;
 using Nova.Database;
-using Nova.Control.Correct.CommonControl;
 using com.nova.colourmeasure;
 
 using Nova.Correct.CalcTarget;
