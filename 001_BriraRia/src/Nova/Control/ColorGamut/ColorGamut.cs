@@ -89,7 +89,8 @@ namespace Nova.Control.ColorGamut
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
                 | ControlStyles.UserPaint | ControlStyles.Selectable, true);
-            BackColor = Color.Black;
+            // Grey, so that both the white and the black triangles show on it.
+            BackColor = Color.Gray;
             ForeColor = Color.White;
             IsMouseOper = true;
         }

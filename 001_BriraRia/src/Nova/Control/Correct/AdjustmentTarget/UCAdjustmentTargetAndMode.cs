@@ -208,6 +208,8 @@ namespace Nova.Control.Correct.AdjustmentTarget
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
+            // The base constructor lays out before this constructor has made the ratio boxes.
+            if (_colorRatio[_colorRatio.Length - 1] == null) return;
             int top = 170;
             _modeBox.Location = new Point(3, top);
             _relativeChroma.Location = new Point(_modeBox.Right + 8, top + 18);
