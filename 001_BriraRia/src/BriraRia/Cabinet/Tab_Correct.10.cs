@@ -7,7 +7,6 @@ using System.IO.Ports;
 
 using Nova.Control.Correct.ImagePointLocation;
 using Nova.Control.ToolBar;
-using Nova.Control.ToolBar.CustomPanel;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.Log;
 
@@ -24,11 +23,8 @@ using Nova.Correct.CommonEnum;
 using Nova.Database;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
-using Nova.Control.PicViewer;
 using Nova.Runtime.Serialization;
 using nscreateprojectcfg;
-using Nova.Control.CorrectDataGridView;
-using Nova.Control.SeperatePanel;
 using Nova.Correct.Base;
 using Nova.Correct.QSICaptureImage;
 using LCT3Lib;
@@ -39,7 +35,6 @@ using Nova.Windows.Forms;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Ini;
 using Nova.Correct.DataAnalysis;
-using Nova.Control.Panel.DoubleBuffenPanel;
 
 namespace BriraRia.Cabinet
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using Nova.CommonData;
 using Nova.Control.ColorGamut;
-using Nova.Control.PicViewer;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.BarcodeManage;
 using Nova.Correct.RedThermometricInstrumentManage;
@@ -13,7 +12,6 @@ using Nova.Database;
 using Nova.Diagnostics;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Windows.Forms;
-using Nova.Windows.Forms.CustomControlEx;
 
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Correct.AutoEquipmentMoudle;

@@ -9,10 +9,8 @@ using Nova.Test;
 using Nova.Test.RCRControl;
 using Nova.ColourGamut;
 using Nova.LCM;
-using Nova.Controls;
 using Nova.Cabinet.ProjectManage;
 using Nova.Database;
-using Nova.Control.Correct.CommonControl;
 using com.nova.colourmeasure;
 
 using Nova.Correct.CalcTarget;
