@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Nova.Correct.Application;
 using Nova.Correct.Base;
+using Nova.Correct.ComputePublicParam;
 using Nova.Correct.QSICoefDataManage;
 using Nova.Correct.RGBAreaDataOper;
 using Nova.Correct.SingleColorHandle;
@@ -141,6 +143,48 @@ namespace Tests
             Assert.Equal(117 * 0.8, scaled[17], 9);
             Assert.Equal(100, scaled[0]);
             Assert.Equal(100, coef.Min());
+        }
+
+        [Fact]
+        public void PublicParametersComeFromTheCabinetsNearTheMeanOnly()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pub5b-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "p.db");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pCabinetSqlite.db"), file);
+            ICabinetScreenAccessor db = new CabinetSqliteHandler();
+            db.CreatDatabase(file, "<sqlite-password>", "hall", 64, 32, 5, AccessDatabaseType.Cabinet);
+            string protocol;
+            long cols, rows;
+            AccessDatabaseType type;
+            db.LoadDatabase(file, "<sqlite-password>", out protocol, out cols, out rows, out type);
+            // Four cabinets near 500 with curves of 400 + 10 i and top edges 0.99 + 0.001 i,
+            // and one at 700 whose curve and edges would spoil the public ones.
+            for (int i = 0; i < 5; i++)
+            {
+                string name = "c" + i;
+                double ratio;
+                db.AddNewCabinetInfo(name, 16, 8, DateTime.Now, "1", out ratio);
+                double lum = i == 4 ? 700 : 490 + 5 * i;
+                db.WriteCabinetAvgLum(name, new Dictionary<string, double> { { "red", lum }, { "green", lum }, { "blue", lum } }, "0");
+                double[] curve = new double[Curve.CoefLength];
+                curve[0] = i == 4 ? 5000 : 400 + 10 * i;
+                db.WriteCabinetCurveCoef(name, curve, curve, curve, false, 1);
+                EdgeCoeValue edge = new EdgeCoeValue(i == 4 ? 0.5 : 0.99 + 0.001 * i, 1, 1, 1.1);
+                db.WriteCabinetCorrectEdge(name, false, edge, edge, edge);
+            }
+
+            CommonComputePublic compute = new CommonComputePublic { ICabinetScreenAccessor = db, MinPublicCount = 3 };
+            Assert.True(compute.ComputePublicParam(16, 8, 4, 4));
+            Assert.Equal(new[] { "c4" }, compute.UnAccord);
+            Assert.Equal(415, compute.DicCurve["red"][0], 6);
+            Assert.Equal(0.9915, compute.EdgeReviseDiviser["green"].CoeTop1, 9);
+            Assert.Equal(1.005, compute.EdgeReviseDiviser["blue"].CoeRight1, 9);
+
+            // Four cabinets left are too few when five are asked for.
+            compute.MinPublicCount = 5;
+            Assert.False(compute.ComputePublicParam(16, 8, 4, 4));
+            db.CloseDatabase();
         }
     }
 }
