@@ -53,6 +53,11 @@ namespace BriraRia.Cabinet
             }
         }
 
+        /// <summary>
+        /// The cabinet (column, row) shown; set by the designer code of the main window.
+        /// </summary>
+        public int CurDisplayCabinetCol { get; set; }
+        public int CurDisplayCabinetRow { get; set; }
         public event EventHandler PreClickEvent;
         public event EventHandler NextClickEvent;
 

@@ -23,6 +23,16 @@ namespace BriraRia.Cabinet
         /// <summary>
         /// 箱体级校正
         /// </summary>
-        Cabinet
+        Cabinet,
+
+        /// <summary>
+        /// 粗校正
+        /// </summary>
+        Rough,
+
+        /// <summary>
+        /// 初始校正
+        /// </summary>
+        Primary_Correct
     }
 }

@@ -76,6 +76,27 @@ namespace BriraRia.Cabinet
         }
 
         /// <summary>
+        /// The type of a database file, told by its first two bytes as the overload above reads
+        /// them; a file that can't be read is Wrong.
+        /// </summary>
+        public static EnumFileType IsAllowedExtension(string strFilePath)
+        {
+            try
+            {
+                byte[] head = new byte[2];
+                using (FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read))
+                {
+                    fs.Read(head, 0, 2);
+                }
+                return new FileProperty().GetFileType(head[0].ToString() + head[1].ToString());
+            }
+            catch (Exception)
+            {
+                return EnumFileType.Wrong;
+            }
+        }
+
+        /// <summary>
         /// 根据字符串判断文件类型
         /// </summary>
         /// <param name="strFile"></param>
@@ -88,6 +109,9 @@ namespace BriraRia.Cabinet
             {
                 case "01":
                     eType = EnumFileType.Access;
+                    break;
+                case "8381": // "SQLite format 3"
+                    eType = EnumFileType.CabinetSqliteFile;
                     break;
                 default:
                     break;
@@ -106,7 +130,15 @@ namespace BriraRia.Cabinet
         /// <summary>
         /// Access文件,mdb
         /// </summary>
-        Access
+        Access,
+        MDB,
+        /// <summary>
+        /// SQLite数据库文件,db
+        /// </summary>
+        CabinetSqliteFile,
+        Sqlite = CabinetSqliteFile,
+        MobileDB,
+        Wrong
 
     }
 

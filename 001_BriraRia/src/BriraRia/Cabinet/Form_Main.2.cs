@@ -95,7 +95,7 @@ namespace BriraRia.Cabinet
 
             // A null result means no usable config was loaded. A fresh SysInfo with Chinese as the
             // language is used instead.
-            this.SysData = (SysInfo)ConfigDataAccessor.LoadInfo();//初始化软件配置文件
+            SysData = (SysInfo)ConfigDataAccessor.LoadInfo();//初始化软件配置文件
             // Any exception while filling defaults or switching the language is swallowed so the
             // form still loads. SysData may then keep whatever state it had when the exception was
             // thrown.
@@ -834,6 +834,30 @@ namespace BriraRia.Cabinet
             newCultureItem_Click(sender, e);
         }
 
+        /// <summary>
+        /// 关于：软件名称与版本
+        /// </summary>
+        private void cbAbout_Click(object sender, EventArgs e)
+        {
+            CustomMessageBox.ShowTopMostCustomMessageBox(this, _strNameVersion, str_TitleInfo, MessageBoxButtons.OK, MessageBoxIconType.Info);
+        }
+
+        /// <summary>
+        /// When the mouse leaves a button, the button of the page shown stays the selected one.
+        /// </summary>
+        private void _OnOtherChildButtonClick(object sender, EventArgs e)
+        {
+            SetChildBtnSelected(_currentUserControlTabType);
+        }
+
+        /// <summary>
+        /// The status bar's texts are refreshed when the mouse rests on it.
+        /// </summary>
+        private void statusLabel_TimeWaiting_MouseHover(object sender, EventArgs e)
+        {
+            RefreshState();
+        }
+
         #endregion
 
         /// <summary>
@@ -918,7 +942,7 @@ namespace BriraRia.Cabinet
                     {
                         DBOperation.UpdateConfig(item, frm.ConfigDic[item]);
                     }
-                    this._tabCorrect.SetPublicParam();
+                    _tabCorrect.SetPublicParam();
                     CheckCabinetState();
                 }
             }

@@ -375,6 +375,21 @@ namespace BriraRia.Cabinet
       return;
     }
 
+    /// <summary>
+    /// Loads the language file lan\Form_Main.{language}.resources: the window's texts, its message
+    /// table, and the texts of the pages that reload their own.
+    /// </summary>
+    private void UpdateLang(string language)
+    {
+      LangResFile = Path.Combine(Application.StartupPath, "lan\\Form_Main." + language + ".resources");
+      MultiLanguageUtils.UpdateLanguage(LangResFile, this);
+      MultiLanguageUtils.ReadLanguageResource(LangResFile, "Form_Main_String", out _infoTable);
+      _tab_Authorization.RelaodLangMsg();
+      _tabCamera.RelaodLangMsg();
+      _tabCorretParasSet.RelaodLangMsg();
+      RefreshState();
+    }
+
 
     /// <summary>
     /// 关闭与设备的连接

@@ -98,7 +98,6 @@ namespace BriraRia.Cabinet
 		private delegate void ErrDBManagerDel( CabinetDBOperateResType err, Control FatherControl );
 		private delegate void ErrLCTManagerDel( long err, Control FatherControl );
 		private delegate void ErrCorrectManagerDel( UInt32 err, Control FatherControl );
-		private delegate void ShowDialogMessageDel( String strMsg, String strTitle );
 
 		#endregion // SDK错误处理委托
 
@@ -204,6 +203,10 @@ namespace BriraRia.Cabinet
         public static string _CompanyID = "";
 
         public static bool _BigCabinetCorrect = false;
+        /// <summary>
+        /// H/V revise difference from which Tab_CreatDB lists a cabinet for recorrection.
+        /// </summary>
+        public static double ErrTolerance = 0.1;
 
         /// <summary>
         /// A Windows Forms timer raises Tick on the UI thread, so its handlers can touch controls

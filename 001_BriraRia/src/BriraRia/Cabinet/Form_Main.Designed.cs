@@ -179,7 +179,7 @@ namespace BriraRia.Cabinet
             this.childButton_koKR.Name = "childButton_koKR";
             this.childButton_koKR.PressedImageRectangle = new System.Drawing.Rectangle(333, 71, 38, 59);
             this.childButton_koKR.Size = new System.Drawing.Size(74, 74);
-            this.childButton_koKR.Text = "韩语";
+            this.childButton_koKR.Text = "韩文(ko-KR)";
             this.childButton_koKR.TextColor = System.Drawing.Color.White;
             this.childButton_koKR.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
             this.childButton_koKR.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_koKR_Click);
@@ -207,10 +207,12 @@ namespace BriraRia.Cabinet
             this.childButton_chinese.Name = "childButton_chinese";
             this.childButton_chinese.PressedImageRectangle = new System.Drawing.Rectangle(372, 71, 38, 59);
             this.childButton_chinese.Size = new System.Drawing.Size(74, 74);
-            this.childButton_chinese.Text = "中文";
+            this.childButton_chinese.Text = "中文(zh-CN)";
             this.childButton_chinese.TextColor = System.Drawing.Color.White;
             this.childButton_chinese.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
             this.childButton_chinese.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_chinese_Click);
+            this.childButton_chinese.MouseDown += new System.Windows.Forms.MouseEventHandler(this.childButton_chinese_MouseDown);
+            this.childButton_chinese.MouseUp += new System.Windows.Forms.MouseEventHandler(this.childButton_chinese_MouseUp);
             // 
             // childButton_english
             // 
@@ -222,10 +224,12 @@ namespace BriraRia.Cabinet
             this.childButton_english.Name = "childButton_english";
             this.childButton_english.PressedImageRectangle = new System.Drawing.Rectangle(333, 71, 38, 59);
             this.childButton_english.Size = new System.Drawing.Size(74, 74);
-            this.childButton_english.Text = "英语";
+            this.childButton_english.Text = "English(en)";
             this.childButton_english.TextColor = System.Drawing.Color.White;
             this.childButton_english.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
             this.childButton_english.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_english_Click);
+            this.childButton_english.MouseDown += new System.Windows.Forms.MouseEventHandler(this.childButton_english_MouseDown);
+            this.childButton_english.MouseUp += new System.Windows.Forms.MouseEventHandler(this.childButton_english_MouseUp);
             // 
             // naviPanel_Tools
             // 
@@ -288,7 +292,7 @@ namespace BriraRia.Cabinet
             this.childButton_DataAnalysis.Text = "色度分析";
             this.childButton_DataAnalysis.TextColor = System.Drawing.Color.White;
             this.childButton_DataAnalysis.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
-            this.childButton_DataAnalysis.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.cbSaturationAnalysis_Click);
+            this.childButton_DataAnalysis.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_DataAnalysis_Click);
             // 
             // childButton_CabinetToCabinet
             // 
@@ -303,7 +307,7 @@ namespace BriraRia.Cabinet
             this.childButton_CabinetToCabinet.Text = "箱体互校";
             this.childButton_CabinetToCabinet.TextColor = System.Drawing.Color.White;
             this.childButton_CabinetToCabinet.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
-            this.childButton_CabinetToCabinet.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.cbCabinetToRefer_Click);
+            this.childButton_CabinetToCabinet.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_CabinetToCabinet_Click);
             // 
             // childButton_CabinetToScreen
             // 
@@ -330,7 +334,7 @@ namespace BriraRia.Cabinet
             this.childButton_measImage.Text = "实测图像";
             this.childButton_measImage.TextColor = System.Drawing.Color.White;
             this.childButton_measImage.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
-            this.childButton_measImage.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.cbChartMeasure_Click);
+            this.childButton_measImage.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_measImage_Click);
             // 
             // childButton_ModuleCorrect
             // 
@@ -386,7 +390,7 @@ namespace BriraRia.Cabinet
             this.childButton_cabRecordManage.Text = "校正记录";
             this.childButton_cabRecordManage.TextColor = System.Drawing.Color.White;
             this.childButton_cabRecordManage.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
-            this.childButton_cabRecordManage.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_cabRecordManage_Click);
+            this.childButton_cabRecordManage.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_cabinetRecord_Click);
             // 
             // navigatePanel_parasSet
             // 
@@ -414,7 +418,7 @@ namespace BriraRia.Cabinet
             this.childButton_CabinetParam.Text = "箱体参数";
             this.childButton_CabinetParam.TextColor = System.Drawing.Color.White;
             this.childButton_CabinetParam.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
-            this.childButton_CabinetParam.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_CabinetParam_Click);
+            this.childButton_CabinetParam.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_cabinetParas_Click);
             // 
             // childButton_CorrectParam
             // 
@@ -429,7 +433,7 @@ namespace BriraRia.Cabinet
             this.childButton_CorrectParam.Text = "校正参数";
             this.childButton_CorrectParam.TextColor = System.Drawing.Color.White;
             this.childButton_CorrectParam.MouseLeaveEvent += new Nova.Control.ToolBar.ChildButton.MouseLeaveEventDele(this._OnOtherChildButtonClick);
-            this.childButton_CorrectParam.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_CorrectParam_Click);
+            this.childButton_CorrectParam.Click += new Nova.Control.ToolBar.ChildButton.ChildButtonClickEventHandle(this.childButton_correctParas_Click);
             // 
             // naviPanel_Authorization
             // 
@@ -794,11 +798,21 @@ namespace BriraRia.Cabinet
             this.Controls.Add(this.panel2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.DoubleBuffered = true;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "Form_Main";
+            this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BriraRia-Cabinet Ver3.0";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Main_FormClosing);
-            this.Load += new System.EventHandler(this.Form_Main_Load);
+            this.Activated += new System.EventHandler(this.Form_Main_Activated);
+            this.Deactivate += new System.EventHandler(this.Form_Main_Deactivate);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_main_FormClosing);
+            this.Load += new System.EventHandler(this.Form_main_Load);
+            this.LocationChanged += new System.EventHandler(this.Form_Main_LocationChanged);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form_Main_KeyDown);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Form_Main_KeyPress);
+            this.MouseCaptureChanged += new System.EventHandler(this.Form_Main_MouseCaptureChanged);
             this.panel2.ResumeLayout(false);
             this.navigatePanel_Help.ResumeLayout(false);
             this.navigatePanel_language.ResumeLayout(false);

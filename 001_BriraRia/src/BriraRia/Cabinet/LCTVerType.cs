@@ -6,6 +6,7 @@ namespace BriraRia.Cabinet
     public enum LCTVerType
     {
         Mars = 0,
-        Nepture = 1
+        Nepture = 1,
+        Sirus = 2
     }
 }

@@ -190,6 +190,15 @@ namespace BriraRia.Cabinet
         private RGBCameraPro totalRGBCameraPro = new RGBCameraPro();
         Form_Preview frmPriview;
 
+        /// <summary>
+        /// Loads this page's texts and its message table from the language file.
+        /// </summary>
+        public void RelaodLangMsg()
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Tab_Camera_String", out _infoTable);
+        }
+
         public Tab_Camera()
         {
             InitializeComponent();

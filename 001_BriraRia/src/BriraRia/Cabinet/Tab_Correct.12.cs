@@ -336,9 +336,9 @@ namespace BriraRia.Cabinet
                             case ExceptionOpertion.CreateDB:
                                 // Choosing to create a database raises the bd callback, if one is
                                 // set, and always ends this start without running calibration.
-                                if (bd != null)
+                                if (NeedCreatNewDataBaseEvent != null)
                                 {
-                                    bd(null, null);
+                                    NeedCreatNewDataBaseEvent(null, null);
                                 }
                                 return;
                             case ExceptionOpertion.ClearExcetionStateNotCreateDB:

@@ -467,7 +467,7 @@ namespace BriraRia.Cabinet
                 if (timeOver)
                 {
                     btn_startCorrect.Text = str_CorrectInstruction[0];
-                    bool bFlag = Form_Main.ErrLightGunManager(LightGunErrType.DevView_Lum_Unavailable, this.ParentForm);
+                    Form_Main.ErrLightGunManager(LightGunErrType.DevView_Lum_Unavailable, this.ParentForm);
                     AdjustPicBoxLblImgColor(CorrectStepsType.LightGunMeasLum, MarkImagStateType.Failed);
                     return false;
                 }
@@ -595,7 +595,7 @@ namespace BriraRia.Cabinet
             }
             // The error handler is called on success as well; what it does with SUCCESS is up to
             // it.
-            bool flag = Form_Main.ErrLightGunManager(tempError, this.ParentForm);
+            Form_Main.ErrLightGunManager(tempError, this.ParentForm);
             return tempError;
         }
         #endregion

@@ -42,7 +42,6 @@ namespace BriraRia.Cabinet
 		/// The delegate types below match the signatures of methods that are passed to Invoke or
 		/// BeginInvoke, so background work can reach the tab's controls on the UI thread.
 		/// </summary>
-		private delegate void StopCorrectExDel(bool isDefault);
 		private delegate void ShowDialogMessageDel(string strMsg, string strTitle);
 
 
@@ -86,12 +85,10 @@ namespace BriraRia.Cabinet
         /// </summary>
         private delegate void CloseDataBaseDel();
 
-		private delegate void ShowProcessDel(string text);
 
 		
 		private delegate void RefreshProcessTextDelegate(string processText, bool isShowCancelButton);
 
-		private delegate void ShowProcessTextDelegate(string processText, bool isShowCancelBtn, bool isShowPauseButton);
 
 		
 		private delegate void ManualInputMeasLvCxCy();

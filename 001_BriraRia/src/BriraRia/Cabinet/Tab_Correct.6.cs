@@ -79,7 +79,7 @@ namespace BriraRia.Cabinet
             SetGunMeasLum();
         }
         #endregion
-        private void AdjustPanelTimerProgress(bool PanelModeColorEnabled, bool TimerStartBtnEnabled, int ProgressBarValue)
+        private void AdjustPanelTimerProgress(bool PanelModeColorEnabled, bool TimerStartBtnEnabled, int ProgressBarValue = 0)
         {
             panel_correctMode.Enabled = PanelModeColorEnabled;
             panel_correctColor.Enabled = PanelModeColorEnabled;

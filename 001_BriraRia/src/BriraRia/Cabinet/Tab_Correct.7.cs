@@ -29,11 +29,6 @@ namespace BriraRia.Cabinet
 
         #region 委托
 
-        private delegate void RefreshPubliStateDel();
-        private delegate void SettoolStripStatusInfoDel(string strInfo);
-        private delegate void ShowDialogMessageDel(string strMsg, string strTitle);
-        private delegate void CheckOkOverDel();
-        private delegate void CloseDataBaseDel();
         #endregion
 
 

@@ -20,11 +20,23 @@ namespace BriraRia.Cabinet
     public partial class Tab_Correct
     {
         public event System.EventHandler ShowNeedRecorrectList;
+
+        /// <summary>
+        /// After a cabinet's coefficients are saved, the main window refreshes its list of
+        /// cabinets that need recorrecting.
+        /// </summary>
+        private void OnCheckCorrectIsSuccess(object sender, EventArgs e)
+        {
+            if (ShowNeedRecorrectList != null)
+            {
+                ShowNeedRecorrectList(sender, e);
+            }
+        }
         private void OnDBWriteCoefsEndedEvent(object sender, EventArgs Args)
         {
-            if (WriteCoefsEndedEvent != null)
+            if (DBWriteCoefsEndedEvent != null)
             {
-                WriteCoefsEndedEvent(sender, Args);
+                DBWriteCoefsEndedEvent(sender, Args);
             }
         }
 

@@ -127,6 +127,15 @@ namespace BriraRia.Cabinet
         private string str_WirteConfigErr = "写入边缘修正参数失败！";
 
         /// <summary>
+        /// Loads this page's texts and its message table from the language file.
+        /// </summary>
+        public void RelaodLangMsg()
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Tab_CorrectParas_String", out _infoTable);
+        }
+
+        /// <summary>
         /// 构造函数
         /// </summary>
         public Tab_CorrectParas()

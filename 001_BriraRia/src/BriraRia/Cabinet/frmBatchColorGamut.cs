@@ -132,6 +132,16 @@ namespace BriraRia.Cabinet
         }
 
         /// <summary>
+        /// Loads this window's texts and messages from the language file.
+        /// </summary>
+        private void RelaodLangMsg()
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmBatchColorGamut_String", out _infoTable);
+            UpdateMessageString(_infoTable);
+        }
+
+        /// <summary>
         /// 提示信息
         /// </summary>
         /// <param name="infoTable"></param>

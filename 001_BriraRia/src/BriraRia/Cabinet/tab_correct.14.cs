@@ -95,7 +95,7 @@ namespace BriraRia.Cabinet
             ErrMessageWrite.OutputTraceString("测试启动时间9");
 
             #region 单机检查
-            if (Form_Main.EnumFileType == Nova.Database.EnumFileType.Access)
+            if (Form_Main.EnumFileType == EnumFileType.Access)
             {
                 this.Enabled3PanelStartBtn(false, false);
                 // An oversized project database is closed before the check starts.
