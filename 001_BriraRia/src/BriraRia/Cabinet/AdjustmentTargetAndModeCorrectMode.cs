@@ -1,13 +1,13 @@
 namespace BriraRia.Cabinet
 {
-    /// <summary>
-    /// The target mode chosen on the target editor (UCAdjustmentTargetAndMode): luminance only,
-    /// normal colour, or colour by bins.
-    /// </summary>
+    /// <summary>The correction mode picked in UCAdjustmentTargetAndMode.</summary>
     public enum AdjustmentTargetAndModeCorrectMode
     {
-        Lum,
+        /// <summary>Chromaticity correction.</summary>
         NormalColor,
-        BinColor
+        /// <summary>Chromaticity correction of LEDs of several bins.</summary>
+        BinColor,
+        /// <summary>Luminance correction only.</summary>
+        Lum
     }
 }
