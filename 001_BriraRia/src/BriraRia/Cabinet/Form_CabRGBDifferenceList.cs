@@ -74,6 +74,25 @@ namespace BriraRia.Cabinet
             this.dataGridView1.Columns["Column_diffs"].HeaderText = text3;
             this.dataGridView1.Columns["Column_correctTime"].HeaderText = text4;
         }
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void Form_cabRGBDifferenceList_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Form_CabRGBDifferenceList_String", out _infoTable);
+            UpdateMessageString();
+            this.label_cabNums.Text = this._diffs.Count.ToString();
+            foreach (System.Collections.Generic.KeyValuePair<string, CabRGBHVDiff> diff in this._diffs)
+            {
+                DateTime correctTime;
+                this._correctTimeDic.TryGetValue(diff.Key, out correctTime);
+                this.dataGridView1.Rows.Add(diff.Key, "R", diff.Value.RedDiff, correctTime);
+                this.dataGridView1.Rows.Add(diff.Key, "G", diff.Value.GreenDiff, correctTime);
+                this.dataGridView1.Rows.Add(diff.Key, "B", diff.Value.BlueDiff, correctTime);
+            }
+        }
+
 
         protected override void Dispose(bool disposing)
         {

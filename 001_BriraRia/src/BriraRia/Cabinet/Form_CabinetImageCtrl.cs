@@ -209,6 +209,15 @@ namespace BriraRia.Cabinet
             }
         }
             
+
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void Form_cabinetImageCtrl_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            SendCurrentSettings();
+        }
     }
 
     /// <summary>

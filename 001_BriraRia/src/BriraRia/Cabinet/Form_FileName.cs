@@ -108,6 +108,15 @@ namespace BriraRia.Cabinet
                 textBox_targetsBackUpFileName.BackColor = Color.FromArgb(255,255,255);
             }
         }
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void Form_FileName_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Form_FileName_String", out _infoTable);
+        }
+
 
     }
 }

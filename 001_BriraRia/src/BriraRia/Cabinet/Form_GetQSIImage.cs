@@ -565,6 +565,16 @@ namespace BriraRia.Cabinet
                 Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, message, strTitle, MessageBoxButtons.OK);
             }
         }
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void Form_GetQSIImage_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Form_GetQSIImage_String", out _infoTable);
+            UpdateMessageString(_infoTable);
+        }
+
         #endregion  
     }
 }

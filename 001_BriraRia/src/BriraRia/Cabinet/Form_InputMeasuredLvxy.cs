@@ -488,6 +488,17 @@ namespace BriraRia.Cabinet
         #region 窗体设计器生成的代码
 
         private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void Form_InputMeasuredLvxy_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Form_InputMeasuredLvxy_String", out _infoTable);
+            AddColsToDatagridView(!Form_Main.LightgunManager.IsLightGunConnected);
+            UpdateMessageString();
+        }
+
 
         protected override void Dispose(bool disposing)
         {

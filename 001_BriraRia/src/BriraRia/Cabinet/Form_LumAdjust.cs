@@ -274,6 +274,15 @@ namespace BriraRia.Cabinet
         }
         #endregion
         #region 窗体自动变化函数
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void Form_luminanceAdjust_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Form_LumAdjust_String", out _infoTable);
+        }
+
 
         protected override void Dispose(bool disposing)
         {

@@ -376,12 +376,12 @@ namespace BriraRia.Cabinet
     }
 
     /// <summary>
-    /// Loads the language file lan\Form_Main.{language}.resources: the window's texts, its message
+    /// Loads the language file Lang\Form_Main.{language}.resources: the window's texts, its message
     /// table, and the texts of the pages that reload their own.
     /// </summary>
     private void UpdateLang(string language)
     {
-      LangResFile = Path.Combine(Application.StartupPath, "lan\\Form_Main." + language + ".resources");
+      LangResFile = SysInfo.LangPath + "Form_Main." + language + ".resources";
       MultiLanguageUtils.UpdateLanguage(LangResFile, this);
       MultiLanguageUtils.ReadLanguageResource(LangResFile, "Form_Main_String", out _infoTable);
       _tab_Authorization.RelaodLangMsg();

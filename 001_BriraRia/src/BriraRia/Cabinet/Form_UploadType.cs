@@ -51,6 +51,15 @@ namespace BriraRia.Cabinet
             this.DialogResult=DialogResult.OK;
             this.Close();
         }
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void Form_UploadType_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Form_UploadType_String", out _infoTable);
+        }
+
 
         protected override void Dispose(bool disposing)
         {

@@ -243,6 +243,15 @@ namespace BriraRia.Cabinet
             // visible.
             this.numericUpdown_pixCols.Focus();
         }
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void Form_screenInfo_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Form_screenInfo_String", out _infoTable);
+        }
+
 
         protected override void Dispose(bool disposing)
         {

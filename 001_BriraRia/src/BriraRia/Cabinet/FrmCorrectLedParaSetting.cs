@@ -102,6 +102,16 @@ namespace BriraRia.Cabinet
                 str_TemplateHeightRatioError = (string)_infoTable["str_TemplateHeightRatioError".ToLower()];
         }
 
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void FrmCorrectLedParaSetting_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "FrmCorrectLedParaSetting_String", out _infoTable);
+            UpdateMessageString(_infoTable);
+        }
+
         #endregion 私有函数
     }
 }

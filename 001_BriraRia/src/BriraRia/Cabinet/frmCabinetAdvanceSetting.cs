@@ -324,6 +324,16 @@ namespace BriraRia.Cabinet
         #endregion
         private Hashtable _infoTable;//系统提示语的hash表
         private bool _isAnalyzeSaturation;//是否需要分析饱和度
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmCabinetAdvanceSetting_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmCabinetAdvanceSetting_String", out _infoTable);
+            UpdateMessageString(_infoTable);
+        }
+
         #endregion
     }
 }

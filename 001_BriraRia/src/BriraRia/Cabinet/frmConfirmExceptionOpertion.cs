@@ -62,6 +62,16 @@ namespace BriraRia.Cabinet
         {
        }
 #endregion 
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmConfirmExceptionOpertion_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmConfirmExceptionOpertion_String", out _infoTable);
+            RefreshText(_infoTable);
+        }
+
 	
     }
      

@@ -92,5 +92,16 @@ namespace BriraRia.Cabinet
                 this.str_ConfirmUpdateConfig = (string)hashTable["str_ConfirmUpdateConfig".ToLower()];
             }
         }
+
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmCorrectParams_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            System.Collections.Hashtable infoTable;
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmCorrectParams_String", out infoTable);
+            RefreshText(infoTable);
+        }
     }
 }

@@ -137,5 +137,15 @@ namespace BriraRia.Cabinet
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
+
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmCreateDB_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmCreateProjectFile_String", out _infoTable);
+            RefreshText(_infoTable);
+        }
     }
 }

@@ -189,6 +189,16 @@ namespace BriraRia.Cabinet
                 this.str_PathNotEmpty = (_infoTable["str_PathNotEmpty".ToLower()] as string);
             }
         }
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmDatabaseConvert_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmDatabaseConvert_String", out _infoTable);
+            UpdateMessageString(_infoTable);
+        }
+
 
         protected override void Dispose(bool disposing)
         {

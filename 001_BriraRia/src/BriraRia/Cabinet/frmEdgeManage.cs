@@ -335,5 +335,15 @@ namespace BriraRia.Cabinet
                 }
             }
         }
+
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmEdgeManage_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmEdgeManage_String", out _infoTable);
+            RefreshText(_infoTable);
+        }
     }
 }

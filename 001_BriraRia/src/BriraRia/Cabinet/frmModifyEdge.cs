@@ -261,5 +261,15 @@ namespace BriraRia.Cabinet
             }
 
         }
+
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmModifyEdge_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmModifyEdge_String", out _infoTable);
+            RefreshText(_infoTable);
+        }
     }
 }

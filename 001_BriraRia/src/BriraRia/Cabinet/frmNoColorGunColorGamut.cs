@@ -252,5 +252,17 @@ namespace BriraRia.Cabinet
                 BCy = float.Parse(textBox_bCy.Text.Trim())
             };
         }
+
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmNoColorGunColorGamut_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            System.Collections.Hashtable infoTable;
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmNoColorGunColorGamut_String", out infoTable);
+            RefreshText(infoTable);
+            ViewInfo();
+        }
     }
 }

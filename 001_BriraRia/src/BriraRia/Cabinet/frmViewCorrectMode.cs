@@ -2183,5 +2183,16 @@ namespace BriraRia.Cabinet
             }
             SetTargetToControl(false);
         }
+
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmViewCorrectMode_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmViewCorrectMode_String", out _infoTable);
+            RelaodLangMsg();
+            SetColorGamut();
+        }
     }
 }

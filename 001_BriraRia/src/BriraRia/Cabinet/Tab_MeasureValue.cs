@@ -5,6 +5,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Nova.Control.Panel;
 using Nova.Resource.Language;
+using System;
+using Nova.Correct.Base;
 
 
 #endregion
@@ -14,7 +16,7 @@ namespace BriraRia.Cabinet
     /// <summary>
     /// 亮色度校正(标定目标值)设置
     /// </summary>
-    public class Tab_CabinetColorGunStandardization : System.Windows.Forms.UserControl
+    public class Tab_MeasureValue : System.Windows.Forms.UserControl
     {
         private System.ComponentModel.IContainer components;
         private Nova.Control.Panel.SeperatePanel seperatePanel_MeasureValue;
@@ -31,9 +33,101 @@ namespace BriraRia.Cabinet
         private System.Windows.Forms.DataGridViewTextBoxColumn Column4;      
 
 
-        public Tab_CabinetColorGunStandardization()
+        public Tab_MeasureValue()
         {
             InitializeComponent();          
+            this.dataGridView_chroma.Rows.Add(3);
+            this.dataGridView_chroma.Rows[0].Cells[0].Value = "R";
+            this.dataGridView_chroma.Rows[1].Cells[0].Value = "G";
+            this.dataGridView_chroma.Rows[2].Cells[0].Value = "B";
+            this.dataGridView_chroma.CellValueChanged += delegate { _isTabParasChanged = true; };
+            this.checkBox_EnableColorGun.CheckedChanged += delegate { _isTabParasChanged = true; };
+        }
+
+        private static readonly LEDColorType[] _rowColors = { LEDColorType.Red, LEDColorType.Green, LEDColorType.Blue };
+
+        private bool _isTabParasChanged = false;
+
+        /// <summary>
+        /// Raised when measured values are taken over into the parameters.
+        /// </summary>
+        public event System.EventHandler OriginalGunChangedEvent;
+
+        /// <summary>
+        /// Whether the page holds edits not yet taken over into the parameters.
+        /// </summary>
+        public bool IsTabParasChanged
+        {
+            get { return _isTabParasChanged; }
+        }
+
+        /// <summary>
+        /// true: shows the measured luminance and chromaticity of the bound parameters (LedCIE);
+        /// false: takes the page's values over into them.
+        /// </summary>
+        public void SetCurLightGunCfg(bool isLoadFromBindingsObject)
+        {
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            if (isLoadFromBindingsObject)
+            {
+                this.checkBox_EnableColorGun.Checked = paras.IsCarryColorimeter;
+                for (int i = 0; i < _rowColors.Length; i++)
+                {
+                    MonoChroma chroma = paras.LedCIE[_rowColors[i]];
+                    this.dataGridView_chroma.Rows[i].Cells[2].Value = chroma.LedLum.ToString();
+                    this.dataGridView_chroma.Rows[i].Cells[3].Value = chroma.LedCx.ToString();
+                    this.dataGridView_chroma.Rows[i].Cells[4].Value = chroma.LedCy.ToString();
+                }
+            }
+            else
+            {
+                paras.IsCarryColorimeter = this.checkBox_EnableColorGun.Checked;
+                for (int i = 0; i < _rowColors.Length; i++)
+                {
+                    MonoChroma chroma = paras.LedCIE[_rowColors[i]];
+                    chroma.LedLum = Convert.ToDouble(this.dataGridView_chroma.Rows[i].Cells[2].Value);
+                    chroma.LedCx = Convert.ToDouble(this.dataGridView_chroma.Rows[i].Cells[3].Value);
+                    chroma.LedCy = Convert.ToDouble(this.dataGridView_chroma.Rows[i].Cells[4].Value);
+                }
+                if (OriginalGunChangedEvent != null)
+                {
+                    OriginalGunChangedEvent(this, EventArgs.Empty);
+                }
+            }
+            _isTabParasChanged = false;
+        }
+
+        /// <summary>
+        /// Drops the page's edits and shows the parameters again.
+        /// </summary>
+        public void ResetLastEffectiveParasCfg()
+        {
+            SetCurLightGunCfg(true);
+        }
+
+        /// <summary>
+        /// Checks the page (luminance above 0, chromaticity inside (0, 1)) and takes it over; a
+        /// failing cell turns pink and false is returned.
+        /// </summary>
+        public bool SetResultValue()
+        {
+            bool isValid = true;
+            for (int i = 0; i < _rowColors.Length; i++)
+            {
+                for (int col = 2; col <= 4; col++)
+                {
+                    DataGridViewCell cell = this.dataGridView_chroma.Rows[i].Cells[col];
+                    double value;
+                    bool ok = double.TryParse(Convert.ToString(cell.Value), out value) && value > 0 && (col == 2 || value < 1);
+                    cell.Style.BackColor = ok ? Color.White : Color.Pink;
+                    isValid &= ok;
+                }
+            }
+            if (isValid)
+            {
+                SetCurLightGunCfg(false);
+            }
+            return isValid;
         }
        
         protected override void Dispose( bool disposing )

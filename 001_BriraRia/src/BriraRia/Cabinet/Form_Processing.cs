@@ -1,0 +1,217 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BriraRia.Cabinet
+{
+    /// <summary>
+    /// The "please wait" window of a long job: a line of text, a progress bar that fills over the
+    /// expected time (in seconds) given to the constructor, and a cancel button that raises
+    /// ExitEvent. ShowProcessText shows it beside its owner, ShowProcessTextDialog shows it modal,
+    /// RefreshText changes the text.
+    /// </summary>
+    public class Form_Processing : Form
+    {
+        private Label label_processText;
+        private ProgressBar progressBar_process;
+        private Button button_cancel;
+        private Timer timer_process;
+
+        private bool _isShowCancelButton = true;
+        private bool _isEnglish = false;
+        private string _lan = "zh-CN";
+
+        /// <summary>
+        /// Raised when the cancel button is pressed.
+        /// </summary>
+        public event EventHandler ExitEvent;
+
+        /// <summary>
+        /// The progress bar runs without an end.
+        /// </summary>
+        public Form_Processing()
+            : this(0)
+        {
+        }
+
+        /// <summary>
+        /// The progress bar fills over expectedSeconds seconds (0: it runs without an end).
+        /// </summary>
+        public Form_Processing(int expectedSeconds)
+        {
+            InitializeComponent();
+            if (expectedSeconds > 0)
+            {
+                progressBar_process.Style = ProgressBarStyle.Continuous;
+                progressBar_process.Maximum = expectedSeconds;
+                timer_process.Tick += new EventHandler(timer_process_Tick);
+            }
+            LocationOff = Point.Empty;
+        }
+
+        /// <summary>
+        /// Offset of the window from the centre of its owner.
+        /// </summary>
+        public Point LocationOff { get; set; }
+
+        public string ProcessText
+        {
+            get { return label_processText.Text; }
+            set { label_processText.Text = value; }
+        }
+
+        public bool IsShowCancelButton
+        {
+            get { return _isShowCancelButton; }
+            set
+            {
+                _isShowCancelButton = value;
+                button_cancel.Visible = value;
+            }
+        }
+
+        public bool IsEnglish
+        {
+            get { return _isEnglish; }
+            set
+            {
+                _isEnglish = value;
+                button_cancel.Text = value ? "Cancel" : "取消";
+            }
+        }
+
+        /// <summary>
+        /// Language of the window (zh-CN, en, ko-KR); anything but zh-CN shows English texts.
+        /// </summary>
+        public string Lan
+        {
+            get { return _lan; }
+            set
+            {
+                _lan = value;
+                IsEnglish = !"zh-CN".Equals(value);
+            }
+        }
+
+        /// <summary>
+        /// Shows the window without blocking, over its owner.
+        /// </summary>
+        public void ShowProcessText(Form parentForm, string processText)
+        {
+            ProcessText = processText;
+            PlaceOver(parentForm);
+            if (!Visible)
+            {
+                timer_process.Start();
+                if (parentForm != null && !parentForm.IsDisposed)
+                {
+                    Show(parentForm);
+                }
+                else
+                {
+                    Show();
+                }
+            }
+            Refresh();
+        }
+
+        /// <summary>
+        /// Shows the window modal over its owner; it stays until Close or Hide.
+        /// </summary>
+        public void ShowProcessTextDialog(Form parentForm, string processText)
+        {
+            ProcessText = processText;
+            if (Visible)
+            {
+                Refresh();
+                return;
+            }
+            PlaceOver(parentForm);
+            timer_process.Start();
+            if (parentForm != null && !parentForm.IsDisposed)
+            {
+                ShowDialog(parentForm);
+            }
+            else
+            {
+                ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// Changes the text of the shown window.
+        /// </summary>
+        public void RefreshText(Form parentForm, string processText)
+        {
+            ProcessText = processText;
+            Refresh();
+        }
+
+        private void PlaceOver(Form parentForm)
+        {
+            if (parentForm == null || parentForm.IsDisposed)
+            {
+                StartPosition = FormStartPosition.CenterScreen;
+                return;
+            }
+            StartPosition = FormStartPosition.Manual;
+            Location = new Point(parentForm.Left + (parentForm.Width - Width) / 2 + LocationOff.X,
+                                 parentForm.Top + (parentForm.Height - Height) / 2 + LocationOff.Y);
+        }
+
+        private void timer_process_Tick(object sender, EventArgs e)
+        {
+            // The bar stops one step short of the end: the job, not the clock, closes the window.
+            if (progressBar_process.Value < progressBar_process.Maximum - 1)
+            {
+                progressBar_process.Value++;
+            }
+        }
+
+        private void button_cancel_Click(object sender, EventArgs e)
+        {
+            if (ExitEvent != null)
+            {
+                ExitEvent(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            timer_process.Stop();
+            base.OnFormClosed(e);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label_processText = new Label();
+            this.progressBar_process = new ProgressBar();
+            this.button_cancel = new Button();
+            this.timer_process = new Timer();
+            this.SuspendLayout();
+            this.label_processText.Location = new Point(12, 12);
+            this.label_processText.Name = "label_processText";
+            this.label_processText.Size = new Size(336, 36);
+            this.progressBar_process.Location = new Point(12, 54);
+            this.progressBar_process.Name = "progressBar_process";
+            this.progressBar_process.Size = new Size(336, 18);
+            this.progressBar_process.Style = ProgressBarStyle.Marquee;
+            this.button_cancel.Location = new Point(273, 80);
+            this.button_cancel.Name = "button_cancel";
+            this.button_cancel.Size = new Size(75, 23);
+            this.button_cancel.Text = "取消";
+            this.button_cancel.Click += new EventHandler(this.button_cancel_Click);
+            this.timer_process.Interval = 1000;
+            this.ClientSize = new Size(360, 112);
+            this.ControlBox = false;
+            this.Controls.Add(this.label_processText);
+            this.Controls.Add(this.progressBar_process);
+            this.Controls.Add(this.button_cancel);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Name = "Form_Processing";
+            this.ShowInTaskbar = false;
+            this.Text = "";
+            this.ResumeLayout(false);
+        }
+    }
+}
