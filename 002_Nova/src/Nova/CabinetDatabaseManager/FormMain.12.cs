@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using CommonDataType;
-using Common;
+using static Nova.CabinetDatabaseManager.CommonDataType;
+using static Nova.CabinetDatabaseManager.Common;
 using Nova.Database;
 using System.IO;
 using Nova.Diagnostics.ExceptionHandle;
@@ -307,9 +307,9 @@ namespace Nova.CabinetDatabaseManager
                             foreach (string cabinetname in cabinetNameRGB.Keys)
                             {
                                 Nova.ColourGamut.ColorGamutTriangle tri = new Nova.ColourGamut.ColorGamutTriangle(
-                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.R), cabinetNameRGB[cabinetname].Red.Lum, cabinetNameRGB[cabinetname].Red.Cx, cabinetNameRGB[cabinetname].Red.Cy),
-                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.G), cabinetNameRGB[cabinetname].Green.Lum, cabinetNameRGB[cabinetname].Green.Cx, cabinetNameRGB[cabinetname].Green.Cy),
-                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.B), cabinetNameRGB[cabinetname].Blue.Lum, cabinetNameRGB[cabinetname].Blue.Cx, cabinetNameRGB[cabinetname].Blue.Cy),
+                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.RedLed), cabinetNameRGB[cabinetname].Red.Lum, cabinetNameRGB[cabinetname].Red.Cx, cabinetNameRGB[cabinetname].Red.Cy),
+                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.GreenLed), cabinetNameRGB[cabinetname].Green.Lum, cabinetNameRGB[cabinetname].Green.Cx, cabinetNameRGB[cabinetname].Green.Cy),
+                                    new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.BlueLed), cabinetNameRGB[cabinetname].Blue.Lum, cabinetNameRGB[cabinetname].Blue.Cx, cabinetNameRGB[cabinetname].Blue.Cy),
                                     "");
                                 testTlist.Add(tri);
                             }
