@@ -30,14 +30,6 @@ namespace BriraRia.Cabinet
         }
 
         /// <summary>
-        /// The kind of a database file (Nova.Database.FileProperty reads its first bytes).
-        /// </summary>
-        public static EnumFileType IsAllowedExtension(string fileName)
-        {
-            return Nova.Database.FileProperty.IsAllowedExtension(fileName);
-        }
-
-        /// <summary>
         /// 判断是否是允许的文件扩展名
         /// </summary>
         /// <param name="fileName"></param>
@@ -85,6 +77,27 @@ namespace BriraRia.Cabinet
         }
 
         /// <summary>
+        /// The type of a database file, told by its first two bytes as the overload above reads
+        /// them; a file that can't be read is Wrong.
+        /// </summary>
+        public static EnumFileType IsAllowedExtension(string strFilePath)
+        {
+            try
+            {
+                byte[] head = new byte[2];
+                using (FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read))
+                {
+                    fs.Read(head, 0, 2);
+                }
+                return new FileProperty().GetFileType(head[0].ToString() + head[1].ToString());
+            }
+            catch (Exception)
+            {
+                return EnumFileType.Wrong;
+            }
+        }
+
+        /// <summary>
         /// 根据字符串判断文件类型
         /// </summary>
         /// <param name="strFile"></param>
@@ -97,6 +110,9 @@ namespace BriraRia.Cabinet
             {
                 case "01":
                     eType = EnumFileType.Access;
+                    break;
+                case "8381": // "SQLite format 3"
+                    eType = EnumFileType.CabinetSqliteFile;
                     break;
                 default:
                     break;

@@ -14,6 +14,7 @@ using Nova.Correct.SingleColorHandle;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.ComputePublicParam;
 using Nova.Correct.CorrectDataAnalyse;
+using FileProperty = BriraRia.Cabinet.FileProperty;
 
 namespace Nova.CabinetDatabaseManager
 {

@@ -10,6 +10,7 @@ using Nova.Cabinet;
 using ProjectManage = Nova.Cabinet.ProjectManage;
 using System.Threading;
 using System.Globalization;
+using FileProperty = BriraRia.Cabinet.FileProperty;
 namespace Nova.CabinetDatabaseManager
 {
     public partial class FormMain : Form

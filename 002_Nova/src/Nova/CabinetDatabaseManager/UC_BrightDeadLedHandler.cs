@@ -12,6 +12,7 @@ using Nova.LanguageFile.AutoFormLanguageFile;
 using Nova.Control;
 using Nova.Cabinet.ProjectManage;//兼容.NCPro格式的数据库
 using Nova.Correct.Log;
+using FileProperty = BriraRia.Cabinet.FileProperty;
 
 
 namespace Nova.CabinetDatabaseManager
