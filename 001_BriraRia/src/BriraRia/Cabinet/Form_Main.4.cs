@@ -18,7 +18,6 @@ using Nova.Correct.SingleColorHandle;
 using Nova.Correct.Utlis;
 using Nova.Database;
 using Nova.Diagnostics;
-using Nova.File;
 using Nova.Log;
 using Nova.LogOut;
 using Nova.Reports.OutPut.Control;

@@ -7,9 +7,6 @@ using System.IO.Ports;
 
 using Nova.Control.Correct.ImagePointLocation;
 using Nova.Control.ToolBar;
-using Nova.Diagnostics.ExceptionHandle;
-using Nova.Diagnostics.TextSaver;
-using Nova.IO.OldAccessClass;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.Log;
 
@@ -65,6 +62,7 @@ namespace BriraRia.Cabinet
             }
             _calibrationCapture.LctCorrection = Form_Main.LCTCorrection;
             _calibrationCapture.ICameraController = Form_Main.CameraController;
+            Form_Main.CorrectManager.ICameraController = Form_Main.CameraController;
             _calibrationCapture.CameraProperys = GetRGBCameraPro();
             _calibrationCapture.DelayTime = _delayTime;
             
@@ -680,13 +678,13 @@ namespace BriraRia.Cabinet
             switch (((CabinetParasData)Form_Main.BindingParas.List[0]).CorrectTargetMode)
             {
                 case CorrectTargetMode.Lum:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.Lum;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.Lum;
                     break;
                 case CorrectTargetMode.NormalChroma:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.NormalChroma;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.NormalChroma;
                     break;
                 case CorrectTargetMode.BinChroma:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.BinChroma;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.BinChroma;
                     break;
             }
 

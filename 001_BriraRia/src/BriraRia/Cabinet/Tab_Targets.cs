@@ -96,7 +96,7 @@ namespace BriraRia.Cabinet
         /// <summary>
         /// 当前Xml文件备份
         /// </summary>
-        private readonly Nova.File.FileWatcher watcher = new Nova.File.FileWatcher();
+        private readonly Nova.IO.FileWatcher watcher = new Nova.IO.FileWatcher();
 
         /// <summary>
         /// 执行了界面点击或者其它所有操作使当前值发送变化时触发的事件
@@ -1524,7 +1524,7 @@ namespace BriraRia.Cabinet
             // started before the handler is attached.
             this.watcher.FilePath = this.Dir;
             this.watcher.Start(this.Dir);
-            this.watcher.FloderFileChangeEvent += new Nova.File.FileWatcher.FloderFileChangeHandle(wahcher_FloderFileChangeEvent);
+            this.watcher.FloderFileChangeEvent += new Nova.IO.FileWatcher.FloderFileChangeHandle(wahcher_FloderFileChangeEvent);
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using Nova.Correct.Log;
 using Nova.Correct.QuickViewCorrect;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Nova.Correct.QuickViewCorrectCommon;
-using Nova.Database.CoefsAccessor;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
@@ -1689,15 +1688,15 @@ namespace BriraRia.Cabinet
                 switch (ucAdjustmentTargetAndMode.AdjustmentTargetAndModeCorrectMode)
                 {
                     case AdjustmentTargetAndModeCorrectMode.Lum:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.Lum;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.Lum;
                         break;
 
                     case AdjustmentTargetAndModeCorrectMode.NormalColor:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.NormalChroma;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.NormalChroma;
                         break;
 
                     case AdjustmentTargetAndModeCorrectMode.BinColor:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.BinChroma;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.BinChroma;
                         break;
                 }
             }

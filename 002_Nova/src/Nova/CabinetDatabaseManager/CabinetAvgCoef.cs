@@ -5,7 +5,6 @@ using Nova.Correct.CoefDataManage;
 using System.Windows.Forms;
 using Nova.Correct.CorrectDataAnalyse;
 using Nova.Resource.Language;
-using Nova.Database.CoefsAccessor;
 namespace Nova.CabinetDatabaseManager
 {
     /// <summary>
