@@ -137,5 +137,30 @@ namespace Tests
                 Assert.False(lightGun.IsSelect);
             }
         }
+            private static Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo Gamut(float blueLum)
+        {
+            return new Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo
+            {
+                RCx = 0.68f, RCy = 0.31f, RLum = 100, GCx = 0.17f, GCy = 0.72f, GLum = 300,
+                BCx = 0.14f, BCy = 0.05f, BLum = blueLum, WCx = 0.31f, WCy = 0.33f, WLum = 400
+            };
+        }
+
+        [Fact]
+        public void TargetCheck_RefusesATargetBrighterThanTheLedsGive_AndNamesTheLed()
+        {
+            Nova.Correct.ComputeCommon.LEDColorType color = Nova.Correct.ComputeCommon.LEDColorType.White;
+            Assert.True(Nova.Control.Correct.AdjustmentTarget.CheckTarget.CheckTargetIsOk(Gamut(50), Gamut(45), ref color));
+            Assert.Equal(Nova.Correct.ComputeCommon.LEDColorType.White, color);
+
+            Assert.False(Nova.Control.Correct.AdjustmentTarget.CheckTarget.CheckTargetIsOk(Gamut(50), Gamut(60), ref color));
+            Assert.Equal(Nova.Correct.ComputeCommon.LEDColorType.Blue, color);
+
+            Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo flat = Gamut(50);
+            flat.GCy = 0;
+            color = Nova.Correct.ComputeCommon.LEDColorType.White;
+            Assert.False(Nova.Control.Correct.AdjustmentTarget.CheckTarget.CheckTargetIsOk(flat, Gamut(45), ref color));
+            Assert.Equal(Nova.Correct.ComputeCommon.LEDColorType.White, color);
+        }
     }
 }

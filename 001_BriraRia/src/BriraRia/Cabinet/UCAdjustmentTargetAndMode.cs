@@ -3,10 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using BriraRia.Cabinet;
+using Nova.Control;
+using Nova.Control.Correct.AdjustmentTarget;
 using BaseColorType = Nova.Correct.Base.LEDColorType;
 
-namespace Nova.Control.Correct.AdjustmentTarget
+namespace BriraRia.Cabinet
 {
     /// <summary>
     /// The target gamut editor with the correction mode (luminance, chromaticity, chromaticity of
