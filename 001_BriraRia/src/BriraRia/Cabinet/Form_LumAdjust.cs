@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Nova.Correct.Base;
-using Nova.Correct.CommonEnum;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.Log;
 using System.Drawing;

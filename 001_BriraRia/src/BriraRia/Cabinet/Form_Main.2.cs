@@ -6,7 +6,6 @@ using Nova.Correct.CabinetCorrectLib;
 using Nova.Correct.Cabinet.Manager;
 using Nova.Correct.CameraInterface;
 using Nova.Correct.ColorimeterManage;
-using Nova.Correct.CommonEnum;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.Log;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using Matrix;
 using Nova.CabinetToCabinet;
 using Nova.CABINET.Utility;
 using Nova.ColorCommon;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using Matrix;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;

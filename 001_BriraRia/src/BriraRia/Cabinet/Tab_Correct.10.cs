@@ -19,7 +19,6 @@ using Nova.Correct.SingleColorHandle;
 using Nova.Correct.ModuleCorrect;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Correct.AppCaptureImage;
-using Nova.Correct.CommonEnum;
 using Nova.Database;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;

@@ -8,7 +8,6 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using Matrix;
 using NCard;
 using Nova.CameraCtrl;
 using Nova.Control.Correct;

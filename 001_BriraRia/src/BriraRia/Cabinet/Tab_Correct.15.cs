@@ -20,7 +20,6 @@ using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
 using ProgressControls;
-using Matrix;
 using BriraRia.Correct.LCTScannerCommunicate;
 using Nova.Correct.AutoEquipmentMoudle;
 using Nova.Correct.Application;

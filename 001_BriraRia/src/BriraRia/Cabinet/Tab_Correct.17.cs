@@ -36,7 +36,6 @@ using Nova.Cabinet.ProjectManage;
 using Nova.Correct.RedThermometricInstrumentManage;
 using Nova.Correct.Checksum.Base;
 using Nova.Correct.ColorimeterManage;
-using Matrix;
 using Nova.Correct.ColorimeterManage.Model;
 
 using Nova.Control.NVControl;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
-using Matrix;
 using LCT3Lib;
 using IPAddressControlLib;
 using Nova.Control;

@@ -11,7 +11,6 @@ using Nova.LCT.CorrectionProtocol;
 using Nova.Database;
 using Nova.Correct.Log;
 using Nova.Correct.Cabinet;
-using Matrix;
 using Nova.Resource.Language;
 using System.Collections.Generic;
 using Nova.Windows.Forms;

@@ -8,7 +8,6 @@ using Nova.Correct.Application;
 using Nova.Correct.Cabinet;
 using Nova.Correct.Cabinet.Manager;
 using Nova.Control.Correct.PreviewForm;
-using Nova.Correct.CommonEnum;
 using Nova.Resource.Language;
 using Nova.Correct.ComputeCommon;
 using Nova.Windows.Forms;

@@ -7,7 +7,6 @@ using Nova.Control.Correct.AdjustmentTarget;
 using System.Collections;
 using System.ComponentModel;
 using ColorAlgoLib;
-using Matrix;
 
 using Nova.Correct.Base;
 using Nova.Control.ColorGamut;

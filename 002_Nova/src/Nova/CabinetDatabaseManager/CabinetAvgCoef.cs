@@ -3,7 +3,6 @@ using Nova.Database;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.CoefDataManage;
 using System.Windows.Forms;
-using Nova.Correct.CorrectDataAnalyse;
 using Nova.Control.ProgressControls;
 using Nova.Resource.Language;
 namespace Nova.CabinetDatabaseManager

@@ -1,7 +1,6 @@
 using static Nova.CabinetDatabaseManager.Common;
 using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova.Correct.Base;
-using Nova.Correct.Base.CommonEnum;
 using Nova.Correct.Log;
 using Nova.Correct.Process;
 using Nova.Correct.Process.CreateAdjustCoef;

@@ -15,7 +15,6 @@ using Nova.ColourGamut;
 using Nova.Correct.LumChroma;
 using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Base;
-using Nova.Correct.CommonEnum;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Database;
 using Nova.Windows.Forms;

@@ -12,12 +12,10 @@ using Nova.Cabinet.ProjectManage;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.EdgeManager;
 
-using Nova.Correct.CommonEnum;
 using Nova.Correct.Log;
 using Nova.Correct.ColorGamutInfo;
 using Nova.Correct.RGBAreaDataOper;
 using Nova.Correct.ComputePublicParam;
-using Nova.Correct.CorrectDataAnalyse;
 using Nova.Correct.QSICoefDataManage;
 
 
