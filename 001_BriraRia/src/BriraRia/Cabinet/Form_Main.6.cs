@@ -35,7 +35,6 @@ using Nova.Windows.Forms;
 using Nova.Correct;
 using Nova.Correct.AutoEquipmentMoudle;
 using Nova.FileBackUp;
-using Nova.Correct.QuickViewCorrect.Communication;
 using Nova.Control.Panel;
 
 namespace BriraRia.Cabinet

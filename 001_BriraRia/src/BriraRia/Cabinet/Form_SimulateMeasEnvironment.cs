@@ -1,4 +1,3 @@
-using Nova.ColorGamut;
 using Nova.Correct.Cabinet;
 using Nova.Runtime.Serialization;
 using System;

@@ -14,7 +14,6 @@ using Nova.Control.Correct;
 using Nova.Control.Panel;
 using Nova.Control.SeperatePanel;
 using Nova.Correct;
-using Nova.Correct.Algorithm.MathModel;
 using Nova.Correct.Algorithm.TCInterpolation;
 using Nova.Correct.AppCaptureImage;
 using Nova.Correct.Application;

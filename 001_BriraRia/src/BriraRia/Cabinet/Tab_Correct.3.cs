@@ -18,7 +18,6 @@ using Nova.Correct.Application;
 using Nova.Correct.Base;
 using Nova.Correct.CameraInterface;
 using Nova.Correct.CorrectProcess;
-using Nova.Correct.Curve;
 using Nova.Correct.Log;
 using Nova.Correct.LostPixel;
 using Nova.Correct.RedThermometric;

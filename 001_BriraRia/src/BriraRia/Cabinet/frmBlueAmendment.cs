@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.Application;
-using Nova.Correct.ColorGamut;
 using Nova.Correct.PictureColorCollector;
 using Nova.LCT.CorrectionProtocol;
 using Nova.LCT.GigabitSystem.CommunicationStrategy;
