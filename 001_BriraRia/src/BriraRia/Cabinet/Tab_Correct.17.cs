@@ -32,7 +32,6 @@ using Nova.Cabinet.ProjectManage;
 using Nova.Correct.RedThermometricInstrumentManage;
 using Nova.Correct.Checksum.Base;
 using Nova.Correct.ColorimeterManage;
-using Matrix;
 
 using Nova.Windows.Forms;
 using Nova.Correct.NovaException;
@@ -54,8 +53,6 @@ using Nova.Correct.CorrectCommon;
 using System.Diagnostics.Eventing.Reader;
 using System.Collections.Concurrent;
 using Nova.Correct.ComputeCommon;
-using Nova.Correct.ComputeCommon.CalculateAmend;
-using Nova.Correct.QuickViewCorrect.FrmQuickViewManage;
 using BriraRia.Correct;
 using Nova.Correct.AutoEquipmentMoudle;
 using Nova.Correct.CorrectProgress;
