@@ -847,18 +847,18 @@ namespace Nova.CabinetDatabaseManager
             this.Font = new Font("宋体", 9);
             // Controls holds only direct children, so the tab pages and groupBox3 are walked
             // separately to reach their own children.
-            foreach (Control ctl in this.Controls)
+            foreach (System.Windows.Forms.Control ctl in this.Controls)
             {
                 ctl.Font = new Font("宋体", 9);
             }
 
-            foreach (Control ctl in this.tabControl_CoefAdjust.Controls)
+            foreach (System.Windows.Forms.Control ctl in this.tabControl_CoefAdjust.Controls)
             {
                 ctl.Font = new Font("宋体", 9);
             }
 
 
-            foreach (Control ctl in this.groupBox3.Controls)
+            foreach (System.Windows.Forms.Control ctl in this.groupBox3.Controls)
             {
                 ctl.Font = new Font("宋体", 9);
             }

@@ -55,15 +55,15 @@ namespace Nova.CabinetDatabaseManager
                 return;
             }
             this.Font = new Font("宋体", 9);
-            foreach (Control item in this.Controls)
+            foreach (System.Windows.Forms.Control item in this.Controls)
             {
                 item.Font = new System.Drawing.Font("宋体", 9);
             }
-            foreach (Control item in tabControl_CoefAdjust.Controls)
+            foreach (System.Windows.Forms.Control item in tabControl_CoefAdjust.Controls)
             {
                 item.Font = new System.Drawing.Font("宋体", 9);
             }
-            foreach (Control item in groupBox3.Controls)
+            foreach (System.Windows.Forms.Control item in groupBox3.Controls)
             {
                 item.Font = new System.Drawing.Font("宋体", 9);
             }
@@ -150,15 +150,15 @@ namespace Nova.CabinetDatabaseManager
                 return;
             }
             this.Font = new Font("宋体", 9);
-            foreach (Control item in this.Controls)
+            foreach (System.Windows.Forms.Control item in this.Controls)
             {
                 item.Font = new System.Drawing.Font("宋体", 9);
             }
-            foreach (Control item in tabControl_CoefAdjust.Controls)
+            foreach (System.Windows.Forms.Control item in tabControl_CoefAdjust.Controls)
             {
                 item.Font = new System.Drawing.Font("宋体", 9);
             }
-            foreach (Control item in groupBox3.Controls)
+            foreach (System.Windows.Forms.Control item in groupBox3.Controls)
             {
                 item.Font = new System.Drawing.Font("宋体", 9);
             }

@@ -24,7 +24,7 @@ namespace Nova.CabinetDatabaseManager
         {
             this.Font = new System.Drawing.Font("宋体", 9);
 
-            foreach (Control ctl in this.Controls)
+            foreach (System.Windows.Forms.Control ctl in this.Controls)
             {
                 ctl.Font = new System.Drawing.Font("宋体", 9);
             }
