@@ -1,7 +1,6 @@
 using System;
 using Nova.Database;
 using Nova.Cabinet.ProjectManage;
-using Nova.Correct.CoefDataManage;
 using System.Windows.Forms;
 using Nova.Correct.CorrectDataAnalyse;
 using Nova.Control.ProgressControls;

@@ -6,7 +6,6 @@ using System.IO;
 using Nova.Database;
 using static Nova.CabinetDatabaseManager.Common;
 using static Nova.CabinetDatabaseManager.CommonDataType;
-using CloseXYZRGB;
 using Nova.ColourGamut;
 
 using System.Threading;

@@ -1,15 +1,9 @@
 using static Nova.CabinetDatabaseManager.Common;
-using Common.Language;
-using Nova.CCS.Communication.BufferHandle;
 using Nova.Control.ColorGamut;
 using Nova.Control.Panel;
-using Nova.Control.SpectrumMeasurementTool;
 using Nova.Correct;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Correct.ComputeCommon;
-using Nova.Correct.ExcelExportOperate;
-using Nova.Correct.VS2015;
-using Nova.CorrectFiles;
 using Nova.Database;
 using Nova.Windows.Forms;
 using System;

@@ -5,27 +5,15 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
-using Nova.Test;
-using Nova.Test.RCRControl;
 using Nova.ColourGamut;
-using Nova.LCM;
-using Nova.Controls;
 using Nova.LCT.GigabitSystem.Common;
-using Nova.LCT.PublicHandle;
 using Nova.Cabinet.ProjectManage;
 using Nova.Database;
-using Nova.Control.Correct.CommonControl;
-using com.nova.colourmeasure;
 
-using Nova.Correct.CalcTarget;
 using Nova.Correct.Application;
-using Nova.Correct.CorrectFile;
 using Nova.CommonTools;
 using Nova.Correct.ColorGamutInfo;
 using Nova.Correct.PolynomialChroma;
-using Nova.Correct.Security;
-using Nova.ImgManager;
-using Msg=Nova.LCT.GigabitSystem.Common.Msg;
 
 namespace Nova.CabinetDatabaseManager
 {

@@ -13,7 +13,6 @@ using Microsoft.VisualBasic.FileIO;
 using Nova.Correct;
 using Nova.Correct.Base;
 using Nova.Database;
-using Nova.Correct.Corr;
 
 namespace Nova.CabinetDatabaseManager
 {

@@ -1,17 +1,9 @@
 using static Nova.CabinetDatabaseManager.Common;
 using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova.Correct.Base;
-using Nova.Correct.Base.CommonEnum;
 using Nova.Correct.Log;
-using Nova.Correct.Process;
-using Nova.Correct.Process.CreateAdjustCoef;
-using Nova.Correct.Process.CreateCoef;
-using Nova.Correct.Process.CreateCoef.EdgeManager;
-using Nova.Correct.Process.Image;
-using Nova.Correct.Process.SigleColor;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct.PolynomialChroma;
-using Nova.Correct.Process.CreateCoef.CrossHandle;
 using Nova.Database;
 using Nova.Diagnostics.ExceptionHandle;
 using Nova.IO;

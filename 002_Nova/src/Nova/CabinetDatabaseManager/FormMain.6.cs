@@ -12,7 +12,6 @@ using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Control.ColorGamut;
 using Nova.Control.Panel;
 using Nova.ColourGamut;
-using Nova.Correct.LumChroma;
 using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Base;
 using Nova.Correct.CommonEnum;
@@ -23,7 +22,6 @@ using Nova.Windows.Forms;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.RGBAreaDataOper;
 using Nova.Correct.Log;
-using Nova.Correct.ImageProcessor;
 namespace Nova.CabinetDatabaseManager
 {
     public partial class FormMain : Form

@@ -12,12 +12,10 @@ using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova;
 using Nova.CabinetDatabaseManager;
 using Nova.Control.Correct.AdjustmentTarget;
-using Nova.CorrectCoef.CommonData;
 using Nova.Correct.CommonEnum;
 using Nova.Correct.Log;
 using BriraRia.Cabinet;
 using Nova.Cabinet;
-using CabinetDataManage;
 using Microsoft.VisualBasic.FileIO;
 using MultiLanguageUtils = Nova.Resource.Language.MultiLanguageUtils;
 using ReadTemperatureData = Nova.Correct.AdvanceCommon.ReadTemperatureData;
@@ -29,8 +27,6 @@ using System.Drawing.Imaging;
 using System.Globalization;
 
 using Nova.Windows.Forms;
-using Nova.CorrectCoef.Data;
-using Nova.CorrectCoef.Operator;
 using Nova.Correct.Base;
 using System.Security.Cryptography;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
-using Nova.Correct.CabinetCorrectDataManage;
 using Nova.Control.ColorGamut;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.ColourGamut;
@@ -14,7 +13,6 @@ using Nova.Resource.Language;
 using Nova.Database;
 using Nova.Correct.Base;
 using static Nova.CabinetDatabaseManager.Common;
-using Common.Global;
 
 namespace Nova.CabinetDatabaseManager
 {

@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 using Nova.ColourGamut;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.ComputeCommon;
-using Nova.Correct.EdgeManager;
 
 using Nova.Correct.CommonEnum;
 using Nova.Correct.Log;
