@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct.Base;
 using Nova.Correct.ComputePublicParam;
-using Nova.Correct.PolynomialChroma;
 using Nova.Database;
 using static Nova.CabinetDatabaseManager.Common;
 using static Nova.CabinetDatabaseManager.CommonDataType;
@@ -113,7 +112,7 @@ namespace Nova.CabinetDatabaseManager
         private CommonComputePublic commonCompute = new CommonComputePublic();
         private bool _isComputePublicParam = false;
         private bool _computePublicResult = false;
-        private PolyChromaInterpolation polynomialChroma = new PolyChromaInterpolation();
+        private Nova.Correct.PolynomialChroma.PolynomialChroma polynomialChroma = new Nova.Correct.PolynomialChroma.PolynomialChroma();
         private float[] _XYZBinRatio;
         private List<float[]> redListLxy = new List<float[]>();
         private List<float[]> greenListLxy = new List<float[]>();
