@@ -5,7 +5,6 @@ using Nova.Correct.Log;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct.PolynomialChroma;
 using Nova.Database;
-using Nova.Diagnostics.ExceptionHandle;
 using Nova.IO;
 using Nova.LanguageFile.AutoFormLanguageFile;
 using System;
