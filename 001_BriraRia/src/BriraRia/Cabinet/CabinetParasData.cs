@@ -6,9 +6,8 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Drawing;
 
-using Nova.LCT.GigabitSystem.Common;
+using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Correct.Application;
-using Nova.Database.CoefsAccessor;
 using Nova.Control.Correct;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Correct.Base;

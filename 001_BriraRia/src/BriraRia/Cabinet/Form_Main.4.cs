@@ -4,10 +4,8 @@ using Nova.Cabinet.ProjectManage;
 using Nova.Cabinet.Report;
 using Nova.Cabinet.Report.Datamodel;
 using Nova.Control;
-using Nova.Control.Attachment;
 using Nova.Control.Panel;
 using Nova.Control.ToolBar;
-using Nova.Control.UserControl;
 using Nova.Correct.Application;
 using Nova.Correct.Base;
 using Nova.Correct.Cabinet;
@@ -20,7 +18,6 @@ using Nova.Correct.SingleColorHandle;
 using Nova.Correct.Utlis;
 using Nova.Database;
 using Nova.Diagnostics;
-using Nova.File;
 using Nova.Log;
 using Nova.LogOut;
 using Nova.Reports.OutPut.Control;
@@ -373,6 +370,21 @@ namespace BriraRia.Cabinet
       ConfigDataAccessor.SaveInfo(SysData);
       UpdateLang(strText);
       return;
+    }
+
+    /// <summary>
+    /// Loads the language file Lang\Form_Main.{language}.resources: the window's texts, its message
+    /// table, and the texts of the pages that reload their own.
+    /// </summary>
+    private void UpdateLang(string language)
+    {
+      LangResFile = SysInfo.LangPath + "Form_Main." + language + ".resources";
+      MultiLanguageUtils.UpdateLanguage(LangResFile, this);
+      MultiLanguageUtils.ReadLanguageResource(LangResFile, "Form_Main_String", out _infoTable);
+      _tab_Authorization.RelaodLangMsg();
+      _tabCamera.RelaodLangMsg();
+      _tabCorretParasSet.RelaodLangMsg();
+      RefreshState();
     }
 
 

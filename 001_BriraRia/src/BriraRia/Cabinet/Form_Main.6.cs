@@ -14,19 +14,14 @@ using Nova.Control;
 using Nova.Correct.ColorimeterManage;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.Cabinet;
-using Nova.IO;
 using Nova.Correct.Application;
 using Nova.Resource.Language;
 using Nova.Control.Correct;
 using Nova.Control.ToolBar;
 using Nova.LCT.CorrectionProtocol;
-using Nova.LCT.GigabitSystem.Common;
-using Nova.LCT.GigabitSystem.Common.Util;
-using Nova.LCT.GigabitSystem.Serialization;
 using BriraRia.Correct.LCTScannerCommunicate;
 using Nova.Correct.Log;
 using BriraRia.Cabinet.ModuleCorrect;
-using Nova.LCT.SaturationManager;
 using Nova.Correct.Cabinet.Manager;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.AuthorManage;
@@ -97,7 +92,6 @@ namespace BriraRia.Cabinet
 		private delegate void ErrDBManagerDel( CabinetDBOperateResType err, Control FatherControl );
 		private delegate void ErrLCTManagerDel( long err, Control FatherControl );
 		private delegate void ErrCorrectManagerDel( UInt32 err, Control FatherControl );
-		private delegate void ShowDialogMessageDel( String strMsg, String strTitle );
 
 		#endregion // SDK错误处理委托
 
@@ -203,6 +197,10 @@ namespace BriraRia.Cabinet
         public static string _CompanyID = "";
 
         public static bool _BigCabinetCorrect = false;
+        /// <summary>
+        /// H/V revise difference from which Tab_CreatDB lists a cabinet for recorrection.
+        /// </summary>
+        public static double ErrTolerance = 0.1;
 
         /// <summary>
         /// A Windows Forms timer raises Tick on the UI thread, so its handlers can touch controls

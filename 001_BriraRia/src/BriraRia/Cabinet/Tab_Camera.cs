@@ -13,14 +13,12 @@ using System.Windows.Forms;
 using IPAddressControlLib;
 using Nova.CameraCtrl;
 using Nova.Control.Correct.ImagePointLocation;
-using Nova.Control.SeperatePanel;
 using Nova.Correct.Application;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.Base;
 using Nova.Correct.CameraInterface;
 using Nova.Correct.Cabinet;
 using Nova.Correct.FullScreen.NewCorrect;
-using Nova.Correct.LCT;
 using Nova.Correct.Log;
 using Nova.Correct.Saturability;
 using Nova.Correct.SingleColorHandle;
@@ -35,6 +33,7 @@ using Nova.Database;
 using System.Diagnostics;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct;
+using BriraRia.Correct.SaturationManager;
 using HintType = Nova.Correct.Saturability.SaturabilityAndImagingArea.HintType;
 namespace BriraRia.Cabinet
 {
@@ -189,6 +188,15 @@ namespace BriraRia.Cabinet
 
         private RGBCameraPro totalRGBCameraPro = new RGBCameraPro();
         Form_Preview frmPriview;
+
+        /// <summary>
+        /// Loads this page's texts and its message table from the language file.
+        /// </summary>
+        public void RelaodLangMsg()
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "Tab_Camera_String", out _infoTable);
+        }
 
         public Tab_Camera()
         {

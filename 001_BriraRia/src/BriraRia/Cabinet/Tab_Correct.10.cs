@@ -7,8 +7,6 @@ using System.IO.Ports;
 
 using Nova.Control.Correct.ImagePointLocation;
 using Nova.Control.ToolBar;
-using Nova.Control.ToolBar.CustomPanel;
-using Nova.IO.OldAccessClass;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.Log;
 
@@ -20,18 +18,15 @@ using Nova.Correct.SingleColorHandle;
 using Nova.Correct.ModuleCorrect;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Correct.AppCaptureImage;
+using Nova.CameraCtrl;
 using Nova.Correct.CommonEnum;
 using Nova.Database;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
-using Nova.Control.PicViewer;
 using Nova.Runtime.Serialization;
 using nscreateprojectcfg;
-using Nova.Control.CorrectDataGridView;
-using Nova.Control.SeperatePanel;
 using Nova.Correct.Base;
 using Nova.Correct.QSICaptureImage;
-using nbarcodejar;
 using LCT3Lib;
 using Nova.Control;
 using PropertiesIni;
@@ -40,7 +35,6 @@ using Nova.Windows.Forms;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Ini;
 using Nova.Correct.DataAnalysis;
-using Nova.Control.Panel.DoubleBuffenPanel;
 
 namespace BriraRia.Cabinet
 {
@@ -68,6 +62,7 @@ namespace BriraRia.Cabinet
             }
             _calibrationCapture.LctCorrection = Form_Main.LCTCorrection;
             _calibrationCapture.ICameraController = Form_Main.CameraController;
+            Form_Main.CorrectManager.ICameraController = Form_Main.CameraController;
             _calibrationCapture.CameraProperys = GetRGBCameraPro();
             _calibrationCapture.DelayTime = _delayTime;
             
@@ -683,13 +678,13 @@ namespace BriraRia.Cabinet
             switch (((CabinetParasData)Form_Main.BindingParas.List[0]).CorrectTargetMode)
             {
                 case CorrectTargetMode.Lum:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.Lum;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.Lum;
                     break;
                 case CorrectTargetMode.NormalChroma:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.NormalChroma;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.NormalChroma;
                     break;
                 case CorrectTargetMode.BinChroma:
-                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Correct.Application.CorrectModeType.BinChroma;
+                    _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.BinChroma;
                     break;
             }
 

@@ -7,12 +7,10 @@ using System.Threading;
 using System.Data.OleDb;
 using Nova.Correct.ColorVision;
 using Nova.Correct.ColorVision.Base;
-using Nova.Correct.ColorVision.CameraCCD;
 using Nova.Correct.BarcodeManage;
 using Nova.Correct.Application;
 using Nova.Correct.Others;
 using Nova.Correct.ColorVision.Calculation;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Correct.ColorVision.Others;
 using Nova.Control;
 using Nova.Control.Correct;
@@ -37,102 +35,6 @@ namespace BriraRia.Cabinet
 {
     public partial class Tab_Correct : System.Windows.Forms.UserControl
     {
-        #region 成员变量
-        //-----------------------       v3.0.1 及以下所使用的成员变量...       -------------------------
-        //线程时使用
-        private int _curColorIndex;
-        private Nova.Correct.CorrectProcess.CorrectProcessManage _correctProcessManage;
-        private bool _isModifyTarget;
-        //----------------------- 
-
-        //---------------------------------------------------------------------------------
-        //设定校正模式和进度大屏幕校正模式中，进度测试图的标记。
-        private bool _isAnalyseRed;
-        private bool _isAnalyseGreen;
-        private bool _isAnalyseBlue;
-        /// <summary>
-        /// 进度显示框
-        /// </summary>
-        private Form_Processing _frmProcessing;
-        int currentRed;
-        int currentGreen;
-        int currentBlue;
-
-        /// <summary>
-        /// 当前暂停校正是否成功
-        /// </summary>
-        private bool _DealLastCorrectOK = false;
-        /// <summary>
-        /// 当前暂停校正是否在执行
-        /// </summary>
-        private bool _DealLastCorrecting = false;
-        #endregion
-        private ToolStripStatusLabel toolStripStatusLabel_info;  //主窗体的状态栏
-        #region 开发需求中用到的全局变量及函数
-        /// <summary>
-        /// 自定义脚本
-        /// </summary>
-        private Form_SelfDefineSteps _selfDefineFrom;
-        /// <summary>
-        /// 过流校正流程
-        /// </summary>
-        private List<CorrectStepsType> _autoCorrectStepsList;
-
-        /// <summary>
-        /// 手动等待线程事件
-        /// </summary>
-        private ManualResetEvent _manualWaitEvent;
-
-        /// <summary>
-        /// 手动输入测量值的对话框结果值
-        /// </summary>
-        private DialogResult _manualInputMeasValueDiaRes;
-
-        /// <summary>
-        /// 过流校正时，Analyzing R LED Image&hellip; 字符串
-        /// </summary>
-        private string str_AnalyzingRLedImage = "Analyzing R LED Image";
-        private string str_AnalyzingGLedImage = "Analyzing G LED Image";
-        private string str_AnalyzingBLedImage = "Analyzing B LED Image";
-        private string str_FilterWheel = "Filter Wheel";
-
-        /// <summary>
-        /// 标记位1
-        /// </summary>
-        private string _fixedBitOne;
-        /// <summary>
-        /// 标记位2
-        /// </summary>
-        private string _fixedBitTwo;
-        /// <summary>
-        /// 标记位3
-        /// </summary>
-        private string _separator;
-
-        /// <summary>
-        /// 模组ID信息定义
-        /// </summary>
-        private SerializableDictionary<string, ModuleIDInfo> _moduleIdDic = new SerializableDictionary<string, ModuleIDInfo>();
-
-        /// <summary>
-        /// 模组拓扑连接信息
-        /// </summary>
-        private Dictionary<string, FlashTopology> _flashTopologyDic;
-
-        /// <summary>
-        /// 目标点时的亮度
-        /// </summary>
-        private int _bright;
-
-        /// <summary>
-        /// 采集顺序信息，key为当前采集点index，value为采集的顺序号
-        /// </summary>
-        private Dictionary<int, int> _captureOrder = new Dictionary<int, int>();
-
-        #endregion
-
-        //  Parameters Language Table
-        private static Hashtable _infoTable;
 
         private void _correctProcessManage_ProcessStepInfoEvent(object sender, Nova.Correct.Application.ProcessStepInfoEventArgs e)
         {

@@ -13,7 +13,6 @@ using NCard;
 using Nova.CameraCtrl;
 using Nova.Control.Correct;
 using Nova.Control.Panel;
-using Nova.Control.SeperatePanel;
 using Nova.Correct;
 using Nova.Correct.Algorithm.MathModel;
 using Nova.Correct.Algorithm.TCInterpolation;
@@ -32,14 +31,11 @@ using Nova.Correct.SingleColorHandle;
 using Nova.Correct.WindowsMediaPlayer.Sound;
 using Nova.Diagnostics;
 using Nova.Imaging;
-using Nova.IO;
 using Nova.Ip;
 using Nova.Lcm.Base;
 using Nova.Lcm.Device.MCTS300INTER361;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Resource.Language;
 using Nova.FileBackUp;
-using Nova.Resource.SingleLCT;
 using Nova.Windows.Forms;
 #endregion
 namespace BriraRia.Cabinet
@@ -336,9 +332,9 @@ namespace BriraRia.Cabinet
                             case ExceptionOpertion.CreateDB:
                                 // Choosing to create a database raises the bd callback, if one is
                                 // set, and always ends this start without running calibration.
-                                if (bd != null)
+                                if (NeedCreatNewDataBaseEvent != null)
                                 {
-                                    bd(null, null);
+                                    NeedCreatNewDataBaseEvent(null, null);
                                 }
                                 return;
                             case ExceptionOpertion.ClearExcetionStateNotCreateDB:
@@ -475,7 +471,7 @@ namespace BriraRia.Cabinet
                 // A successful read of the stored cabinet pixel size clears the reload flag; if
                 // the read fails, the previous CabinetCorrectInfo is kept.
                 if (Form_Main.DBOperation.GetCabinetPixel(ref CabinetCorrectInfo) ==
-                    CabinetDBOperateResType.DBOperateSuccessful)
+                    Nova.Database.CabinetDBOperateResType.DBOperateSuccessful)
                 {
                     Form_Main.IsReLoadDB = false;
                 }

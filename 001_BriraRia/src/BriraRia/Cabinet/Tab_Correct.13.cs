@@ -1,10 +1,8 @@
-using Nova.Control.PicViewer;
 using Nova.Control.ToolBar;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.SingleColorHandle;
 using Nova.Database;
 using Nova.LCT.GigabitSystem.DataClass;
-using Nova.LCT.GigabitSystem.Repository;
 using Nova.Messages;
 using Nova.Resource.Language;
 using BriraRia.Cabinet.Correct;

@@ -7,16 +7,13 @@ using Nova.Cabinet;
 using Nova.CameraCtrl;
 using Nova.Control;
 using Nova.Control.Correct;
-using Nova.Control.RectangularGridLayout;
 using Nova.Control.Panel;
 using Nova.Control.ToolBar;
 using Nova.Correct;
 using Nova.Correct.ColorimeterManage;
 using Nova.Correct.Log;
 using Nova.Database;
-using Nova.Database.CoefsAccessor;
 using Nova.Diagnostics;
-using Nova.IO;
 using Nova.LCT.CorrectionProtocol;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Resource.Language;
@@ -467,7 +464,7 @@ namespace BriraRia.Cabinet
                 if (timeOver)
                 {
                     btn_startCorrect.Text = str_CorrectInstruction[0];
-                    bool bFlag = Form_Main.ErrLightGunManager(LightGunErrType.DevView_Lum_Unavailable, this.ParentForm);
+                    Form_Main.ErrLightGunManager(LightGunErrType.DevView_Lum_Unavailable, this.ParentForm);
                     AdjustPicBoxLblImgColor(CorrectStepsType.LightGunMeasLum, MarkImagStateType.Failed);
                     return false;
                 }
@@ -595,7 +592,7 @@ namespace BriraRia.Cabinet
             }
             // The error handler is called on success as well; what it does with SUCCESS is up to
             // it.
-            bool flag = Form_Main.ErrLightGunManager(tempError, this.ParentForm);
+            Form_Main.ErrLightGunManager(tempError, this.ParentForm);
             return tempError;
         }
         #endregion

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Nova.CommonData;
-using Nova.Communication.LCT;
 using Nova.Control.ColorGamut;
-using Nova.Control.PicViewer;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.BarcodeManage;
 using Nova.Correct.RedThermometricInstrumentManage;
@@ -13,10 +11,7 @@ using Nova.Correct.SingleColorHandle.ModuleCorrect;
 using Nova.Database;
 using Nova.Diagnostics;
 using Nova.LCT.CorrectionProtocol;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Windows.Forms;
-using Nova.Windows.Forms.CustomControlEx;
-using CameraManagement = Nova.CameraCtrl.CameraManagement;
 
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Correct.AutoEquipmentMoudle;
@@ -41,7 +36,6 @@ namespace BriraRia.Cabinet
 		/// The delegate types below match the signatures of methods that are passed to Invoke or
 		/// BeginInvoke, so background work can reach the tab's controls on the UI thread.
 		/// </summary>
-		private delegate void StopCorrectExDel(bool isDefault);
 		private delegate void ShowDialogMessageDel(string strMsg, string strTitle);
 
 
@@ -85,12 +79,10 @@ namespace BriraRia.Cabinet
         /// </summary>
         private delegate void CloseDataBaseDel();
 
-		private delegate void ShowProcessDel(string text);
 
 		
 		private delegate void RefreshProcessTextDelegate(string processText, bool isShowCancelButton);
 
-		private delegate void ShowProcessTextDelegate(string processText, bool isShowCancelBtn, bool isShowPauseButton);
 
 		
 		private delegate void ManualInputMeasLvCxCy();

@@ -23,9 +23,8 @@ using Nova.Windows.Forms;
 using Nova.Correct.Core.PicSplit;
 using System.Threading.Tasks;
 using System.Drawing.Drawing2D;
-using Nova.CameraCtrl.Basic;
 using Nova.Cabinet.Correct;
-using Nova.Runtime.Serialization.DataAccessor;
+using Nova.Runtime.Serialization;
 using Nova.Correct.Core.Correct;
 
 namespace BriraRia.Cabinet
@@ -79,7 +78,7 @@ namespace BriraRia.Cabinet
             SetGunMeasLum();
         }
         #endregion
-        private void AdjustPanelTimerProgress(bool PanelModeColorEnabled, bool TimerStartBtnEnabled, int ProgressBarValue)
+        private void AdjustPanelTimerProgress(bool PanelModeColorEnabled, bool TimerStartBtnEnabled, int ProgressBarValue = 0)
         {
             panel_correctMode.Enabled = PanelModeColorEnabled;
             panel_correctColor.Enabled = PanelModeColorEnabled;

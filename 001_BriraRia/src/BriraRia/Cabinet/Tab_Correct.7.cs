@@ -7,16 +7,12 @@ using Nova.Windows.Forms;
 using Nova.Correct;
 using Nova.Correct.Base;
 using Nova.Correct.Log;
-using Nova.Scan.Barcode;
-using Nova.LCT.Config;
-using Nova.LCT.DataClass;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Database;
 using Nova.FileBackUp;
 using System.Globalization;
 using System.Threading;
 using Nova.Correct.ComputeCommon;
-using Nova.LCT.Authorized;
 using System.Timers;
 using Nova.Correct.WindowsMediaPlayer;
 using LEDColorType = Nova.Correct.Base.LEDColorType;
@@ -29,11 +25,6 @@ namespace BriraRia.Cabinet
 
         #region 委托
 
-        private delegate void RefreshPubliStateDel();
-        private delegate void SettoolStripStatusInfoDel(string strInfo);
-        private delegate void ShowDialogMessageDel(string strMsg, string strTitle);
-        private delegate void CheckOkOverDel();
-        private delegate void CloseDataBaseDel();
         #endregion
 
 

@@ -9,8 +9,8 @@ using Nova.Correct.Base;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.ModuleCorrect;
 using Nova.Correct.ColorimeterManage;
+using Nova.Correct.CameraInterface;
 using Nova.Database;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Resource.Language;
 using System;
@@ -22,21 +22,15 @@ using System.Windows.Forms;
 using IPAddressControlLib;
 using Nova.Windows.Forms;
 using Nova.Correct.Log;
-using Nova.Control.Correct.PreviewForm;
 using Nova.Correct.WindowsMediaPlayer.Sound;
 using BriraRia.Correct.SaturationManager;
 using Nova.Correct.MathFileBackup;
 using System.Timers;
 using System.Configuration;
-using Nova.Database.CoefsAccessor;
-using Nova.Database.Definition;
-using Nova.LCT.Cabinet.BarCodeModule;
 using ExcelExport;
-using Nova.Correct.AutoEquipmentMoudle.Interface;
 using Nova.Correct.CorrectProcess.LedDevice;
 using Nova.Correct.CorrectProcess.LedDevice.AutoCorrect;
 using System.IO;
-using Nova.Database.CoefsAccessor.Entity;
 
 
 namespace BriraRia.Cabinet

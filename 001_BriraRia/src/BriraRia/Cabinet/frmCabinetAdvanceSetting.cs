@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Nova.Correct.Application;
 using Nova.Correct.Cabinet;
 using Nova.Correct.Cabinet.Manager;
-using Nova.Control.Correct.PreviewForm;
-using Nova.IO.OldAccessClass;
 using Nova.Correct.CommonEnum;
 using Nova.Resource.Language;
 using Nova.Correct.ComputeCommon;
@@ -324,6 +322,16 @@ namespace BriraRia.Cabinet
         #endregion
         private Hashtable _infoTable;//系统提示语的hash表
         private bool _isAnalyzeSaturation;//是否需要分析饱和度
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmCabinetAdvanceSetting_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmCabinetAdvanceSetting_String", out _infoTable);
+            UpdateMessageString(_infoTable);
+        }
+
         #endregion
     }
 }

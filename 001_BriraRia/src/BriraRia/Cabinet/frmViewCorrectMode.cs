@@ -9,7 +9,6 @@ using Nova.Correct.Log;
 using Nova.Correct.QuickViewCorrect;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Nova.Correct.QuickViewCorrectCommon;
-using Nova.Database.CoefsAccessor;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
@@ -1689,15 +1688,15 @@ namespace BriraRia.Cabinet
                 switch (ucAdjustmentTargetAndMode.AdjustmentTargetAndModeCorrectMode)
                 {
                     case AdjustmentTargetAndModeCorrectMode.Lum:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.Lum;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.Lum;
                         break;
 
                     case AdjustmentTargetAndModeCorrectMode.NormalColor:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.NormalChroma;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.NormalChroma;
                         break;
 
                     case AdjustmentTargetAndModeCorrectMode.BinColor:
-                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = CorrectModeType.BinChroma;
+                        _correctProcessManage.ZoneCorrectInfo.CorrectModeType = Nova.Database.CorrectModeType.BinChroma;
                         break;
                 }
             }
@@ -2182,6 +2181,17 @@ namespace BriraRia.Cabinet
                     break;
             }
             SetTargetToControl(false);
+        }
+
+        /// <summary>
+        /// Loads the window's texts and messages from the language file.
+        /// </summary>
+        private void frmViewCorrectMode_Load(object sender, EventArgs e)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmViewCorrectMode_String", out _infoTable);
+            RelaodLangMsg();
+            SetColorGamut();
         }
     }
 }

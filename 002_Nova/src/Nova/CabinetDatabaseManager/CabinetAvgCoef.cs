@@ -3,9 +3,7 @@ using Nova.Database;
 using Nova.Cabinet.ProjectManage;
 using System.Windows.Forms;
 using Nova.Correct.CorrectDataAnalyse;
-using Nova.Control.ProgressControls;
 using Nova.Resource.Language;
-using Nova.Database.CoefsAccessor;
 namespace Nova.CabinetDatabaseManager
 {
     /// <summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 using Nova.ColourGamut;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Cabinet.ProjectManage;
 using Nova.Database;
 

@@ -7,8 +7,10 @@ using Nova.Resource.Language;
 using Nova.Database;
 using Nova.Control;
 using Nova.Cabinet;
+using ProjectManage = Nova.Cabinet.ProjectManage;
 using System.Threading;
 using System.Globalization;
+using FileProperty = BriraRia.Cabinet.FileProperty;
 namespace Nova.CabinetDatabaseManager
 {
     public partial class FormMain : Form

@@ -7,6 +7,7 @@ using System.Diagnostics;
 
 using Nova.Database;
 using Nova.Correct.Application;
+using FileProperty = BriraRia.Cabinet.FileProperty;
 
 namespace Nova.CabinetDatabaseManager
 {

@@ -9,6 +9,7 @@ using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Correct.Log;
 using Nova.Database;
 using Nova.Windows.Forms;
+using FileProperty = BriraRia.Cabinet.FileProperty;
 
 namespace Nova.CabinetDatabaseManager
 {

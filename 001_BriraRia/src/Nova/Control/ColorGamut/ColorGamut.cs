@@ -89,7 +89,8 @@ namespace Nova.Control.ColorGamut
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
                 | ControlStyles.UserPaint | ControlStyles.Selectable, true);
-            BackColor = Color.Black;
+            // Grey, so that both the white and the black triangles show on it.
+            BackColor = Color.Gray;
             ForeColor = Color.White;
             IsMouseOper = true;
         }
@@ -485,7 +486,7 @@ namespace Nova.Control.ColorGamut
         }
 
         /// <summary>The chromaticity of a black body at t kelvin (1667-25000 K).</summary>
-        private static PointF BlackBody(double t)
+        public static PointF BlackBody(double t)
         {
             t = Math.Max(1667, Math.Min(25000, t));
             double x = t <= 4000
