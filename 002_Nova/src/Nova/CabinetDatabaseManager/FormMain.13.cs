@@ -5,22 +5,14 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
-using Nova.Test;
-using Nova.Test.RCRControl;
 using Nova.ColourGamut;
-using Nova.LCM;
 using Nova.Cabinet.ProjectManage;
 using Nova.Database;
-using com.nova.colourmeasure;
 
-using Nova.Correct.CalcTarget;
 using Nova.Correct.Application;
-using Nova.Correct.CorrectFile;
 using Nova.CommonTools;
 using Nova.Correct.ColorGamutInfo;
 using Nova.Correct.PolynomialChroma;
-using Nova.Correct.Security;
-using Nova.ImgManager;
 
 namespace Nova.CabinetDatabaseManager
 {

@@ -12,11 +12,9 @@ using static Nova.CabinetDatabaseManager.CommonDataType;
 using Nova;
 using Nova.CabinetDatabaseManager;
 using Nova.Control.Correct.AdjustmentTarget;
-using Nova.CorrectCoef.CommonData;
 using Nova.Correct.Log;
 using BriraRia.Cabinet;
 using Nova.Cabinet;
-using CabinetDataManage;
 using Microsoft.VisualBasic.FileIO;
 using MultiLanguageUtils = Nova.Resource.Language.MultiLanguageUtils;
 using LEDColorType = Nova.Correct.ComputeCommon.LEDColorType;
@@ -26,8 +24,6 @@ using System.Drawing.Imaging;
 using System.Globalization;
 
 using Nova.Windows.Forms;
-using Nova.CorrectCoef.Data;
-using Nova.CorrectCoef.Operator;
 using Nova.Correct.Base;
 using System.Security.Cryptography;
 
