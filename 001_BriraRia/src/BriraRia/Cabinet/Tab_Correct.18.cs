@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Nova.CommonData;
-using Nova.Communication.LCT;
 using Nova.Control.ColorGamut;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.BarcodeManage;
@@ -12,9 +11,7 @@ using Nova.Correct.SingleColorHandle.ModuleCorrect;
 using Nova.Database;
 using Nova.Diagnostics;
 using Nova.LCT.CorrectionProtocol;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Windows.Forms;
-using CameraManagement = Nova.CameraCtrl.CameraManagement;
 
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Correct.AutoEquipmentMoudle;

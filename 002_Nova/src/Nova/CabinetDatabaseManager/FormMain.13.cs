@@ -9,8 +9,6 @@ using Nova.Test;
 using Nova.Test.RCRControl;
 using Nova.ColourGamut;
 using Nova.LCM;
-using Nova.LCT.GigabitSystem.Common;
-using Nova.LCT.PublicHandle;
 using Nova.Cabinet.ProjectManage;
 using Nova.Database;
 using com.nova.colourmeasure;
@@ -23,7 +21,6 @@ using Nova.Correct.ColorGamutInfo;
 using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Security;
 using Nova.ImgManager;
-using Msg=Nova.LCT.GigabitSystem.Common.Msg;
 
 namespace Nova.CabinetDatabaseManager
 {
