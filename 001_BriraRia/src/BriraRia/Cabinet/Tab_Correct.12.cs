@@ -12,7 +12,6 @@ using NCard;
 using Nova.CameraCtrl;
 using Nova.Control.Correct;
 using Nova.Control.Panel;
-using Nova.Control.SeperatePanel;
 using Nova.Correct;
 using Nova.Correct.Algorithm.TCInterpolation;
 using Nova.Correct.AppCaptureImage;
@@ -33,10 +32,8 @@ using Nova.Imaging;
 using Nova.Ip;
 using Nova.Lcm.Base;
 using Nova.Lcm.Device.MCTS300INTER361;
-using Nova.LCT.GigabitSystem.Common;
 using Nova.Resource.Language;
 using Nova.FileBackUp;
-using Nova.Resource.SingleLCT;
 using Nova.Windows.Forms;
 #endregion
 namespace BriraRia.Cabinet

@@ -20,7 +20,6 @@ using Nova.Correct.CameraInterface;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.Log;
 using Nova.Correct.LostPixel;
-using Nova.Correct.RedThermometric;
 using Nova.LCT.CorrectionProtocol;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Resource.Language;

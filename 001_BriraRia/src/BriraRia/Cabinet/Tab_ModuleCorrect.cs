@@ -10,13 +10,15 @@ using System.Windows.Forms;
 using Nova.Control.ColorGamut;
 using Nova.Correct.Application;
 using Nova.Resource.Language;
-using Nova.Control.Correct.Single;
 using Nova.Correct.Base;
 using Nova.Windows.Forms;
 
 using Nova.Control.Panel;
 using Nova.Correct.Log;
 using Nova.Correct.ModuleCorrect;
+using Nova.CameraCtrl;
+using Nova.Correct.CameraInterface;
+using Nova.Correct.AppCaptureImage;
 using Nova.Database;
 using Nova.Diagnostics;
 
