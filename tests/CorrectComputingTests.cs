@@ -343,5 +343,36 @@ namespace Tests
             Assert.True(ThresholdCheck.CheckLum(450, 500, 0.8, 1.2));
             Assert.False(ThresholdCheck.CheckLum(350, 500, 0.8, 1.2));
         }
+
+        private class Sensor : CameraCtrl.ICameraInfo
+        {
+            public int NImageWidth { get { return 3; } }
+
+            public int NImageHeight { get { return 2; } }
+        }
+
+        [Fact]
+        public void AQsiImageIsReadAt16BitsAndTurnedGrey()
+        {
+            string dir = TempDir();
+            using (Bitmap image = new Bitmap(3, 2))
+            {
+                image.SetPixel(1, 0, Color.FromArgb(255, 0, 0));
+                image.SetPixel(2, 1, Color.White);
+                image.Save(Path.Combine(dir, "a.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            ushort[] buffer = new ushort[18];
+            CameraImageProcessor.ReadImageByQSI(Path.Combine(dir, "a.png"), new Sensor(), ref buffer);
+            Assert.Equal(65535, buffer[3]);
+            Assert.Equal(0, buffer[4]);
+            byte[] grey = CameraImageProcessor.ColorToGrayByQSI(buffer, 3, 2);
+            Assert.Equal(new byte[] { 0, 76, 0, 0, 0, 255 }, grey);
+
+            // A raw camera file holds the 16-bit values themselves, low byte first.
+            File.WriteAllBytes(Path.Combine(dir, "b.raw"), new byte[] { 0x34, 0x12, 0xFF, 0xFF });
+            CameraImageProcessor.ReadImageByQSI(Path.Combine(dir, "b.raw"), new Sensor(), ref buffer);
+            Assert.Equal(0x1234, buffer[0]);
+            Assert.Equal(65535, buffer[1]);
+        }
     }
 }

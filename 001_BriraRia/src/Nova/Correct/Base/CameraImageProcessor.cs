@@ -32,6 +32,9 @@ namespace Nova.Correct.Base
             catch (ArgumentException)
             {
             }
+            catch (OutOfMemoryException)
+            {
+            }
             if (image == null)
             {
                 byte[] raw = File.ReadAllBytes(path);
