@@ -6,9 +6,9 @@ namespace Nova.Database
     public class ZoneBaseInfo
     {
         public string AreaID { get; set; }
-        public int BegPixCol { get; set; }
-        public int BegPixRow { get; set; }
-        public int EndPixCol { get; set; }
-        public int EndPixRow { get; set; }
+        public long BegPixCol { get; set; }
+        public long BegPixRow { get; set; }
+        public long EndPixCol { get; set; }
+        public long EndPixRow { get; set; }
     }
 }

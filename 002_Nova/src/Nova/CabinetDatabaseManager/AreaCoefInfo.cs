@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Nova.Correct.CommonEnum;
 using System.Windows.Forms;
 using System.Drawing;
 

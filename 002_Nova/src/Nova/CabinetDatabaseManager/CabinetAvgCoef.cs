@@ -2,7 +2,6 @@ using System;
 using Nova.Database;
 using Nova.Cabinet.ProjectManage;
 using System.Windows.Forms;
-using Nova.Correct.CorrectDataAnalyse;
 using Nova.Resource.Language;
 namespace Nova.CabinetDatabaseManager
 {

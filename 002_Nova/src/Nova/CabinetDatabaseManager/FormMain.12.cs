@@ -8,7 +8,6 @@ using static Nova.CabinetDatabaseManager.CommonDataType;
 using static Nova.CabinetDatabaseManager.Common;
 using Nova.Database;
 using System.IO;
-using Nova.Correct.CommonEnum;
 using BriraRia.Cabinet;
 
 namespace Nova.CabinetDatabaseManager

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Nova.Database;
-using Nova.Correct.CabinetApplication;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
 using Nova.Control.Correct.AdjustmentTarget;

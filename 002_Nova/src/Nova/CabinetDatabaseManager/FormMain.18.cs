@@ -13,7 +13,6 @@ using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct.SingleColorHandle;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.ComputePublicParam;
-using Nova.Correct.CorrectDataAnalyse;
 using FileProperty = BriraRia.Cabinet.FileProperty;
 
 namespace Nova.CabinetDatabaseManager

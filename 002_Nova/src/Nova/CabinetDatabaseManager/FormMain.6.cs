@@ -14,7 +14,6 @@ using Nova.Control.Panel;
 using Nova.ColourGamut;
 using Nova.Correct.PolynomialChroma;
 using Nova.Correct.Base;
-using Nova.Correct.CommonEnum;
 using Nova.Correct.Cabinet.EdgeManager;
 using Nova.Database;
 using Nova.Windows.Forms;
@@ -210,8 +209,8 @@ namespace Nova.CabinetDatabaseManager
                 if (result == false)
                 {
                     // The error enum's name is shown only for a real error. A false result with
-                    // NoError returns silently.
-                    if (errorTypeRef != EdgeXmlManager.EdgeManagerErrorType.NoError)
+                    // OK returns silently.
+                    if (errorTypeRef != EdgeXmlManager.EdgeManagerErrorType.OK)
                     {
                         ShowMessage(errorTypeRef.ToString(), str_Tips);
                     }
@@ -501,11 +500,11 @@ namespace Nova.CabinetDatabaseManager
                 // luminance and chromaticity. The triangles are then reduced to one common
                 // triangle.
                 triangle = new ColorGamutTriangle(
-                    new MonoChroma(new LedColorClass(Nova.ColourGamut.LEDColorType.Red),
+                    new MonoChroma(new LedColorClass(Nova.ColourGamut.LEDColorType.RedLed),
                         cabinetNameRGB[cabinetName].Red.Lum, cabinetNameRGB[cabinetName].Red.Cx, cabinetNameRGB[cabinetName].Red.Cy),
-                    new MonoChroma(new LedColorClass(Nova.ColourGamut.LEDColorType.Green),
+                    new MonoChroma(new LedColorClass(Nova.ColourGamut.LEDColorType.GreenLed),
                         cabinetNameRGB[cabinetName].Green.Lum, cabinetNameRGB[cabinetName].Green.Cx, cabinetNameRGB[cabinetName].Green.Cy),
-                    new MonoChroma(new LedColorClass(Nova.ColourGamut.LEDColorType.Blue),
+                    new MonoChroma(new LedColorClass(Nova.ColourGamut.LEDColorType.BlueLed),
                         cabinetNameRGB[cabinetName].Blue.Lum, cabinetNameRGB[cabinetName].Blue.Cx, cabinetNameRGB[cabinetName].Blue.Cy),
                     "");
                 triangleList.Add(triangle);

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using Nova.Correct.ComputeCommon;
-using Nova.Correct.AnalyseAlgorithm;
 using Nova.Correct.Log;
 
 namespace Nova.CabinetDatabaseManager

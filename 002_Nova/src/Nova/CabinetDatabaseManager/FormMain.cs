@@ -11,12 +11,10 @@ using Nova.ColourGamut;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.ComputeCommon;
 
-using Nova.Correct.CommonEnum;
 using Nova.Correct.Log;
 using Nova.Correct.ColorGamutInfo;
 using Nova.Correct.RGBAreaDataOper;
 using Nova.Correct.ComputePublicParam;
-using Nova.Correct.CorrectDataAnalyse;
 using Nova.Correct.QSICoefDataManage;
 
 
