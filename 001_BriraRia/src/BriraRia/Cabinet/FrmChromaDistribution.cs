@@ -8,6 +8,7 @@ using Nova.Correct.Base;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.CorrectProcess;
 using Nova.Resource.Language;
+using LEDColorType = Nova.Correct.Base.LEDColorType;
 
 namespace BriraRia.Cabinet
 {

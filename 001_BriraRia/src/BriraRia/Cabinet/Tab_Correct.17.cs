@@ -65,6 +65,7 @@ using Nova.Correct.ColorGamutInfo;
 using Nova.Cabinet.ColorGamutInfo;
 using BriraRia.Bootload;
 using ExportImageTool_GOLed;
+using LEDColorType = Nova.Correct.Base.LEDColorType;
 
 namespace BriraRia.Cabinet
 {

@@ -15,6 +15,7 @@ using Nova.Correct.ComputeCommon;
 using Nova.Correct.Log;
 using Nova.Windows.Forms;
 using Nova.Correct.ColorGamutInfo;
+using LEDColorType = Nova.Correct.Base.LEDColorType;
 
 #endregion using
 

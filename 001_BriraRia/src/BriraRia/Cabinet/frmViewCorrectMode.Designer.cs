@@ -14,7 +14,6 @@ namespace BriraRia.Cabinet
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using ColorTriangleObject = Nova.Control.Correct.AdjustmentTarget.ColorTriangleObject;
     using LEDColorType = Nova.Correct.Base.LEDColorType;
     using TargetGamutInfo = Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo;
     using XmlNodeList = System.Xml.XmlNodeList;

@@ -19,10 +19,8 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using ColorTriangleObject = Nova.Control.Correct.AdjustmentTarget.ColorTriangleObject;
 using LEDColorType = Nova.Correct.Base.LEDColorType;
 using TargetGamutInfo = Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo;
-using TrianglePoint = Nova.Control.Correct.AdjustmentTarget.TrianglePoint;
 using XmlNodeList = System.Xml.XmlNodeList;
 
 namespace BriraRia.Cabinet
