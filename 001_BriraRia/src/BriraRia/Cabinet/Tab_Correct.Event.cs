@@ -642,7 +642,7 @@ namespace BriraRia.Cabinet
                     // AddCabDeadLed call must finish with it before the next loop step changes it.
                     for (int i = 0; i < deadLedList.Count; i++)
                     {
-                        _deadPixPos.Color = e.CurrentColor;
+                        _deadPixPos.Color = (LedColorType)e.CurrentColor;
                         _deadPixPos.PixCol = deadLedList[i].X;
                         _deadPixPos.PixRow = deadLedList[i].Y;
                         Form_Main.DBOperation.AddCabDeadLed(_curCoefCabObject.ID, _deadPixPos);

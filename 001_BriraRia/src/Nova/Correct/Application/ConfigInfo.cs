@@ -1,3 +1,5 @@
+using Nova.LCT.CorrectionProtocol;
+
 namespace Nova.Correct.Application
 {
     /// <summary>

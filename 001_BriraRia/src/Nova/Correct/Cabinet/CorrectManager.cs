@@ -85,7 +85,7 @@ namespace Nova.Correct.Cabinet
         public Dictionary<LEDColorType, double> DicCabinetMesasureRatio { get; private set; }
         /// <summary>Per-LED luminance relative to the cabinet's mean per colour.</summary>
         public Dictionary<LEDColorType, double[]> DicAreaInfo { get; private set; }
-        /// <summary>How far the corners moved against the first cabinet's, per colour (pixels).</summary>
+        /// <summary>How far the location points moved against the first cabinet's, per colour (pixels).</summary>
         public Dictionary<string, double> DicDiffCabinet { get; private set; }
         public Dictionary<string, EdgeCoeValueEx> ResultEdgeCoefDic { get; private set; }
         public EdgeCoe RLedEdgeCoe { get; private set; }
@@ -195,7 +195,7 @@ namespace Nova.Correct.Cabinet
             }
             string image = Path.Combine(Path.GetTempPath(), "CorrectManager_" + DisplayColors[c] + ".bmp");
             double[] brightness = null;
-            double[] corners = null;
+            Point[] corners = null;
             if (_isCancel || !Capture(image))
             {
                 result.Correctevent = CorrectEventType.CameraError;
@@ -212,7 +212,9 @@ namespace Nova.Correct.Cabinet
                 }
                 else
                 {
-                    corners = new double[] { rect.Left, rect.Top, rect.Right - 1, rect.Top, rect.Right - 1, rect.Bottom - 1, rect.Left, rect.Bottom - 1 };
+                    Point ul = new Point(rect.Left, rect.Top), ur = new Point(rect.Right - 1, rect.Top);
+                    Point br = new Point(rect.Right - 1, rect.Bottom - 1), bl = new Point(rect.Left, rect.Bottom - 1);
+                    corners = new[] { ul, ur, ur, br, br, bl, bl, ul };
                 }
             }
             if (brightness != null)
@@ -265,7 +267,7 @@ namespace Nova.Correct.Cabinet
         /// Turns a colour's LED brightness into luminance, with the measured luminance when there
         /// is one, and keeps what the cabinet came to; false when a module fails the checks.
         /// </summary>
-        private bool Measure(int c, double[] brightness, double[] corners)
+        private bool Measure(int c, double[] brightness, Point[] corners)
         {
             int cols = CabInfo.PixelCols, rows = CabInfo.PixelRows;
             double measuredLum = _ledCIE[c].y > 0 ? _ledCIE[c].XYZ * _ledCIE[c].y : 0;
@@ -346,20 +348,20 @@ namespace Nova.Correct.Cabinet
             return passed;
         }
 
-        /// <summary>Keeps the corners of colour c and compares them with the first cabinet's.</summary>
-        private void SetAskew(int c, double[] corners)
+        /// <summary>Keeps the location points of colour c and compares them with the first cabinet's.</summary>
+        private void SetAskew(int c, Point[] corners)
         {
             if (corners == null)
             {
                 return;
             }
-            double[] first = c == 0 ? CabinetAskewInfo.RedFirstLocationPoint : c == 1 ? CabinetAskewInfo.GreenFirstLocationPoint : CabinetAskewInfo.BlueFirstLocationPoint;
+            Point[] first = c == 0 ? CabinetAskewInfo.RedFirstLocationPoint : c == 1 ? CabinetAskewInfo.GreenFirstLocationPoint : CabinetAskewInfo.BlueFirstLocationPoint;
             double diff = 0;
             if (first != null)
             {
                 for (int i = 0; i < corners.Length && i < first.Length; i++)
                 {
-                    diff = Math.Max(diff, Math.Abs(corners[i] - first[i]));
+                    diff = Math.Max(diff, Math.Max(Math.Abs(corners[i].X - first[i].X), Math.Abs(corners[i].Y - first[i].Y)));
                 }
                 DicDiffCabinet[ColorNames[c]] = diff;
             }
@@ -480,9 +482,20 @@ namespace Nova.Correct.Cabinet
             {
                 for (int col = 0; col < cols; col += Math.Max(1, stepCols))
                 {
-                    diffValue = Math.Max(diffValue, Math.Abs(current.ValueAt(col, row, cols, rows) - global.ValueAt(col, row, cols, rows)));
+                    diffValue = Math.Max(diffValue, Math.Abs(ValueAt(current, col, row, cols, rows) - ValueAt(global, col, row, cols, rows)));
                 }
             }
+        }
+
+        /// <summary>
+        /// A profile's value at LED (col, row) of a cols x rows cabinet: the H and V cubics over
+        /// the position from -1 (left, top) to 1 (right, bottom), 1 + x1 t + x2 t^2 + x3 t^3.
+        /// </summary>
+        private static double ValueAt(MeasReviseCoef coef, int col, int row, int cols, int rows)
+        {
+            double h = cols > 1 ? 2.0 * col / (cols - 1) - 1 : 0;
+            double v = rows > 1 ? 2.0 * row / (rows - 1) - 1 : 0;
+            return (1 + coef.Hx1 * h + coef.Hx2 * h * h + coef.Hx3 * h * h * h) * (1 + coef.Vx1 * v + coef.Vx2 * v * v + coef.Vx3 * v * v * v);
         }
 
         /// <summary>Least-squares cubic of the row and column means over the cabinet's mean.</summary>
@@ -568,9 +581,9 @@ namespace Nova.Correct.Cabinet
             HashSet<int> dead = new HashSet<int>();
             for (int c = 0; c < 3; c++)
             {
-                if (_reviseCoef[c] != null && _reviseWeight[c] > 0)
+                if (_reviseWeight[c] > 0)
                 {
-                    for (int i = 0; i < lum[c].Length; i++) lum[c][i] /= _reviseCoef[c].ValueAt(i % cols, i / cols, cols, rows);
+                    for (int i = 0; i < lum[c].Length; i++) lum[c][i] /= ValueAt(_reviseCoef[c], i % cols, i / cols, cols, rows);
                 }
                 EdgeCoeValueEx edge;
                 if (EdgeCoefDic != null && EdgeCoefDic.TryGetValue(ColorNames[c], out edge) && edge != null)
