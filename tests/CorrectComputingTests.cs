@@ -148,7 +148,7 @@ namespace Tests
         private static float[] Xyz(float lum, float x, float y)
         {
             float[] xyz = null;
-            new PolyChromaInterpolation().Lxy2XYZ(new[] { lum, x, y }, ref xyz);
+            new PolynomialChroma().Lxy2XYZ(new[] { lum, x, y }, ref xyz);
             return xyz;
         }
 
@@ -158,23 +158,23 @@ namespace Tests
             float[] r = Xyz(300, 0.69f, 0.30f), g = Xyz(900, 0.17f, 0.74f), b = Xyz(120, 0.13f, 0.07f);
             float[] rT = Xyz(250, 0.66f, 0.32f), gT = Xyz(700, 0.20f, 0.70f), bT = Xyz(100, 0.14f, 0.08f);
             float[] coefs = null;
-            new PolyChromaInterpolation().CalculateConstrainedCoefs(rT, gT, bT, r, g, b, ref coefs);
+            new PolynomialChroma().CalculateConstrainedCoefs(rT, gT, bT, r, g, b, ref coefs);
             float[][] targets = { rT, gT, bT };
             for (int t = 0; t < 3; t++)
                 for (int i = 0; i < 3; i++)
                     Assert.InRange(r[i] * coefs[t * 3] + g[i] * coefs[t * 3 + 1] + b[i] * coefs[t * 3 + 2], targets[t][i] * 0.999 - 0.01, targets[t][i] * 1.001 + 0.01);
 
             // A target outside what the LED can show can't take negative light; a dead LED keeps its drive.
-            new PolyChromaInterpolation().CalculateConstrainedCoefs(Xyz(250, 0.75f, 0.25f), gT, bT, r, g, b, ref coefs);
+            new PolynomialChroma().CalculateConstrainedCoefs(Xyz(250, 0.75f, 0.25f), gT, bT, r, g, b, ref coefs);
             Assert.True(coefs.All(c => c >= 0));
-            new PolyChromaInterpolation().CalculateConstrainedCoefs(rT, gT, bT, r, g, new float[3], ref coefs);
+            new PolynomialChroma().CalculateConstrainedCoefs(rT, gT, bT, r, g, new float[3], ref coefs);
             Assert.Equal(new float[] { 1, 0, 0, 0, 1, 0, 0, 0, 1 }, coefs);
         }
 
         [Fact]
         public void CameraResponsesAreScaledToTheColorimeterAndDeadLedsTakeTheMean()
         {
-            PolyChromaInterpolation chroma = new PolyChromaInterpolation();
+            PolynomialChroma chroma = new PolynomialChroma();
             float[] mean;
             chroma.GetMeanRGB(new double[] { 100, 100, 2 }, new double[] { 10, 10, 10 }, new double[] { 1, 1, 1 }, out mean);
             float[] dead = { 2, 10, 1 };

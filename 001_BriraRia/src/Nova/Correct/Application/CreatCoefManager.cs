@@ -9,7 +9,7 @@ using Nova.Database;
 
 namespace Nova.Correct.Application
 {
-    using PolyChroma = Nova.Correct.PolynomialChroma.PolyChromaInterpolation;
+    using PolyChroma = Nova.Correct.PolynomialChroma.PolynomialChroma;
 
     /// <summary>
     /// The coefficients of a cabinet captured by a colour camera: each colour's file holds the

@@ -9,6 +9,7 @@ using Nova.Correct.Application;
 using Nova.Correct.Base;
 using Nova.Correct.CameraInterface;
 using Nova.Correct.Log;
+using Nova.Correct.RGBAreaDataOper;
 using Nova.Correct.SingleColorHandle;
 using Nova.Database;
 using Nova.LCT.CorrectionProtocol;
@@ -38,6 +39,12 @@ namespace Nova.Correct.CorrectProcess
         private volatile bool _isCancel;
         private volatile bool _isStopDispatch;
         private readonly double[][] _ledBrightness = new double[3][];
+        /// <summary>Per-LED chromaticity per colour, from the X and Z filter images (null without them).</summary>
+        private readonly double[][] _ledCx = new double[3][];
+        private readonly double[][] _ledCy = new double[3][];
+        /// <summary>The scientific camera's X, Y and Z per-LED files of one cabinet, by lit colour.</summary>
+        private double[][][] _filterFiles;
+        private string _filterFilesCabinet;
 
         public CorrectProcessManage(ICalibrationCapture calibrationCapture)
         {
@@ -389,7 +396,10 @@ namespace Nova.Correct.CorrectProcess
         /// <summary>
         /// Captures colour c in its dot patterns (one LED of every unit of the visual angle lit
         /// at a time; the whole cabinet at once when the visual angle is small), locates the LEDs
-        /// in each image and puts their brightness together into one per LED.
+        /// in each image and puts their brightness together into one per LED. The scientific
+        /// camera captures through its Y filter, then its X and Z filters (the LEDs'
+        /// chromaticity); a digital camera's picture gives each LED's red, green and blue
+        /// response at once. The per-LED files are written, then the colour is measured.
         /// </summary>
         private StepsErrType AnalyseColor(int c)
         {
@@ -409,41 +419,97 @@ namespace Nova.Correct.CorrectProcess
             bool bigAngle = VisualAngleInfo != null && VisualAngleInfo.IsBigVisualAngle;
             int unitCol = bigAngle ? Math.Max(1, VisualAngleInfo.PixelCol) : 1;
             int unitRow = bigAngle ? Math.Max(1, VisualAngleInfo.PixelRow) : 1;
+            FilterWheelType[] filters = IsUseDigitalCamera
+                ? new[] { FilterWheelType.Y }
+                : new[] { FilterWheelType.Y, FilterWheelType.X, FilterWheelType.Z };
 
-            double[] leds = new double[cols * rows];
+            double[][] filtered = new double[3][];
+            double[] area = new double[cols * rows];
+            double[][] planes = IsUseDigitalCamera ? new[] { new double[cols * rows], new double[cols * rows], new double[cols * rows] } : null;
             CaptureParam lastParam = null;
-            for (int r = 0; r < unitRow; r++)
+            foreach (FilterWheelType filter in filters)
             {
-                for (int u = 0; u < unitCol; u++)
+                double[] leds = new double[cols * rows];
+                for (int r = 0; r < unitRow; r++)
                 {
-                    if (_isCancel)
+                    for (int u = 0; u < unitCol; u++)
                     {
-                        return StepsErrType.Canceled;
-                    }
-                    ScreenViewInfo view = new ScreenViewInfo { CurrentCol = u, CurrentRow = r, UintCol = unitCol, UintRow = unitRow };
-                    lastParam = new CaptureParam { ColorType = DisplayColors[c], ScreenViewInfo = view, FilterWheelType = FilterWheelType.Y };
-                    string index = (r * unitCol + u + 1).ToString();
-                    OnProcessStep(ProcessStep.Capture, c, view, index);
-                    string image;
-                    StepsErrType err = ShowAndCapture(lastParam, out image);
-                    if (err == StepsErrType.None)
-                    {
-                        OnProcessStep(ProcessStep.AnalyzingLedImage, c, view, index);
-                        err = AnalyseImage(image, view, cols, rows, leds);
-                    }
-                    if (err != StepsErrType.None)
-                    {
-                        OnSingleColorResult(lastParam, err);
-                        return err;
+                        if (_isCancel)
+                        {
+                            return StepsErrType.Canceled;
+                        }
+                        ScreenViewInfo view = new ScreenViewInfo { CurrentCol = u, CurrentRow = r, UintCol = unitCol, UintRow = unitRow };
+                        lastParam = new CaptureParam { ColorType = DisplayColors[c], ScreenViewInfo = view, FilterWheelType = filter };
+                        string index = (r * unitCol + u + 1).ToString();
+                        OnProcessStep(ProcessStep.Capture, c, view, index, filter);
+                        string image;
+                        StepsErrType err = ShowAndCapture(lastParam, out image);
+                        if (err == StepsErrType.None)
+                        {
+                            OnProcessStep(ProcessStep.AnalyzingLedImage, c, view, index, filter);
+                            err = AnalyseImage(image, view, cols, rows, leds, filter == FilterWheelType.Y ? area : null, planes);
+                        }
+                        if (err != StepsErrType.None)
+                        {
+                            OnSingleColorResult(lastParam, err);
+                            return err;
+                        }
                     }
                 }
+                filtered[(int)filter] = leds;
             }
-            _ledBrightness[c] = leds;
-            OnProcessStep(ProcessStep.AnalyzingLedImage, c, new ScreenViewInfo { UintCol = unitCol, UintRow = unitRow }, "OK");
+            _ledBrightness[c] = filtered[(int)FilterWheelType.Y];
+            if (!IsUseDigitalCamera)
+            {
+                switch (c)
+                {
+                    case 0: ZoneCorrectInfo.IsHasXRed = ZoneCorrectInfo.IsHasZRed = true; break;
+                    case 1: ZoneCorrectInfo.IsHasXGreen = ZoneCorrectInfo.IsHasZGreen = true; break;
+                    default: ZoneCorrectInfo.IsHasXBlue = ZoneCorrectInfo.IsHasZBlue = true; break;
+                }
+            }
+            OnProcessStep(ProcessStep.AnalyzingLedImage, c, new ScreenViewInfo { UintCol = unitCol, UintRow = unitRow }, "OK", FilterWheelType.Y);
+            WriteLedFiles(c, filtered, planes, area);
 
-            StepsErrType result = MeasureColor(c);
+            StepsErrType result = MeasureColor(c, filtered[(int)FilterWheelType.X], filtered[(int)FilterWheelType.Z]);
             OnSingleColorResult(lastParam, result);
             return result;
+        }
+
+        /// <summary>
+        /// Writes the per-LED files the database tool computes the coefficients again from, into
+        /// the folders the screen sets (FilePathCommon, else the project's Lum and Area): a
+        /// digital camera's file of colour c holds its red, green and blue response to c lit; the
+        /// scientific camera's red, green and blue files hold the X, Y and Z filter's response to
+        /// each colour lit (c's entry is filled here). The area file holds each LED's light area.
+        /// </summary>
+        private void WriteLedFiles(int c, double[][] filtered, double[][] planes, double[] area)
+        {
+            if (string.IsNullOrEmpty(FilePathCommon.MergeRGBPath) && string.IsNullOrEmpty(ProjectPath))
+            {
+                return;
+            }
+            FileDbOperation files = new FileDbOperation(ProjectPath ?? "");
+            string cabinet = Zone.AreaID;
+            if (_filterFilesCabinet != cabinet)
+            {
+                _filterFiles = new[] { new double[3][], new double[3][], new double[3][] };
+                _filterFilesCabinet = cabinet;
+            }
+            if (IsUseDigitalCamera)
+            {
+                files.WriteRgb(LedColors[c], cabinet, planes[0], planes[1], planes[2]);
+            }
+            else
+            {
+                FilterWheelType[] xyz = { FilterWheelType.X, FilterWheelType.Y, FilterWheelType.Z };
+                for (int f = 0; f < 3; f++)
+                {
+                    _filterFiles[f][c] = filtered[(int)xyz[f]];
+                    files.WriteRgb(LedColors[f], cabinet, _filterFiles[f][0], _filterFiles[f][1], _filterFiles[f][2]);
+                }
+            }
+            files.WriteArea(LedColors[c], cabinet, area);
         }
 
         /// <summary>
@@ -474,27 +540,30 @@ namespace Nova.Correct.CorrectProcess
             }
             string folder = string.IsNullOrEmpty(FileDirectory) ? Path.GetTempPath() : FileDirectory;
             Directory.CreateDirectory(folder);
-            imagePath = Path.Combine(folder, string.Format("{0}_{1}_{2}.bmp", param.ColorType, view.CurrentRow, view.CurrentCol));
-            return Capture((int)param.ColorType, imagePath);
+            imagePath = Path.Combine(folder, string.Format("{0}_{1}_{2}_{3}.bmp", param.ColorType, param.FilterWheelType, view.CurrentRow, view.CurrentCol));
+            return Capture((int)param.ColorType, param.FilterWheelType, imagePath);
         }
 
         /// <summary>
         /// Takes the picture of colour index c (1 red, 2 green, 3 blue) with the colour's camera
         /// settings, after the capture delay; the scientific camera first turns its filter wheel
-        /// to the colour. A digital camera writes into its own folder: its picture is copied.
+        /// to the filter (X, Y or Z at positions 0, 1, 2) and takes the filter's exposure. A
+        /// digital camera writes into its own folder: its picture is copied.
         /// </summary>
-        private StepsErrType Capture(int colorIndex, string imagePath)
+        private StepsErrType Capture(int colorIndex, FilterWheelType filter, string imagePath)
         {
             RGBCameraPro settings = CameraProperys as RGBCameraPro;
             CameraProperty property = settings == null ? null : colorIndex == 1 ? settings.RLed : colorIndex == 2 ? settings.GLed : settings.BLed;
             if (!IsUseDigitalCamera)
             {
-                ICameraController.SetFilterWheelPosition(colorIndex);
+                ICameraController.SetFilterWheelPosition((int)filter);
             }
             if (property != null)
             {
+                string tv = filter == FilterWheelType.X && !string.IsNullOrEmpty(property.XTv) ? property.XTv
+                    : filter == FilterWheelType.Z && !string.IsNullOrEmpty(property.ZTv) ? property.ZTv : property.Tv;
                 if (!string.IsNullOrEmpty(property.Av)) ICameraController.SetCameraAv(property.Av);
-                if (!string.IsNullOrEmpty(property.Tv)) ICameraController.SetCameraTv(property.Tv);
+                if (!string.IsNullOrEmpty(tv)) ICameraController.SetCameraTv(tv);
             }
             if (CalibrationCaptureRef != null && CalibrationCaptureRef.DelayTime > 0)
             {
@@ -528,11 +597,15 @@ namespace Nova.Correct.CorrectProcess
             return File.Exists(imagePath) ? StepsErrType.None : StepsErrType.CaptureFailed;
         }
 
-        /// <summary>Locates the pattern's LEDs in an image and puts their brightness into leds.</summary>
-        private StepsErrType AnalyseImage(string imagePath, ScreenViewInfo view, int cols, int rows, double[] leds)
+        /// <summary>
+        /// Locates the pattern's LEDs in an image and puts their brightness into leds, their
+        /// light area into area and their red, green and blue response into planes (when given).
+        /// </summary>
+        private StepsErrType AnalyseImage(string imagePath, ScreenViewInfo view, int cols, int rows, double[] leds, double[] area, double[][] planes)
         {
             int width, height;
-            byte[] gray = LedImageAnalyser.ReadGray(imagePath, out width, out height);
+            byte[][] rgb = LedImageAnalyser.ReadPlanes(imagePath, out width, out height);
+            byte[] gray = LedImageAnalyser.ToGray(rgb);
             LocationPointRectHandler handler = LocationPointRectEvent;
             if (handler != null)
             {
@@ -542,7 +615,9 @@ namespace Nova.Correct.CorrectProcess
             int patternRows = LedImageAnalyser.PatternCount(rows, view.UintRow, view.CurrentRow);
             Rectangle ledRect;
             LocateDirection direction = ConfigInfo == null ? LocateDirection.ULToBR : ConfigInfo.Direction;
-            double[] found = LedImageAnalyser.LocateLeds(gray, width, height, patternCols, patternRows, direction, out ledRect);
+            double[] foundArea;
+            int[] ledOfPixel;
+            double[] found = LedImageAnalyser.LocateLeds(gray, width, height, patternCols, patternRows, direction, out ledRect, out foundArea, out ledOfPixel);
             if (ImageDataInfo != null)
             {
                 ImageDataInfo.GrayDataBuffer = gray;
@@ -553,15 +628,23 @@ namespace Nova.Correct.CorrectProcess
                 return StepsErrType.LocateFailed;
             }
             LedImageAnalyser.MergePattern(leds, cols, rows, view, found);
+            if (area != null)
+            {
+                LedImageAnalyser.MergePattern(area, cols, rows, view, foundArea);
+            }
+            for (int p = 0; planes != null && p < 3; p++)
+            {
+                LedImageAnalyser.MergePattern(planes[p], cols, rows, view, LedImageAnalyser.SumPerLed(rgb[p], ledOfPixel, found.Length));
+            }
             return StepsErrType.None;
         }
 
         /// <summary>
-        /// Turns colour c's LED brightness into luminance and chromaticity per LED, using the
-        /// cabinet's measured colour (ZoneCorrectInfo's standard values), finds its dead LEDs
-        /// and checks the data.
+        /// Turns colour c's LED brightness into luminance per LED, and with the X and Z filter
+        /// images into chromaticity per LED, using the cabinet's measured colour
+        /// (ZoneCorrectInfo's standard values); finds its dead LEDs and checks the data.
         /// </summary>
-        private StepsErrType MeasureColor(int c)
+        private StepsErrType MeasureColor(int c, double[] xBrightness, double[] zBrightness)
         {
             int cols = LedCols, rows = LedRows;
             CIEValue stan = Stan(c);
@@ -606,6 +689,12 @@ namespace Nova.Correct.CorrectProcess
             }
             ZoneCorrectInfo.CabinetModAvgLum[ColorNames[c]] = modLum;
 
+            _ledCx[c] = _ledCy[c] = null;
+            if (xBrightness != null && zBrightness != null && stan.y > 0)
+            {
+                ToChromaticity(lum, xBrightness, zBrightness, stan, out _ledCx[c], out _ledCy[c]);
+            }
+
             switch (c)
             {
                 case 0: ZoneCorrectInfo.RgLum = lum; ZoneCorrectInfo.OldRedOrgLum = relative; ZoneCorrectInfo.RdeadLedList = deadList; ZoneCorrectInfo.IsHasRed = true; break;
@@ -613,6 +702,27 @@ namespace Nova.Correct.CorrectProcess
                 default: ZoneCorrectInfo.BgLum = lum; ZoneCorrectInfo.OldBlueOrgLum = relative; ZoneCorrectInfo.BdeadLedList = deadList; ZoneCorrectInfo.IsHasBlue = true; break;
             }
             return StepsErrType.None;
+        }
+
+        /// <summary>
+        /// Each LED's chromaticity from its Y luminance and its X and Z filter brightness: each
+        /// filter's brightness is scaled so that the cabinet's mean is the measured colour's X
+        /// (Z); an LED without light takes the measured chromaticity.
+        /// </summary>
+        private static void ToChromaticity(double[] lum, double[] xBrightness, double[] zBrightness, CIEValue stan, out double[] cx, out double[] cy)
+        {
+            double measuredY = stan.XYZ * stan.y;
+            double[] x = CoefficientCreator.ToLuminance(xBrightness, stan.XYZ * stan.x);
+            double[] z = CoefficientCreator.ToLuminance(zBrightness, stan.XYZ * (1 - stan.x - stan.y));
+            cx = new double[lum.Length];
+            cy = new double[lum.Length];
+            for (int i = 0; i < lum.Length; i++)
+            {
+                double sum = x[i] + lum[i] + z[i];
+                bool lit = lum[i] > 0 && measuredY > 0 && sum > 0;
+                cx[i] = lit ? x[i] / sum : stan.x;
+                cy[i] = lit ? lum[i] / sum : stan.y;
+            }
         }
 
         private CIEValue Stan(int c)
@@ -625,7 +735,7 @@ namespace Nova.Correct.CorrectProcess
             return c == 0 ? ZoneCorrectInfo.RLedCIEAim : c == 1 ? ZoneCorrectInfo.GLedCIEAim : ZoneCorrectInfo.BLedCIEAim;
         }
 
-        private void OnProcessStep(ProcessStep step, int c, ScreenViewInfo view, string index)
+        private void OnProcessStep(ProcessStep step, int c, ScreenViewInfo view, string index, FilterWheelType filter)
         {
             ProcessStepInfoHandler handler = ProcessStepInfoEvent;
             if (handler != null)
@@ -636,7 +746,7 @@ namespace Nova.Correct.CorrectProcess
                     ProcessState = ProcessState.Start,
                     LedColorType = LedColors[c],
                     ScreenViewInfo = view,
-                    FilterWheelType = FilterWheelType.Y,
+                    FilterWheelType = filter,
                     CurrentIndex = index
                 });
             }
@@ -654,10 +764,11 @@ namespace Nova.Correct.CorrectProcess
 
         #region coefficients
         /// <summary>
-        /// Makes the zone's coefficients from the three colours' per-LED luminance, the LEDs
-        /// taking the cabinet's measured chromaticity: the edge LEDs are taken back by the edge divisors, the seams keep their
-        /// level unless the gap correction is on, and each pixel is brought to the target
-        /// colours (ZoneCorrectInfo's aim values) as the correct mode says.
+        /// Makes the zone's coefficients from the three colours' per-LED luminance and
+        /// chromaticity (the cabinet's measured one where the LEDs' own wasn't captured): the
+        /// edge LEDs are taken back by the edge divisors, the seams keep their level unless the
+        /// gap correction is on, and each pixel is brought to the target colours
+        /// (ZoneCorrectInfo's aim values) as the correct mode says.
         /// </summary>
         private StepsErrType CreateCoefficients()
         {
@@ -685,7 +796,7 @@ namespace Nova.Correct.CorrectProcess
                 }
             }
 
-            double[][] cx = new double[3][], cy = new double[3][];
+            double[][] cx = { _ledCx[0], _ledCx[1], _ledCx[2] }, cy = { _ledCy[0], _ledCy[1], _ledCy[2] };
             double[] stanX = new double[3], stanY = new double[3], aimX = new double[3], aimY = new double[3], aimLum = new double[3];
             HashSet<int> dead = new HashSet<int>();
             List<Point>[] deadLists = { ZoneCorrectInfo.RdeadLedList, ZoneCorrectInfo.GdeadLedList, ZoneCorrectInfo.BdeadLedList };

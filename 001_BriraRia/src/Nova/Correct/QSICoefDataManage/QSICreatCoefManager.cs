@@ -3,7 +3,7 @@ using Nova.Correct.Application;
 
 namespace Nova.Correct.QSICoefDataManage
 {
-    using PolyChroma = Nova.Correct.PolynomialChroma.PolyChromaInterpolation;
+    using PolyChroma = Nova.Correct.PolynomialChroma.PolynomialChroma;
 
     /// <summary>
     /// The coefficients of a cabinet captured by the QSI camera through its X, Y and Z filters:

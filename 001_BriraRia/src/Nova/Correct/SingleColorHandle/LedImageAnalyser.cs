@@ -18,17 +18,30 @@ namespace Nova.Correct.SingleColorHandle
         /// </summary>
         public static byte[] ReadGray(string imagePath, out int width, out int height)
         {
-            using (Bitmap image = new Bitmap(imagePath))
-            {
-                return ToGray(image, out width, out height);
-            }
+            return ToGray(ReadPlanes(imagePath, out width, out height));
         }
 
         public static byte[] ToGray(Bitmap image, out int width, out int height)
         {
+            return ToGray(ToPlanes(image, out width, out height));
+        }
+
+        /// <summary>
+        /// Reads an image file's red, green and blue planes (0..255), each row by row.
+        /// </summary>
+        public static byte[][] ReadPlanes(string imagePath, out int width, out int height)
+        {
+            using (Bitmap image = new Bitmap(imagePath))
+            {
+                return ToPlanes(image, out width, out height);
+            }
+        }
+
+        public static byte[][] ToPlanes(Bitmap image, out int width, out int height)
+        {
             width = image.Width;
             height = image.Height;
-            byte[] gray = new byte[width * height];
+            byte[][] planes = { new byte[width * height], new byte[width * height], new byte[width * height] };
             using (Bitmap rgb = image.Clone(new Rectangle(0, 0, width, height), PixelFormat.Format24bppRgb))
             {
                 BitmapData data = rgb.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
@@ -38,10 +51,24 @@ namespace Nova.Correct.SingleColorHandle
                     System.Runtime.InteropServices.Marshal.Copy(new IntPtr(data.Scan0.ToInt64() + (long)y * data.Stride), row, 0, data.Stride);
                     for (int x = 0; x < width; x++)
                     {
-                        gray[y * width + x] = (byte)((row[x * 3] + row[x * 3 + 1] + row[x * 3 + 2]) / 3);
+                        // The bitmap holds blue, green, red.
+                        planes[0][y * width + x] = row[x * 3 + 2];
+                        planes[1][y * width + x] = row[x * 3 + 1];
+                        planes[2][y * width + x] = row[x * 3];
                     }
                 }
                 rgb.UnlockBits(data);
+            }
+            return planes;
+        }
+
+        /// <summary>Grey values (the mean of red, green and blue) of an image's planes.</summary>
+        public static byte[] ToGray(byte[][] planes)
+        {
+            byte[] gray = new byte[planes[0].Length];
+            for (int i = 0; i < gray.Length; i++)
+            {
+                gray[i] = (byte)((planes[0][i] + planes[1][i] + planes[2][i]) / 3);
             }
             return gray;
         }
@@ -92,7 +119,21 @@ namespace Nova.Correct.SingleColorHandle
         /// </summary>
         public static double[] LocateLeds(byte[] gray, int width, int height, int cols, int rows, LocateDirection direction, out Rectangle ledRect)
         {
+            int[] ledOfPixel;
+            double[] area;
+            return LocateLeds(gray, width, height, cols, rows, direction, out ledRect, out area, out ledOfPixel);
+        }
+
+        /// <summary>
+        /// As above; area is each LED's light area (pixels of its spots), and ledOfPixel the LED
+        /// (grid index) each pixel of the image belongs to, -1 for the background.
+        /// </summary>
+        public static double[] LocateLeds(byte[] gray, int width, int height, int cols, int rows, LocateDirection direction, out Rectangle ledRect, out double[] area, out int[] ledOfPixel)
+        {
             ledRect = Rectangle.Empty;
+            area = null;
+            ledOfPixel = new int[gray.Length];
+            int[] spotOfPixel = new int[gray.Length];
             int threshold = OtsuThreshold(gray);
             long backSum = 0, backCount = 0;
             foreach (byte value in gray)
@@ -105,7 +146,7 @@ namespace Nova.Correct.SingleColorHandle
             }
             double background = backCount == 0 ? 0 : (double)backSum / backCount;
 
-            List<double[]> spots = FindSpots(gray, width, height, threshold, background);
+            List<double[]> spots = FindSpots(gray, width, height, threshold, background, spotOfPixel);
             if (spots.Count == 0 || cols <= 0 || rows <= 0)
             {
                 return null;
@@ -131,6 +172,8 @@ namespace Nova.Correct.SingleColorHandle
             }
 
             double[] leds = new double[cols * rows];
+            area = new double[cols * rows];
+            int[] ledOfSpot = new int[spots.Count];
             for (int i = 0; i < spots.Count; i++)
             {
                 int col = Nearest(colCenters, xs[i]);
@@ -144,8 +187,41 @@ namespace Nova.Correct.SingleColorHandle
                     row = rows - 1 - row;
                 }
                 leds[row * cols + col] += spots[i][2];
+                area[row * cols + col] += spots[i][3];
+                ledOfSpot[i] = row * cols + col;
+            }
+            for (int p = 0; p < gray.Length; p++)
+            {
+                ledOfPixel[p] = spotOfPixel[p] < 0 ? -1 : ledOfSpot[spotOfPixel[p]];
             }
             return leds;
+        }
+
+        /// <summary>
+        /// Each LED's sum of an image plane over its pixels (ledOfPixel, from LocateLeds) above
+        /// the plane's background, the mean of the pixels that belong to no LED.
+        /// </summary>
+        public static double[] SumPerLed(byte[] plane, int[] ledOfPixel, int ledCount)
+        {
+            long backSum = 0, backCount = 0;
+            for (int p = 0; p < plane.Length; p++)
+            {
+                if (ledOfPixel[p] < 0)
+                {
+                    backSum += plane[p];
+                    backCount++;
+                }
+            }
+            double background = backCount == 0 ? 0 : (double)backSum / backCount;
+            double[] sums = new double[ledCount];
+            for (int p = 0; p < plane.Length; p++)
+            {
+                if (ledOfPixel[p] >= 0)
+                {
+                    sums[ledOfPixel[p]] += plane[p] - background;
+                }
+            }
+            return sums;
         }
 
         /// <summary>
@@ -154,7 +230,7 @@ namespace Nova.Correct.SingleColorHandle
         public static int CountSpots(byte[] gray, int width, int height, out double meanArea)
         {
             int threshold = OtsuThreshold(gray);
-            List<double[]> spots = FindSpots(gray, width, height, threshold, 0);
+            List<double[]> spots = FindSpots(gray, width, height, threshold, 0, null);
             double area = 0;
             foreach (double[] spot in spots)
             {
@@ -166,10 +242,16 @@ namespace Nova.Correct.SingleColorHandle
 
         /// <summary>
         /// The connected spots (4-neighbours) brighter than the threshold: centre x, centre y
-        /// (weighted by brightness), summed brightness above the background and area (pixels).
+        /// (weighted by brightness), summed brightness above the background and area (pixels);
+        /// spotOfPixel, when given, gets the spot of each pixel (-1 for none).
         /// </summary>
-        private static List<double[]> FindSpots(byte[] gray, int width, int height, int threshold, double background)
+        private static List<double[]> FindSpots(byte[] gray, int width, int height, int threshold, double background, int[] spotOfPixel)
         {
+            List<int> members = new List<int>();
+            if (spotOfPixel != null)
+            {
+                for (int p = 0; p < spotOfPixel.Length; p++) spotOfPixel[p] = -1;
+            }
             List<double[]> spots = new List<double[]>();
             bool[] seen = new bool[gray.Length];
             Stack<int> stack = new Stack<int>();
@@ -183,9 +265,11 @@ namespace Nova.Correct.SingleColorHandle
                 int area = 0;
                 seen[start] = true;
                 stack.Push(start);
+                members.Clear();
                 while (stack.Count > 0)
                 {
                     int p = stack.Pop();
+                    members.Add(p);
                     int x = p % width, y = p / width;
                     double weight = gray[p] - background;
                     sum += weight;
@@ -199,6 +283,10 @@ namespace Nova.Correct.SingleColorHandle
                 }
                 if (sum > 0)
                 {
+                    if (spotOfPixel != null)
+                    {
+                        foreach (int p in members) spotOfPixel[p] = spots.Count;
+                    }
                     spots.Add(new double[] { sumX / sum, sumY / sum, sum, area });
                 }
             }

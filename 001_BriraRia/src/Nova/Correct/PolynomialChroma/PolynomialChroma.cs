@@ -10,7 +10,7 @@ namespace Nova.Correct.PolynomialChroma
     /// between XYZ and (luminance, x, y), and the 3 x 3 coefficients that make each LED show the
     /// target primaries.
     /// </summary>
-    public class PolyChromaInterpolation
+    public class PolynomialChroma
     {
         /// <summary>
         /// A LED whose own channel is below this part of the cabinet's mean is taken as dead.
