@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Correct.Base;
-using BriraRia.Correct.Properties;
 
 
 namespace BriraRia.Cabinet

@@ -8,8 +8,6 @@ using Nova.Correct.Base;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.Log;
 using System.Drawing;
-using Nova.Correct.Cabinet.Model;
-using Nova.Correct.Windows;
 
 namespace BriraRia.Cabinet
 {

@@ -2,8 +2,6 @@ using Microsoft.Win32;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct;
 using Nova.Correct.AuthorManage;
-using Nova.Correct.CabinetCorrectLib;
-using Nova.Correct.Cabinet.Manager;
 using Nova.Correct.CameraInterface;
 using Nova.Correct.ColorimeterManage;
 using Nova.Correct.CorrectProcess;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using BriraRia.Cabinet;
-using BriraRia.Correct.QuickViewCorrect;
 using Nova.Control.ToolBar;
 using Nova.Cabinet;
 using Nova.CameraCtrl;
@@ -20,7 +19,6 @@ using Nova.LCT.CorrectionProtocol;
 using Nova.LCT.GigabitSystem.DataClass;
 using Nova.Resource.Language;
 using Nova.Runtime.Serialization;
-using Nova.Windows.Automation;
 using Nova.Windows.Forms;
 
 namespace BriraRia.Cabinet
@@ -398,8 +396,8 @@ namespace BriraRia.Cabinet
                 // The dialog is shown without an owner lock, so the closing handler is attached
                 // before Show to make sure its last settings are copied back here.
                 _formCabControl.Intensity = this._cabImageIntensity;
-                _formCabControl.CabinetImageCtrlEvent += new CabinetImageCtrlEventHandler(formCabCtrl_CabinetImageCtrlEvent);
-                _formCabControl.EnableCorrectionEvent += new EnableCorrectionEventHandler(formCabCtrl_EnableCorrectChangedEvent);
+                _formCabControl.CabinetImageCtrlEvent += new Form_CabinetImageCtrl.CabinetImageCtrlEventHandler(formCabCtrl_CabinetImageCtrlEvent);
+                _formCabControl.EnableCorrectionEvent += new Form_CabinetImageCtrl.EnableCorrectionEventHandler(formCabCtrl_EnableCorrectChangedEvent);
                 _formCabControl.FormClosing += new FormClosingEventHandler(_formCabCtrl_FormClosing);
                 _formCabControl.ColorIndex = this._cabImageColorIndex;
                 _formCabControl.Intensity = this._cabImageIntensity;

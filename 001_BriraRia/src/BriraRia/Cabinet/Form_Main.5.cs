@@ -3,18 +3,14 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using Nova.CABINET.Utility;
-using Nova.ColorCommon;
 using Nova.Correct;
 using Nova.Correct.AutoEquipmentMoudle;
 using Nova.Correct.CameraInterface;
-using Nova.Correct.Common;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.Log;
 using Nova.Correct.SingleColorHandle;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
-using Nova.Correct.ManageForm;
 using Nova.LCT.GigabitSystem.DataClass;
 
 namespace BriraRia.Cabinet

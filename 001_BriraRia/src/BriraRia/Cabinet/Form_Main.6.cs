@@ -22,7 +22,6 @@ using Nova.LCT.CorrectionProtocol;
 using BriraRia.Correct.LCTScannerCommunicate;
 using Nova.Correct.Log;
 using BriraRia.Cabinet.ModuleCorrect;
-using Nova.Correct.Cabinet.Manager;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.RedThermometricInstrumentManage;

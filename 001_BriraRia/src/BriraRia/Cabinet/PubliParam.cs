@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Nova.Database;
-using Nova.Correct.CommonMgt;
 
 namespace BriraRia.Cabinet
 {

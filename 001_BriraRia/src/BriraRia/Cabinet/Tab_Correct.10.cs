@@ -12,7 +12,6 @@ using Nova.Correct.Log;
 
 // project
 using Nova.Correct.CorrectProcess;
-using Nova.Correct.Cabinet.Manager;
 using Nova.Correct.Application;
 using Nova.Correct.SingleColorHandle;
 using Nova.Correct.ModuleCorrect;
@@ -22,17 +21,13 @@ using Nova.Database;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
 using Nova.Runtime.Serialization;
-using nscreateprojectcfg;
 using Nova.Correct.Base;
 using Nova.Correct.QSICaptureImage;
 using LCT3Lib;
 using Nova.Control;
-using PropertiesIni;
 using System.Threading;
 using Nova.Windows.Forms;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
-using Ini;
-using Nova.Correct.DataAnalysis;
 
 namespace BriraRia.Cabinet
 {

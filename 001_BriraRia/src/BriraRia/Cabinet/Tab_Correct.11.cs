@@ -5,24 +5,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.Data.OleDb;
-using Nova.Correct.ColorVision;
-using Nova.Correct.ColorVision.Base;
 using Nova.Correct.BarcodeManage;
 using Nova.Correct.Application;
-using Nova.Correct.Others;
-using Nova.Correct.ColorVision.Calculation;
-using Nova.Correct.ColorVision.Others;
 using Nova.Control;
 using Nova.Control.Correct;
-using Nova.Correct.ColorVision.Command;
 using System.Collections.Generic;
-using Nova.Correct.Message;
 using BriraRia.Cabinet;
-using BriraRia.Cabinet.App;
 using Nova.Diagnostics;
 using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Nova.LCT.CorrectionProtocol;
-using Nova.Correct.Correct;
 
 using BriraRia.Correct.SaturationManager;
 

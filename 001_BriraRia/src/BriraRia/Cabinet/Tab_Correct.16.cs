@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using NovaControl;
 using Nova.Correct.CorrectProcess;
 using Nova.Diagnostics;
 using Nova.Correct.Log;
@@ -17,7 +16,6 @@ using Nova.Correct.Application;
 using Nova.Correct;
 using Nova.LCT.GigabitSystem.DataClass;
 using BriraRia.Correct.LCTScannerCommunicate;
-using Nova.Correct.Liandao;
 using Nova.Windows.Forms;
 #endregion
 

@@ -1,13 +1,11 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Nova.CommonData;
 using Nova.Control.ColorGamut;
 using Nova.Correct.AuthorManage;
 using Nova.Correct.BarcodeManage;
 using Nova.Correct.RedThermometricInstrumentManage;
 using Nova.Correct.SingleColorHandle;
-using Nova.Correct.SingleColorHandle.ModuleCorrect;
 using Nova.Database;
 using Nova.Diagnostics;
 using Nova.LCT.CorrectionProtocol;

@@ -18,7 +18,6 @@ using Nova.Correct.QuickViewCorrect.CommunicationFile;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
-using Colourlibrary;
 using BriraRia.Correct.LCTScannerCommunicate;
 using Nova.Cabinet.ProjectManage;
 

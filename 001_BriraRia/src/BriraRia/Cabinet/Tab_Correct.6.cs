@@ -17,15 +17,11 @@ using System.Threading;
 
 using Nova.Control;
 using Nova.Correct;
-using Nova.Correct.APIUtils;
 using BriraRia.Correct;
 using Nova.Windows.Forms;
-using Nova.Correct.Core.PicSplit;
 using System.Threading.Tasks;
 using System.Drawing.Drawing2D;
-using Nova.Cabinet.Correct;
 using Nova.Runtime.Serialization;
-using Nova.Correct.Core.Correct;
 
 namespace BriraRia.Cabinet
 {

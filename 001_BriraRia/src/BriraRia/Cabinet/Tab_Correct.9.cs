@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using Nova.Correct.Cabinet;
 using Nova.CameraCtrl;
 using Nova.Resource.Language;
-using Nova.Correct.Measurement;
 using Nova.Correct.AuthorManage;
 using System.Drawing.Drawing2D;
 using Nova.Control;
@@ -14,7 +13,6 @@ using Nova.LCT.CorrectionProtocol;
 using Nova.Correct.Application;
 using Nova.Correct.Base;
 using System.Net.NetworkInformation;
-using Nova.Correct.Measurement.Cabinet;
 
 
 

@@ -1,9 +1,6 @@
 using Nova.CameraCtrl;
-using Nova.Communication;
-using Nova.Communication.DataClass;
 using Nova.Correct;
 using Nova.Correct.Application;
-using Nova.Correct.Application.Target;
 using Nova.Correct.AutoEquipmentMoudle;
 using Nova.Correct.Base;
 using Nova.Correct.CorrectProcess;
@@ -24,12 +21,8 @@ using Nova.Windows.Forms;
 using Nova.Correct.Log;
 using Nova.Correct.WindowsMediaPlayer.Sound;
 using BriraRia.Correct.SaturationManager;
-using Nova.Correct.MathFileBackup;
 using System.Timers;
 using System.Configuration;
-using ExcelExport;
-using Nova.Correct.CorrectProcess.LedDevice;
-using Nova.Correct.CorrectProcess.LedDevice.AutoCorrect;
 using System.IO;
 
 

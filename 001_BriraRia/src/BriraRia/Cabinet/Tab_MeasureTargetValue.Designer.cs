@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Nova.Correct.ComputeCommon;
-using Nova.Correct.CellLimit;
 using Nova.Correct.Base;
 using Nova.Control;
 using Nova.Control.Correct.AdjustmentTarget;

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using System.Drawing;
 
 
-using BriraRia.Setting;
 using Nova.Correct.Base;
 using Nova.Correct.ComputeCommon;
-using Nova.Correct.CellLimit;
 using Nova.Windows.Forms;
 using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Control.Correct;
@@ -646,7 +644,7 @@ namespace BriraRia.Cabinet
             // The window is placed 270 px in from the parent's right edge and 20 px below its top,
             // then clamped into the working area of the screen that shows this control.
             location = new Point(this.ParentForm.DesktopLocation.X + this.ParentForm.Width - 270, this.ParentForm.DesktopLocation.Y + 20);
-            Rectangle rect = Screen.GetWorkingArea(this);
+            Rectangle rect = System.Windows.Forms.Screen.GetWorkingArea(this);
             if (location.X < rect.Left)
             {
                 location.X = rect.Left;

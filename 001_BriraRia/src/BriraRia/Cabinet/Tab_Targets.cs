@@ -1768,7 +1768,7 @@ namespace BriraRia.Cabinet
             // Placed 270 px in from the main form's right edge and 20 px below its top, then
             // clamped so the whole window stays inside the working area.
             location = new Point(mainFormLocation.X + this.ParentForm.Width - 270, this.ParentForm.DesktopLocation.Y + 20);
-            tangle = Screen.GetWorkingArea(this);
+            tangle = System.Windows.Forms.Screen.GetWorkingArea(this);
             //检测不超出边界
             if (location.X < tangle.Left)
             {
@@ -2210,7 +2210,7 @@ namespace BriraRia.Cabinet
             x = location.X + this.ParentForm.Width - 270;
             y = this.ParentForm.Location.Y + 100;
             Point point = new Point(x, y);
-            Rectangle rct = Screen.GetWorkingArea(this);
+            Rectangle rct = System.Windows.Forms.Screen.GetWorkingArea(this);
             //检测不超出边界
             if (point.X < rct.Left)
             {

@@ -108,9 +108,9 @@ namespace BriraRia.Cabinet
             {
                 Nova.Correct.ColorGamutInfo.ColorGamut iter = dicBatchGamut[zoneName];
                 gamutInfo = new ColorGamutTriangle(
-                    new MonoChroma(new LedColorClass(LEDColorType.RedLed), iter.RedLum, iter.RedCx, iter.RedCy),
-                    new MonoChroma(new LedColorClass(LEDColorType.GreenLed), iter.GreenLum, iter.GreenCx, iter.GreenCy),
-                    new MonoChroma(new LedColorClass(LEDColorType.BlueLed), iter.BlueLum, iter.BlueCx, iter.BlueCy),
+                    new Nova.ColourGamut.MonoChroma(new LedColorClass(LEDColorType.RedLed), iter.RedLum, iter.RedCx, iter.RedCy),
+                    new Nova.ColourGamut.MonoChroma(new LedColorClass(LEDColorType.GreenLed), iter.GreenLum, iter.GreenCx, iter.GreenCy),
+                    new Nova.ColourGamut.MonoChroma(new LedColorClass(LEDColorType.BlueLed), iter.BlueLum, iter.BlueCx, iter.BlueCy),
                     zoneName);
                 colorGamutList.Add(gamutInfo);
             }

@@ -6,16 +6,12 @@ using System.Windows.Forms;
 using Nova.Cabinet.ProjectManage;
 using Nova.Correct.CorrectProcess;
 using Nova.Correct.Application;
-using Nova.Correct.PictureColorCollector;
 using Nova.LCT.CorrectionProtocol;
 using Nova.Runtime.Serialization;
 using Nova.Diagnostics;
 
 using Nova.NVControl;
 
-using Nova.Correct.CommunicationProcess;
-using Nova.Correct.DataBaseAccess;
-using Nova.Consts;
 namespace BriraRia.Cabinet
 {
     public partial class frmBLueAmendment :Form 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Nova.Correct.Application;
 using Nova.Correct.Cabinet;
-using Nova.Correct.Cabinet.Manager;
 using Nova.Resource.Language;
 using Nova.Correct.ComputeCommon;
 using Nova.Windows.Forms;

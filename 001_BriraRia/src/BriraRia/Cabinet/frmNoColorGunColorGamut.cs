@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Nova.Control.Correct.AdjustmentTarget;
 using System.Collections;
 using System.ComponentModel;
-using ColorAlgoLib;
 
 using Nova.Correct.Base;
 using Nova.Control.ColorGamut;

@@ -4,7 +4,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using MyFunc;
 using Nova.Correct.Log;
 using Nova.Windows.Forms;
 

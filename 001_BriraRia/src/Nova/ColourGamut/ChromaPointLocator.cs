@@ -19,6 +19,14 @@ namespace Nova.ColourGamut
         public static PointF[] BfencePnts = new PointF[] { new PointF(0.33f, 0.33f), new PointF(0.433f, 0.119f), new PointF(0.179f, 0.004f),
                     new PointF(0.123f, 0.053f), new PointF(0.080f, 0.163f), new PointF(0.041f, 0.317f)};
         /// <summary>
+        /// True when point lies inside the triangle of the first three vertices, or on its edges.
+        /// </summary>
+        public static bool InTriangle(PointF point, PointF[] triangle)
+        {
+            return Nova.Correct.ComputeCommon.ChromaPointLocator.InTriangle(point, triangle);
+        }
+
+        /// <summary>
         /// 判断坐标是否合法
         /// </summary>
         /// <param name="gamut"></param>

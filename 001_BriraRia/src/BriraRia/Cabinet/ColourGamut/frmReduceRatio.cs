@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Nova.Comm;
 using Nova.Control.Correct;
 using Nova.Correct.QuickViewCorrect;
 using Nova.Resource.Language;
-using Nova.Correct.Comm;
 namespace BriraRia.Cabinet.ColourGamut
 {
     public partial class frmReduceRatio : Form

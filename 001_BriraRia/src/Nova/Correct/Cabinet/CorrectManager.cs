@@ -473,12 +473,12 @@ namespace Nova.Correct.Cabinet
         }
 
         /// <summary>The largest difference over a cols x rows cabinet between two profiles.</summary>
-        public void CompareHVDifference(int cols, int rows, int stepCols, int stepRows, MeasReviseCoef current, MeasReviseCoef global, out double diffValue)
+        public void CompareHVDifference(int cols, int rows, LedCalculationPat stepCols, LedCalculationPat stepRows, MeasReviseCoef current, MeasReviseCoef global, ref double diffValue)
         {
             diffValue = 0;
-            for (int row = 0; row < rows; row += Math.Max(1, stepRows))
+            for (int row = 0; row < rows; row += Math.Max(1, (int)stepRows))
             {
-                for (int col = 0; col < cols; col += Math.Max(1, stepCols))
+                for (int col = 0; col < cols; col += Math.Max(1, (int)stepCols))
                 {
                     diffValue = Math.Max(diffValue, Math.Abs(current.ValueAt(col, row, cols, rows) - global.ValueAt(col, row, cols, rows)));
                 }
