@@ -61,7 +61,7 @@ namespace BriraRia.Cabinet
         Point _point = new Point();
         Point _newPoint = new Point();
 
-        BriraRia.Screen.Form_Show frm;
+        BriraRia.Screen.Form_Show frm = new BriraRia.Screen.Form_Show();
         Bitmap _bit;
 
         delegate void myDrawRectangel();
@@ -72,6 +72,16 @@ namespace BriraRia.Cabinet
         public Form_GetQSIImage()
         {
             this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// The connected camera's sensor, whose pictures the window reads (Tab_Camera's preview button).
+        /// </summary>
+        private CameraCtrl.ICameraInfo _cameraInfo;
+
+        public void setCameraInfo(CameraCtrl.ICameraInfo cameraInfo)
+        {
+            _cameraInfo = cameraInfo;
         }
 
         private void button_ZoomIn_Click(object sender, EventArgs e)
@@ -288,7 +298,7 @@ namespace BriraRia.Cabinet
        */
         private void DrawImageData(string path, ref Bitmap _bitMapImage)
         {
-            CameraCtrl.ICameraInfo camera = new QSI683();//相机信息
+            CameraCtrl.ICameraInfo camera = _cameraInfo ?? new QSI683();//相机信息
             // The buffer holds three ushort values per pixel.
             ushort[] imageBuffer = new ushort[(int)(camera.NImageWidth * camera.NImageHeight * 3)];//创建内存块
 

@@ -3548,7 +3548,7 @@ namespace BriraRia.Cabinet
                 return;
             }
             this.DisplayCabinet(DisplayColorType.Green, 50);
-            Form_PrePicQSI form_PrePicQSI = new Form_PrePicQSI();
+            Form_GetQSIImage form_PrePicQSI = new Form_GetQSIImage();
             form_PrePicQSI.StartPosition = FormStartPosition.CenterParent;
             form_PrePicQSI.setCameraInfo(Form_Main.CameraController.ICameraInfo);
             form_PrePicQSI.ShowDialog();

@@ -22,6 +22,7 @@ using Nova.LCT.CorrectionProtocol;
 using Nova.Resource.Language;
 using Nova.Runtime.Serialization;
 using Nova.Correct.Base;
+using Nova.CameraCtrl;
 using Nova.Correct.QSICaptureImage;
 using LCT3Lib;
 using Nova.Control;

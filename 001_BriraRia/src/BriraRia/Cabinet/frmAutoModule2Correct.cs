@@ -337,6 +337,7 @@ namespace BriraRia.Cabinet
 
         private void frmAutoModule2_Load(object sender, EventArgs e)
         {
+            Form_Main.LCTCorrection.NotifyCustomBmpSettedEvent += LCTCorrection_NotifyCustomBmpSettedEvent;
             _isLoading = true;
             UpdateFont(_font);
             if (_infoTable != null)

@@ -2191,5 +2191,30 @@ namespace BriraRia.Cabinet
             RelaodLangMsg();
             SetColorGamut();
         }
+        /// <summary>
+        /// The same check as Tab_Correct's before a target is applied: unless this is a primary
+        /// correction, the cabinet's resolution must match the one the project database holds.
+        /// </summary>
+        private bool CheckResolution()
+        {
+            CainetCorrectInfo cabinetInfo = new CainetCorrectInfo();
+            if (Form_Main.DBOperation.DBConnectionState != System.Data.ConnectionState.Open ||
+                Form_Main.DBOperation.GetCabinetPixel(ref cabinetInfo) != Nova.Database.CabinetDBOperateResType.DBOperateSuccessful)
+            {
+                return true;
+            }
+            if ((Form_Main.CurrentZone.PixelColCount != cabinetInfo.Cols || Form_Main.CurrentZone.PixelRowCount != cabinetInfo.Rows) &&
+                ((CabinetParasData)(Form_Main.BindingParas.List[0])).CorrectType != CorrectType.Primary_Correct)
+            {
+                string hintStr = "箱体分辨率和已校正箱体分辨率不一致，请修改！";
+                if (_infoTable != null && _infoTable.Contains("str_Resolution".ToLower()))
+                {
+                    hintStr = (string)_infoTable["str_Resolution".ToLower()];
+                }
+                CustomMessageBox.ShowTopMostCustomMessageBox(this, hintStr, str_TitleInfo, MessageBoxButtons.OK, MessageBoxIconType.Information);
+                return false;
+            }
+            return true;
+        }
     }
 }

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Nova.Correct.Log;
 using Nova.Windows.Forms;
+using Nova.Database;
 
 namespace BriraRia.Cabinet
 {

@@ -11,7 +11,7 @@ namespace BriraRia.Correct.SaturationManager
     {
         public LEDColorType LedColorType { get; set; }
         public CameraProperty CameraProperty { get; set; }
-        public double SatuationPercent { get; set; }
-        public double ImageArea { get; set; }
+        public int SatuationPercent { get; set; }
+        public int ImageArea { get; set; }
     }
 }

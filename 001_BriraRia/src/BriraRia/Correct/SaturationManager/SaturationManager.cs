@@ -183,7 +183,7 @@ namespace BriraRia.Correct.SaturationManager
                 property.Tv = TvMode.Length > 0 ? TvMode[tv] : "";
                 if (!string.IsNullOrEmpty(property.Tv)) ICameraController.SetCameraTv(property.Tv);
                 if (!string.IsNullOrEmpty(property.Av)) ICameraController.SetCameraAv(property.Av);
-                string image = Path.Combine(Path.GetTempPath(), "Saturation_" + color + ".bmp");
+                string image = Path.Combine(string.IsNullOrEmpty(StepDispatcher.StrFileFloder) ? Path.GetTempPath() : StepDispatcher.StrFileFloder, "Saturation_" + color + ".bmp");
                 if (!Capture(image))
                 {
                     return StepsErrType.CaptureFailed;
@@ -234,7 +234,7 @@ namespace BriraRia.Correct.SaturationManager
             SaturationHandler handler = SaturationEvent;
             if (handler != null)
             {
-                handler(this, new SaturationEventArgs { LedColorType = (LEDColorType)c, CameraProperty = property, SatuationPercent = saturation, ImageArea = area });
+                handler(this, new SaturationEventArgs { LedColorType = (LEDColorType)c, CameraProperty = property, SatuationPercent = (int)Math.Round(saturation), ImageArea = (int)Math.Round(area) });
             }
             return StepsErrType.None;
         }
