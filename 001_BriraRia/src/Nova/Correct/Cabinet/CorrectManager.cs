@@ -474,17 +474,25 @@ namespace Nova.Correct.Cabinet
             _reviseWeight[c] = weight;
         }
 
-        /// <summary>The largest difference over a cols x rows cabinet between two profiles.</summary>
-        public void CompareHVDifference(int cols, int rows, LedCalculationPat stepCols, LedCalculationPat stepRows, MeasReviseCoef current, MeasReviseCoef global, ref double diffValue)
+        /// <summary>
+        /// The largest difference between two profiles over a cols x rows cabinet, on a grid of
+        /// every stepCols-th column and stepRows-th row.
+        /// </summary>
+        public void CompareHVDifference(int cols, int rows, int stepCols, int stepRows, MeasReviseCoef current, MeasReviseCoef global, out double diffValue)
         {
             diffValue = 0;
-            for (int row = 0; row < rows; row += Math.Max(1, (int)stepRows))
+            for (int row = 0; row < rows; row += Math.Max(1, stepRows))
             {
-                for (int col = 0; col < cols; col += Math.Max(1, (int)stepCols))
+                for (int col = 0; col < cols; col += Math.Max(1, stepCols))
                 {
                     diffValue = Math.Max(diffValue, Math.Abs(ValueAt(current, col, row, cols, rows) - ValueAt(global, col, row, cols, rows)));
                 }
             }
+        }
+
+        public void CompareHVDifference(int cols, int rows, LedCalculationPat stepCols, LedCalculationPat stepRows, MeasReviseCoef current, MeasReviseCoef global, ref double diffValue)
+        {
+            CompareHVDifference(cols, rows, (int)stepCols, (int)stepRows, current, global, out diffValue);
         }
 
         /// <summary>

@@ -390,6 +390,9 @@ namespace Nova.Correct.CorrectProcess
 
         #region capture and analysis
         private static readonly string[] ColorNames = { "red", "green", "blue" };
+        /// <summary>The degree and block of the cabinet's luminance curve, as the database tool fits it.</summary>
+        private const int CurveDegree = 3;
+        private const int CurveBlock = 8;
         private static readonly DisplayColorType[] DisplayColors = { DisplayColorType.Red, DisplayColorType.Green, DisplayColorType.Blue };
         private static readonly LEDColorType[] LedColors = { LEDColorType.Red, LEDColorType.Green, LEDColorType.Blue };
 
@@ -471,7 +474,7 @@ namespace Nova.Correct.CorrectProcess
             OnProcessStep(ProcessStep.AnalyzingLedImage, c, new ScreenViewInfo { UintCol = unitCol, UintRow = unitRow }, "OK", FilterWheelType.Y);
             WriteLedFiles(c, filtered, planes, area);
 
-            StepsErrType result = MeasureColor(c, filtered[(int)FilterWheelType.X], filtered[(int)FilterWheelType.Z]);
+            StepsErrType result = MeasureColor(c, filtered[(int)FilterWheelType.X], filtered[(int)FilterWheelType.Z], area);
             OnSingleColorResult(lastParam, result);
             return result;
         }
@@ -642,9 +645,10 @@ namespace Nova.Correct.CorrectProcess
         /// <summary>
         /// Turns colour c's LED brightness into luminance per LED, and with the X and Z filter
         /// images into chromaticity per LED, using the cabinet's measured colour
-        /// (ZoneCorrectInfo's standard values); finds its dead LEDs and checks the data.
+        /// (ZoneCorrectInfo's standard values); finds its dead LEDs, fits the luminance curve
+        /// over the cabinet (each LED weighted by its light area) and checks the data.
         /// </summary>
-        private StepsErrType MeasureColor(int c, double[] xBrightness, double[] zBrightness)
+        private StepsErrType MeasureColor(int c, double[] xBrightness, double[] zBrightness, double[] area)
         {
             int cols = LedCols, rows = LedRows;
             CIEValue stan = Stan(c);
@@ -695,11 +699,13 @@ namespace Nova.Correct.CorrectProcess
                 ToChromaticity(lum, xBrightness, zBrightness, stan, out _ledCx[c], out _ledCy[c]);
             }
 
+            double[] curve = new LuminanceProcessor(mean, lum, rows, cols, CurveDegree, Array.ConvertAll(area, v => (float)v), true, CurveBlock).CurveCoef;
+
             switch (c)
             {
-                case 0: ZoneCorrectInfo.RgLum = lum; ZoneCorrectInfo.OldRedOrgLum = relative; ZoneCorrectInfo.RdeadLedList = deadList; ZoneCorrectInfo.IsHasRed = true; break;
-                case 1: ZoneCorrectInfo.GLum = lum; ZoneCorrectInfo.OldGreenOrgLum = relative; ZoneCorrectInfo.GdeadLedList = deadList; ZoneCorrectInfo.IsHasGreen = true; break;
-                default: ZoneCorrectInfo.BgLum = lum; ZoneCorrectInfo.OldBlueOrgLum = relative; ZoneCorrectInfo.BdeadLedList = deadList; ZoneCorrectInfo.IsHasBlue = true; break;
+                case 0: ZoneCorrectInfo.RedCurveCoef = curve; ZoneCorrectInfo.RgLum = lum; ZoneCorrectInfo.OldRedOrgLum = relative; ZoneCorrectInfo.RdeadLedList = deadList; ZoneCorrectInfo.IsHasRed = true; break;
+                case 1: ZoneCorrectInfo.GreenCurveCoef = curve; ZoneCorrectInfo.GLum = lum; ZoneCorrectInfo.OldGreenOrgLum = relative; ZoneCorrectInfo.GdeadLedList = deadList; ZoneCorrectInfo.IsHasGreen = true; break;
+                default: ZoneCorrectInfo.BlueCurveCoef = curve; ZoneCorrectInfo.BgLum = lum; ZoneCorrectInfo.OldBlueOrgLum = relative; ZoneCorrectInfo.BdeadLedList = deadList; ZoneCorrectInfo.IsHasBlue = true; break;
             }
             return StepsErrType.None;
         }
