@@ -112,7 +112,7 @@ namespace Nova.CabinetDatabaseManager
         private CommonComputePublic commonCompute = new CommonComputePublic();
         private bool _isComputePublicParam = false;
         private bool _computePublicResult = false;
-        private Nova.Correct.PolynomialChroma.PolynomialChroma polynomialChroma = new Nova.Correct.PolynomialChroma.PolynomialChroma();
+        private Nova.Correct.PolynomialChroma.PolyChromaInterpolation polynomialChroma = new Nova.Correct.PolynomialChroma.PolyChromaInterpolation();
         private float[] _XYZBinRatio;
         private List<float[]> redListLxy = new List<float[]>();
         private List<float[]> greenListLxy = new List<float[]>();
