@@ -13,6 +13,7 @@ using Nova.Control.Correct.AdjustmentTarget;
 using Nova.Correct.SingleColorHandle;
 using Nova.Correct.ComputeCommon;
 using Nova.Correct.ComputePublicParam;
+using FileProperty = BriraRia.Cabinet.FileProperty;
 
 namespace Nova.CabinetDatabaseManager
 {
