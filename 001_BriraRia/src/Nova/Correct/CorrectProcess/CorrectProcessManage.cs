@@ -822,6 +822,10 @@ namespace Nova.Correct.CorrectProcess
             bool chroma = ZoneCorrectInfo.CorrectModeType != Nova.Database.CorrectModeType.Lum && ZoneCorrectInfo.CorrectModeType != Nova.Database.CorrectModeType.RGBLumMode
                 && stanY[0] > 0 && stanY[1] > 0 && stanY[2] > 0;
             ushort[] ledCoefs = CoefficientCreator.Create(cols, rows, lum, cx, cy, stanX, stanY, aimX, aimY, aimLum, chroma, dead);
+            if (chroma && cx[2] != null)
+            {
+                NarrowBlue(cols, rows, lum, cx, cy, stanX, stanY, aimX, aimY, aimLum, dead, ledCoefs);
+            }
             if (ClearDifferenceSetting != null && ClearDifferenceSetting.IsUseDifferenceCoef)
             {
                 ClearDifferenceSetting.Apply(ledCoefs);
@@ -841,6 +845,39 @@ namespace Nova.Correct.CorrectProcess
             LedZoneCoefficient = new LedZoneCoefficient { LedZone = Zone.Clone(), Coefficient = coefs };
             FillListLxy(cols, rows, cx, cy, stanX, stanY);
             return StepsErrType.None;
+        }
+
+        /// <summary>
+        /// The blue target as the database tool makes it: the LEDs' blue chromaticity is taken
+        /// nearer to the project's mean blue (the first cabinet's, kept in FMeanBluexProp and
+        /// FMeanBlueyProp) by the blue ratio (the camera sees blue with more noise than there
+        /// is), and the coefficients of the blue target are made with it.
+        /// </summary>
+        private void NarrowBlue(int cols, int rows, double[][] lum, double[][] cx, double[][] cy, double[] stanX, double[] stanY,
+            double[] aimX, double[] aimY, double[] aimLum, HashSet<int> dead, ushort[] ledCoefs)
+        {
+            if (FMeanBluexProp == 0 || FMeanBlueyProp == 0)
+            {
+                FMeanBluexProp = (float)CoefficientCreator.LitMean(cx[2]);
+                FMeanBlueyProp = (float)CoefficientCreator.LitMean(cy[2]);
+            }
+            double ratioX = ZoneCorrectInfo.BlueIsXyChange ? 1 - ZoneCorrectInfo.BlueXyCxRatio : CreatCoefManager.DefaultBlueRatio;
+            double ratioY = ZoneCorrectInfo.BlueIsXyChange ? 1 - ZoneCorrectInfo.BlueXyCyRatio : CreatCoefManager.DefaultBlueRatio;
+            double[] blueX = new double[cx[2].Length], blueY = new double[cy[2].Length];
+            for (int i = 0; i < blueX.Length; i++)
+            {
+                blueX[i] = FMeanBluexProp + (cx[2][i] - FMeanBluexProp) * ratioX;
+                blueY[i] = FMeanBlueyProp + (cy[2][i] - FMeanBlueyProp) * ratioY;
+            }
+            ushort[] blueTarget = CoefficientCreator.Create(cols, rows, lum, new[] { cx[0], cx[1], blueX }, new[] { cy[0], cy[1], blueY },
+                stanX, stanY, aimX, aimY, aimLum, true, dead);
+            for (int i = 0; i < cols * rows; i++)
+            {
+                for (int led = 0; led < 3; led++)
+                {
+                    ledCoefs[i * 9 + led * 3 + 2] = blueTarget[i * 9 + led * 3 + 2];
+                }
+            }
         }
 
         private static double[] Copy(double[] values)
