@@ -11,6 +11,7 @@ using Nova.ColourGamut;
 using System.Threading;
 using Nova.Correct.Base;
 using Nova.Correct.Log;
+using Form_Processing = BriraRia.Cabinet.Form_Processing;
 
 namespace Nova.CabinetDatabaseManager
 {

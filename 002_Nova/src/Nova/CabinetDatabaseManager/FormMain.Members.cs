@@ -56,8 +56,10 @@ namespace Nova.CabinetDatabaseManager
         private string strLan;
 
         #region 数据库访问
-        private ICabinetScreenAccessor OriginalAccesser = new CabinetScreenAccessor();
-        private ICabinetScreenAccessor TargetAccesser = new CabinetScreenAccessor();
+        // SQLite, as GetDBOper opens every file but a project: the cabinet export writes its
+        // .CabCoef through TargetAccesser as it starts, and the tool loads that file again.
+        private ICabinetScreenAccessor OriginalAccesser = new CabinetSqliteHandler();
+        private ICabinetScreenAccessor TargetAccesser = new CabinetSqliteHandler();
         private FormMessage _formMessage = new FormMessage();
         // The outputs of LoadDatabase that the callers do not use.
         private string description;

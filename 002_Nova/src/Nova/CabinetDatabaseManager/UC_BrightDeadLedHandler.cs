@@ -13,6 +13,7 @@ using Nova.Control;
 using Nova.Cabinet.ProjectManage;//兼容.NCPro格式的数据库
 using Nova.Correct.Log;
 using FileProperty = BriraRia.Cabinet.FileProperty;
+using Form_Processing = BriraRia.Cabinet.Form_Processing;
 
 
 namespace Nova.CabinetDatabaseManager

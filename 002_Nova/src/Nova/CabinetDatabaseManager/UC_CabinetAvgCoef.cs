@@ -10,6 +10,7 @@ using Nova.Correct.Log;
 using Nova.Database;
 using Nova.Windows.Forms;
 using FileProperty = BriraRia.Cabinet.FileProperty;
+using Form_Processing = BriraRia.Cabinet.Form_Processing;
 
 namespace Nova.CabinetDatabaseManager
 {

@@ -14,6 +14,7 @@ namespace Nova.CabinetDatabaseManager
     using Nova.Correct.Log;
     using static Nova.CabinetDatabaseManager.Common;
     using System.Collections;
+    using Form_Processing = BriraRia.Cabinet.Form_Processing;
 
     public partial class frm_AutoEdge : Form
     {
