@@ -56,8 +56,10 @@ namespace Nova.CabinetDatabaseManager
         private string strLan;
 
         #region 数据库访问
-        private ICabinetScreenAccessor OriginalAccesser = new CabinetScreenAccessor();
-        private ICabinetScreenAccessor TargetAccesser = new CabinetScreenAccessor();
+        // SQLite, as GetDBOper opens every file but a project: the cabinet export writes its
+        // .CabCoef through TargetAccesser as it starts, and the tool loads that file again.
+        private ICabinetScreenAccessor OriginalAccesser = new CabinetSqliteHandler();
+        private ICabinetScreenAccessor TargetAccesser = new CabinetSqliteHandler();
         private FormMessage _formMessage = new FormMessage();
         // The outputs of LoadDatabase that the callers do not use.
         private string description;
@@ -112,7 +114,7 @@ namespace Nova.CabinetDatabaseManager
         private CommonComputePublic commonCompute = new CommonComputePublic();
         private bool _isComputePublicParam = false;
         private bool _computePublicResult = false;
-        private Nova.Correct.PolynomialChroma.PolyChromaInterpolation polynomialChroma = new Nova.Correct.PolynomialChroma.PolyChromaInterpolation();
+        private Nova.Correct.PolynomialChroma.PolynomialChroma polynomialChroma = new Nova.Correct.PolynomialChroma.PolynomialChroma();
         private float[] _XYZBinRatio;
         private List<float[]> redListLxy = new List<float[]>();
         private List<float[]> greenListLxy = new List<float[]>();
