@@ -29,6 +29,8 @@ namespace Nova.Correct.Cabinet
         private readonly List<Point>[] _deadLeds = { new List<Point>(), new List<Point>(), new List<Point>() };
         private readonly MeasReviseCoef[] _reviseCoef = new MeasReviseCoef[3];
         private readonly int[] _reviseWeight = new int[3];
+        private GunMeasureMode _gunMeasureMode;
+        private int[] _measureCircle;
         private Thread _transact;
         private volatile bool _isCancel;
 
@@ -102,6 +104,7 @@ namespace Nova.Correct.Cabinet
             _ledCIE[0] = red;
             _ledCIE[1] = green;
             _ledCIE[2] = blue;
+            _gunMeasureMode = mode;
         }
 
         public void SetLedCIEAim(CIEValue red, CIEValue green, CIEValue blue)
@@ -118,8 +121,13 @@ namespace Nova.Correct.Cabinet
             blue = _ledCIE[2];
         }
 
+        /// <summary>
+        /// Where the colorimeter measures each cabinet (GunMeasureMode.Cabinet): a circle of LEDs
+        /// (column, row and radius in LEDs of a pixelCols x pixelRows cabinet).
+        /// </summary>
         public void SetCIEMeasureCircle(int centerX, int centerY, int radius, int pixelCols, int pixelRows)
         {
+            _measureCircle = new[] { centerX, centerY, radius };
         }
 
         public void SetCoefficientTypeForLCT(LCTVersion version)
@@ -265,13 +273,19 @@ namespace Nova.Correct.Cabinet
 
         /// <summary>
         /// Turns a colour's LED brightness into luminance, with the measured luminance when there
-        /// is one, and keeps what the cabinet came to; false when a module fails the checks.
+        /// is one (shown by the LEDs in the colorimeter's circle when it measures each cabinet),
+        /// and keeps what the cabinet came to; false when a module fails the checks.
         /// </summary>
         private bool Measure(int c, double[] brightness, Point[] corners)
         {
             int cols = CabInfo.PixelCols, rows = CabInfo.PixelRows;
             double measuredLum = _ledCIE[c].y > 0 ? _ledCIE[c].XYZ * _ledCIE[c].y : 0;
             double cameraMean = CoefficientCreator.LitMean(brightness);
+            if (measuredLum > 0 && _gunMeasureMode == GunMeasureMode.Cabinet && _measureCircle != null && _measureCircle[2] > 0)
+            {
+                // The colorimeter measured the LEDs in its circle: they show the measured luminance.
+                measuredLum *= cameraMean / CoefficientCreator.CircleMean(brightness, cols, _measureCircle[0], _measureCircle[1], _measureCircle[2]);
+            }
             double[] lum = CoefficientCreator.ToLuminance(brightness, measuredLum > 0 ? measuredLum : cameraMean);
             DicCabinetMesasureRatio[(LEDColorType)c] = cameraMean > 0 && measuredLum > 0 ? measuredLum / cameraMean : 1;
             if (c == 0) RedLum = lum; else if (c == 1) GreenLum = lum; else BlueLum = lum;

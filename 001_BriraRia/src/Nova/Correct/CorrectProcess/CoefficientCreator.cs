@@ -60,6 +60,26 @@ namespace Nova.Correct.CorrectProcess
         }
 
         /// <summary>
+        /// The mean of the lit LEDs within radius (in LEDs) of (centerX, centerY), where the
+        /// colorimeter measures the cabinet; the mean of all lit LEDs when the circle holds none.
+        /// </summary>
+        public static double CircleMean(double[] values, int cols, int centerX, int centerY, int radius)
+        {
+            double sum = 0;
+            int lit = 0;
+            for (int i = 0; i < values.Length; i++)
+            {
+                int dx = i % cols - centerX, dy = i / cols - centerY;
+                if (values[i] > 0 && dx * dx + dy * dy <= radius * radius)
+                {
+                    sum += values[i];
+                    lit++;
+                }
+            }
+            return lit == 0 ? LitMean(values) : sum / lit;
+        }
+
+        /// <summary>
         /// The LEDs (indexes, row by row) darker than deadRatio times the cabinet's mean.
         /// </summary>
         public static List<int> FindDeadLeds(double[] lum, double deadRatio)

@@ -653,9 +653,17 @@ namespace Nova.Correct.CorrectProcess
             int cols = LedCols, rows = LedRows;
             CIEValue stan = Stan(c);
             double measuredLum = stan.y <= 0 ? 0 : stan.XYZ * stan.y;
+            double litMean = CoefficientCreator.LitMean(_ledBrightness[c]);
             if (!(measuredLum > 0))
             {
-                measuredLum = CoefficientCreator.LitMean(_ledBrightness[c]);
+                measuredLum = litMean;
+            }
+            else if (ConfigInfo != null && ConfigInfo.GunMeaMode == GunMeasureMode.Cabinet && ConfigInfo.GunCirPos.Radius > 0)
+            {
+                // The colorimeter measured the LEDs in its circle on this cabinet: they are the ones
+                // that show the measured luminance.
+                GunCirclePosition circle = ConfigInfo.GunCirPos;
+                measuredLum *= litMean / CoefficientCreator.CircleMean(_ledBrightness[c], cols, circle.Xoff, circle.Yoff, circle.Radius);
             }
             double[] lum = CoefficientCreator.ToLuminance(_ledBrightness[c], measuredLum);
             if (IDataCheck != null && !IDataCheck.CheckData(ColorNames[c], lum, cols, rows))
