@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Nova.CabinetDatabaseManager;
+using Nova.Correct.Base;
+using Nova.Correct.RGBAreaDataOper;
 using Nova.Database;
 using Xunit;
 
@@ -35,19 +37,25 @@ namespace Tests
         }
 
         /// <summary>
-        /// A project database as the calibration program saves it: cabinets of 4 x 2 pixels, each
-        /// with its measured and target primaries, coefficients, pixel measurements and the public
-        /// curves of the screen.
+        /// A project as the calibration program saves it: its database name-1.db, with cabinets of
+        /// 4 x 2 pixels, each with its measured and target primaries, coefficients, pixel
+        /// measurements, average luminance and own edge factors, and the public curves and edge
+        /// factors of the screen and the program's settings; and beside it the project folder, whose Lum folder holds the
+        /// camera's response of every LED to each lit colour.
         /// </summary>
         private string CreateProject(string name, params string[] cabinets)
         {
-            string file = Path.Combine(_dir, name + ".db");
+            string file = Path.Combine(_dir, name + "-1.db");
             ICabinetScreenAccessor db = new CabinetSqliteHandler();
             Assert.Equal(CabinetDBOperateResType.OperateOK, db.CreatDatabase(file, "<sqlite-password>", name, 1024, 768, 10, AccessDatabaseType.Cabinet));
             string protocol;
             long cols, rows;
             AccessDatabaseType type;
             Assert.Equal(CabinetDBOperateResType.OperateOK, db.LoadDatabase(file, "<sqlite-password>", out protocol, out cols, out rows, out type));
+            FilePathCommon.MergeRGBPath = Path.Combine(_dir, name, "Lum");
+            FilePathCommon.MergeAreaPath = Path.Combine(_dir, name, "Area");
+            FileDbOperation files = new FileDbOperation(Path.Combine(_dir, name));
+            Func<double, double[]> all = v => Enumerable.Repeat(v, 8).ToArray();
             for (int c = 0; c < cabinets.Length; c++)
             {
                 string cabinet = cabinets[c];
@@ -55,20 +63,38 @@ namespace Tests
                 Assert.Equal(CabinetDBOperateResType.SUCCESS, db.AddNewCabinetInfo(cabinet, 4, 2, DateTime.Now, "1.0", out ratio));
                 db.WriteCabMeasValues(cabinet, new CIE_XYZ(300 + c, 0.69, 0.3), new CIE_XYZ(600, 0.17, 0.7), new CIE_XYZ(80, 0.14, 0.05), CorrectModeType.Chroma);
                 db.WriteCabTargets(cabinet, new CIE_XYZ(280, 0.68, 0.31), new CIE_XYZ(560, 0.18, 0.69), new CIE_XYZ(70, 0.15, 0.06), new CIE_XYZ(900, 0.31, 0.33), CorrectModeType.Chroma);
+                db.WriteCabinetAvgLum(cabinet, new Dictionary<string, double> { { "red", 300 + c }, { "green", 600 }, { "blue", 80 } }, "0");
                 ushort[] coefs = Enumerable.Range(0, 8 * 9).Select(i => (ushort)(i % 9 % 4 == 0 ? 2048 + 10 * c + i / 9 : 0)).ToArray();
                 Assert.Equal(CabinetDBOperateResType.OK, db.WriteCabCoefficients(cabinet, 0, 0, 3, 1, coefs));
                 db.WriteCabMeasures(cabinet, 0, 0, 3, 1, Enumerable.Range(0, 24).Select(i => new CIE_XYZ(100 + i + c, 0.3, 0.4)).ToArray());
+                EdgeCoeValue edge = new EdgeCoeValue(1.01, 0.99, 1.02, 0.98);
+                db.WriteCabinetCorrectEdge(cabinet, false, edge, edge, edge);
+                files.WriteRgb(LEDColorType.Red, cabinet, all(200 + c), all(20), all(5));
+                files.WriteRgb(LEDColorType.Green, cabinet, all(30), all(300), all(40));
+                files.WriteRgb(LEDColorType.Blue, cabinet, all(10), all(15), all(400));
             }
-            db.WriteCabinetCurveCoef("1", new[] { 1.0, 0.5 }, new[] { 2.0 }, new[] { 3.0 }, true, 1);
+            double[] curve = new double[Curve.CoefLength];
+            curve[0] = 100;
+            db.WriteCabinetCurveCoef("1", curve, curve, curve, true, cabinets.Length);
+            EdgeCoeValue publicEdge = new EdgeCoeValue(1.03, 0.97, 1.01, 0.99);
+            db.WriteCabinetCorrectEdge("1", true, publicEdge, publicEdge, publicEdge);
+            // The calibration program's settings, kept in the project database as XML.
+            using (MemoryStream settings = new MemoryStream())
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(BriraRia.Cabinet.CabinetParasData)).Serialize(settings, new BriraRia.Cabinet.CabinetParasData());
+                db.WriteCabinetSoftParasCfg("CabinetParasCfg", settings.ToArray());
+            }
             db.CloseDatabase();
             return file;
         }
 
         /// <summary>
         /// Starts the tool as its Program does, with a database path and a language, and lets its
-        /// Load (which loads the path) finish.
+        /// Load (which loads the path) finish. The language files are read from beside the program
+        /// that runs the tests; where a test has not put them there, the language is left empty
+        /// and the window keeps its designer's (Chinese) texts.
         /// </summary>
-        private FormMain Start(string path, string language)
+        private FormMain Start(string path, string language = "")
         {
             // The loaded databases are static (one FormMain to a process): each test starts empty.
             foreach (string list in new[] { "dBInfo", "subFilePaths", "TempList", "arraylist", "searchResultOK" })
@@ -109,7 +135,19 @@ namespace Tests
                         open.Controls.OfType<ComboBox>().ElementAt(1).Text = fileName;
                         ((Button)open.AcceptButton).PerformClick();
                     }
-                    else if (open.Modal && open.GetType().Name != "Form_Processing")
+                    else if (open.GetType().Name == "Form_Processing")
+                    {
+                        // A job's worker shows its processing window through BeginInvoke and
+                        // closes it through Invoke; under Mono the close can come while the modal
+                        // window is still being mapped, and the window then stays. It is closed
+                        // once the worker has ended.
+                        System.Threading.Thread worker = _form == null ? null : Get<System.Threading.Thread>(_form, "othread");
+                        if (open.Modal && (worker == null || !worker.IsAlive))
+                        {
+                            open.Close();
+                        }
+                    }
+                    else if (open.Modal)
                     {
                         _messages.Add(open.GetType().Name);
                         open.Close();
@@ -160,6 +198,44 @@ namespace Tests
             Answer(() => method.Invoke(_form, new object[] { _form, EventArgs.Empty }), answer, fileName);
         }
 
+        /// <summary>
+        /// Adds a database through the Load menu, keeping those already loaded.
+        /// </summary>
+        private void AddDatabase(string file)
+        {
+            Click("ToolStripMenuItem_AddDB_Click", DialogResult.Yes, file);
+        }
+
+        /// <summary>
+        /// Opens a database as the tool does and reads what a job wrote.
+        /// </summary>
+        private static T Read<T>(string file, Func<ICabinetScreenAccessor, T> read)
+        {
+            ICabinetScreenAccessor db = new CabinetSqliteHandler();
+            string description;
+            long cols, rows;
+            AccessDatabaseType type;
+            Assert.Equal(CabinetDBOperateResType.Success, db.LoadDatabase(file, "<SQLITE_DB_PASSWORD>", out description, out cols, out rows, out type));
+            try
+            {
+                return read(db);
+            }
+            finally
+            {
+                db.CloseDatabase();
+            }
+        }
+
+        /// <summary>
+        /// Simulates every cabinet of the selected database, as the adjustment tabs need first.
+        /// </summary>
+        private void SimulateAll(FormMain form, int cabinets)
+        {
+            Get<RadioButton>(form, "radioButton_SimulateAll").Checked = true;
+            Click("button_Simulate_Click");
+            WaitFor(() => Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Count == cabinets);
+        }
+
         [Fact]
         public void TheDatabaseGivenAtStartIsLoadedWithItsBaseInformation()
         {
@@ -167,7 +243,7 @@ namespace Tests
             FormMain form = Start(db, "en");
 
             ListView list = Get<ListView>(form, "listView_DatabaseInfo");
-            Assert.Equal(new[] { "hall.db" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+            Assert.Equal(new[] { "hall-1.db" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
             Assert.True(list.Items[0].Selected);
             Assert.Equal(db, ((CommonDataType.DBInfo)list.Items[0].Tag).path);
             Assert.Equal(new[] { "C1", "C2" }, ((CommonDataType.DBInfo)list.Items[0].Tag).cabinetsVSPath.Keys.OrderBy(k => k).ToArray());
@@ -223,7 +299,7 @@ namespace Tests
         [Fact]
         public void ACabinetIsFoundAndExportedToADatabaseThatTheToolLoadsAgain()
         {
-            FormMain form = Start(CreateProject("hall", "C1", "C2"), "en");
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
             Get<TextBox>(form, "textBox_searchName").Text = "C2";
             Click("button_Search_Click");
             DataGridView found = Get<DataGridView>(form, "dataGridView_SearchResult");
@@ -235,7 +311,7 @@ namespace Tests
             Assert.True(File.Exists(export), string.Join(" / ", _messages));
 
             _form.Dispose();
-            form = Start(export, "en");
+            form = Start(export);
             ListView list = Get<ListView>(form, "listView_DatabaseInfo");
             Assert.Equal(new[] { "C2" }, ((CommonDataType.DBInfo)list.Items[0].Tag).cabinetsVSPath.Keys.ToArray());
         }
@@ -243,12 +319,103 @@ namespace Tests
         [Fact]
         public void SimulationShowsTheChosenCabinetsAndFillsTheAdjustmentTabs()
         {
-            FormMain form = Start(CreateProject("hall", "C1", "C2"), "en");
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
             Get<RadioButton>(form, "radioButton_SimulateAll").Checked = true;
             Click("button_Simulate_Click");
             WaitFor(() => Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Count == 2);
             Assert.Equal(new[] { "C1", "C2" }, Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Cast<object>().Select(o => o.ToString()).ToArray());
             Assert.NotNull(Get<PictureBox>(Get<UC_Simulate>(form, "uC_Simulate1"), "pictureBox_Simulate").Image);
+        }
+
+        [Fact]
+        public void TwoSelectedDatabasesAreMergedIntoANewProject()
+        {
+            FormMain form = Start(CreateProject("east", "E1"));
+            AddDatabase(CreateProject("west", "W1", "W2"));
+            ListView list = Get<ListView>(form, "listView_DatabaseInfo");
+            Assert.Equal(2, list.Items.Count);
+            foreach (ListViewItem item in list.Items)
+            {
+                item.Selected = true;
+            }
+            Assert.True(Get<TabControl>(form, "tabControl_OperateInfo").TabPages[4].Enabled);
+            Get<RadioButton>(form, "radioButton_MergeTotal").Checked = true;
+
+            string project = Path.Combine(_dir, "merged.NCPro");
+            Click("button_Merge_Click", DialogResult.OK, project);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_MergeOK")));
+
+            string merged = Path.Combine(_dir, "merged", "merged-1.db");
+            Assert.True(File.Exists(Path.Combine(_dir, "merged", "merged.NCPro")));
+            Assert.Equal(new[] { "E1", "W1", "W2" }, Read(merged, db =>
+            {
+                List<Nova.Correct.Application.CainetCorrectInfo> cabinets;
+                db.GetAllCabinet(out cabinets);
+                return cabinets.Select(c => c.CabinetName).OrderBy(n => n).ToArray();
+            }));
+            ushort[] coefs = Read(merged, db =>
+            {
+                ushort[] read;
+                db.GetCoefByCabinetName("W2", 4, 2, out read);
+                return read;
+            });
+            Assert.Equal(2048 + 10, coefs[0]);
+        }
+
+        [Fact]
+        public void AFoundCabinetIsDeletedFromItsDatabase()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            Get<TextBox>(form, "textBox_searchName").Text = "C2";
+            Click("button_Search_Click");
+            Get<DataGridView>(form, "dataGridView_SearchResult").Rows[0].Selected = true;
+
+            try
+            {
+                Click("button_DeleteCabinet_Click", DialogResult.Yes);
+                Assert.Contains(Get<string>(form, "str_DeleteOK"), _messages);
+            }
+            catch (TargetInvocationException e) when (e.InnerException is EntryPointNotFoundException || e.InnerException is DllNotFoundException)
+            {
+                // The last step tells the calibration program through user32's FindWindow and
+                // SendMessage, which Mono does not have until their stand-in lands.
+            }
+            Assert.Equal(CabinetDBOperateResType.NoData, Read(db, d =>
+            {
+                ushort[] coefs;
+                return d.GetCoefByCabinetName("C2", 4, 2, out coefs);
+            }));
+            Assert.Empty(Get<DataGridView>(form, "dataGridView_SearchResult").Rows);
+            Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.ToArray());
+        }
+
+        [Fact]
+        public void TheCommonTargetOfAllCabinetsIsSimulatedAndSavedAsNewCoefficients()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            SimulateAll(form, 2);
+            Get<TabControl>(form, "tabControl_CoefAdjust").SelectedIndex = 1;
+
+            Click("button_AutoTarget_Click");
+            var target = Get<Nova.Control.Correct.AdjustmentTarget.UCAdjustmentTarget>(form, "ucAdjustmentTarget1").TargetGamutInfo;
+            Assert.Equal(300f, target.RLum, 0);
+
+            Click("button_LumApply_Click");
+            List<Nova.CabinetDatabaseManager.Common.SimulateCabinet> applied = Get<List<Nova.CabinetDatabaseManager.Common.SimulateCabinet>>(form, "cabinetApplyLum");
+            Assert.Equal(2, applied.Count);
+            Assert.Empty(_messages);
+
+            Click("button_LumSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            ushort[] saved = Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C1", 4, 2, out read);
+                return read;
+            });
+            Assert.Equal(applied[0].Coef.Select(c => (ushort)c).ToArray(), saved);
         }
     }
 }
