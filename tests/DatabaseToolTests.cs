@@ -20,6 +20,12 @@ namespace Tests
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "DatabaseToolTests-" + Guid.NewGuid().ToString("N"));
         private readonly List<string> _messages = new List<string>();
+        /// <summary>
+        /// What the user does in a dialog of the tool, by the dialog's class name; the dialogs
+        /// without an entry are closed.
+        /// </summary>
+        private readonly Dictionary<string, Action<Form>> _dialogs = new Dictionary<string, Action<Form>>();
+        private readonly HashSet<Form> _handled = new HashSet<Form>();
         private FormMain _form;
 
         public DatabaseToolTests()
@@ -141,10 +147,17 @@ namespace Tests
                         // closes it through Invoke; under Mono the close can come while the modal
                         // window is still being mapped, and the window then stays. It is closed
                         // once the worker has ended.
-                        System.Threading.Thread worker = _form == null ? null : Get<System.Threading.Thread>(_form, "othread");
+                        System.Threading.Thread worker = open.Owner == null ? null : Get<System.Threading.Thread>(open.Owner, "othread");
                         if (open.Modal && (worker == null || !worker.IsAlive))
                         {
                             open.Close();
+                        }
+                    }
+                    else if (_dialogs.ContainsKey(open.GetType().Name))
+                    {
+                        if (_handled.Add(open))
+                        {
+                            _dialogs[open.GetType().Name](open);
                         }
                     }
                     else if (open.Modal)
@@ -234,6 +247,23 @@ namespace Tests
             Get<RadioButton>(form, "radioButton_SimulateAll").Checked = true;
             Click("button_Simulate_Click");
             WaitFor(() => Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Count == cabinets);
+        }
+
+        /// <summary>
+        /// Opens a tab of the coefficient adjustment (0 simulation, 1 luminance and chromaticity,
+        /// 2 curve, 3 edge, 4 fine-tuning) after simulating every cabinet.
+        /// </summary>
+        private void OpenAdjustment(FormMain form, int cabinets, int tab)
+        {
+            SimulateAll(form, cabinets);
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_RecomputeCoef");
+            Get<TabControl>(form, "tabControl_CoefAdjust").SelectedIndex = tab;
+        }
+
+        private static string[] EdgeGridRow(FormMain form, int row)
+        {
+            DataGridViewRow cells = Get<DataGridView>(form, "dataGridView_EdgeAdjust").Rows[row];
+            return new[] { "Top1", "Bottom1", "Left1", "Right1" }.Select(c => (string)cells.Cells[c].Value).ToArray();
         }
 
         [Fact]
@@ -416,6 +446,118 @@ namespace Tests
                 return read;
             });
             Assert.Equal(applied[0].Coef.Select(c => (ushort)c).ToArray(), saved);
+        }
+
+        [Fact]
+        public void ACabinetsRedCurveIsSwappedFromThePublicToItsOwnAndSaved()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            OpenAdjustment(form, 2, 2);
+            Answer(() => Get<ComboBox>(form, "comboBox_CurveCabinet").SelectedIndex = 0, DialogResult.OK);
+            // The calibration program stores only the public curves: the cabinet uses them.
+            Assert.True(Get<Label>(form, "label_CurvePublic").Visible);
+            Assert.False(Get<Label>(form, "label1_CurveSelf").Visible);
+
+            Click("button_CurveApply_Click");
+            Assert.True(Get<Label>(form, "label1_CurveSelf").Visible);
+            Assert.False(Get<Label>(form, "label_CurvePublic").Visible);
+
+            Click("button_CurveSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            bool[] usePublic = Read(db, d =>
+            {
+                double[] red, green, blue;
+                bool r, g, b;
+                d.GetCurve("C1", out red, out green, out blue, out r, out g, out b);
+                Assert.Equal(100, red[0]);
+                return new[] { r, g, b };
+            });
+            Assert.Equal(new[] { false, true, true }, usePublic);
+        }
+
+        [Fact]
+        public void TheScreensEdgeFactorsAreGeneratedExportedSimulatedSavedAndSwappedPerCabinet()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            OpenAdjustment(form, 2, 3);
+            Assert.Equal(new[] { "1.030000", "0.970000", "1.010000", "0.990000" }, EdgeGridRow(form, 0));
+
+            // Generated from the cabinets the user picks in frm_AutoEdge.
+            _dialogs["frm_AutoEdge"] = dialog =>
+            {
+                DataGridView cabinets = (DataGridView)dialog.Controls.Find("dataGridView_CabinetList", true)[0];
+                foreach (DataGridViewRow row in cabinets.Rows)
+                {
+                    row.Selected = true;
+                }
+                dialog.GetType().GetMethod("button_ComputeEdge_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                DataGridView edges = (DataGridView)dialog.Controls.Find("dataGridView_Edge", true)[0];
+                for (int i = 0; i < 500 && edges.Rows.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                dialog.GetType().GetMethod("button_OK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+            };
+            Click("button_EdgeAuto_Click");
+            string[] generated = EdgeGridRow(form, 0);
+            Assert.NotEqual(new[] { "1.030000", "0.970000", "1.010000", "0.990000" }, generated);
+
+            string export = Path.Combine(_dir, "hall.edge");
+            Click("button_ExportEdge_Click", DialogResult.OK, export);
+            Assert.True(File.Exists(export), string.Join(" / ", _messages));
+
+            Click("button_EdgeApply_Click");
+            Click("button_EdgeSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            EdgeCoeValue saved = Read(db, d =>
+            {
+                EdgeCoeValue r, g, b;
+                d.GetCabinetCorrectEdge("1", true, out r, out g, out b);
+                return r;
+            });
+            Assert.Equal(generated, new[] { saved.CoeTop1, saved.CoeBottom1, saved.CoeLeft1, saved.CoeRight1 }.Select(v => v.ToString("f6")).ToArray());
+
+            // A cabinet's own factors, swapped with the public ones.
+            Get<RadioButton>(form, "radioButton_EdgeSelf").Checked = true;
+            Answer(() => Get<ComboBox>(form, "comboBox_EdgeCabinet").SelectedIndex = 0, DialogResult.OK);
+            EdgeCoeValue own = Read(db, d =>
+            {
+                EdgeCoeValue r, g, b;
+                d.GetCabinetCorrectEdge("C1", false, out r, out g, out b);
+                return r;
+            });
+            Assert.Equal(new[] { own.CoeTop1, own.CoeBottom1, own.CoeLeft1, own.CoeRight1 }.Select(v => v.ToString("f6")).ToArray(), EdgeGridRow(form, 0));
+            Click("button_SwapEdge_Click");
+            Assert.Equal(generated, EdgeGridRow(form, 0));
+        }
+
+        [Fact]
+        public void ACabinetsRedIsTunedByTheSliderAndSaved()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            OpenAdjustment(form, 2, 4);
+            Answer(() => Get<ComboBox>(form, "comboBox_TotalCabinet").SelectedIndex = 1, DialogResult.OK);
+            TrackBar slider = Get<TrackBar>(form, "trackBar1");
+            slider.Value = 10;
+            typeof(FormMain).GetMethod("trackBar1_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { slider, EventArgs.Empty });
+            Assert.Equal("0.90", Get<Label>(form, "label_ratio").Text);
+
+            Click("button_TotalSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            ushort[] saved = Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C2", 4, 2, out read);
+                return read;
+            });
+            // Red of every LED at 90%, green and blue as they were.
+            Assert.Equal((ushort)((2048 + 10) * 0.9), saved[0]);
+            Assert.Equal(2048 + 10, saved[4]);
+            Assert.Equal(2048 + 10 + 1, saved[9 + 8]);
         }
     }
 }
