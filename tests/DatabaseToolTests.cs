@@ -45,7 +45,7 @@ namespace Tests
         /// <summary>
         /// A project as the calibration program saves it: its database name-1.db, with cabinets of
         /// 4 x 2 pixels, each with its measured and target primaries, coefficients, pixel
-        /// measurements, average luminance and own edge factors, and the public curves and edge
+        /// measurements, average luminance, LED areas and own edge factors, and the public curves and edge
         /// factors of the screen and the program's settings; and beside it the project folder, whose Lum folder holds the
         /// camera's response of every LED to each lit colour.
         /// </summary>
@@ -75,6 +75,7 @@ namespace Tests
                 db.WriteCabMeasures(cabinet, 0, 0, 3, 1, Enumerable.Range(0, 24).Select(i => new CIE_XYZ(100 + i + c, 0.3, 0.4)).ToArray());
                 EdgeCoeValue edge = new EdgeCoeValue(1.01, 0.99, 1.02, 0.98);
                 db.WriteCabinetCorrectEdge(cabinet, false, edge, edge, edge);
+                db.WriteCabinetAreaInfo(cabinet, new CabinetAreaInfo { CabinetName = cabinet, CabinetRedArea = all(1), CabinetGreenArea = all(1), CabinetBlueArea = all(1) });
                 files.WriteRgb(LEDColorType.Red, cabinet, all(200 + c), all(20), all(5));
                 files.WriteRgb(LEDColorType.Green, cabinet, all(30), all(300), all(40));
                 files.WriteRgb(LEDColorType.Blue, cabinet, all(10), all(15), all(400));
@@ -264,6 +265,18 @@ namespace Tests
         {
             DataGridViewRow cells = Get<DataGridView>(form, "dataGridView_EdgeAdjust").Rows[row];
             return new[] { "Top1", "Bottom1", "Left1", "Right1" }.Select(c => (string)cells.Cells[c].Value).ToArray();
+        }
+
+        /// <summary>
+        /// The text of a cell of an exported workbook.
+        /// </summary>
+        private static string Cell(string workbook, int sheet, int row, int column)
+        {
+            using (FileStream stream = File.OpenRead(workbook))
+            {
+                NPOI.SS.UserModel.ICell cell = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(sheet).GetRow(row).GetCell(column);
+                return cell.CellType == NPOI.SS.UserModel.CellType.Numeric ? cell.NumericCellValue.ToString() : cell.StringCellValue;
+            }
         }
 
         [Fact]
@@ -558,6 +571,41 @@ namespace Tests
             Assert.Equal((ushort)((2048 + 10) * 0.9), saved[0]);
             Assert.Equal(2048 + 10, saved[4]);
             Assert.Equal(2048 + 10 + 1, saved[9 + 8]);
+        }
+
+        [Fact]
+        public void ACabinetsLuminanceBeforeCorrectionIsExported()
+        {
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_LumAnalysis");
+            ComboBox cabinet = Get<ComboBox>(form, "comboBox_LumCabinet");
+            Assert.Equal(2, cabinet.Items.Count);
+            Answer(() => cabinet.SelectedItem = "C2", DialogResult.OK);
+
+            string export = Path.Combine(_dir, "C2.xls");
+            Click("button_LumExport_Click", DialogResult.OK, export);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
+            // The red block first: the luminance measured at each LED (101, 102, ...), brought to
+            // the cabinet's average of 301.
+            Assert.InRange(double.Parse(Cell(export, 0, 1, 0)), 101 * 301 / 112.5 * 0.95, 101 * 301 / 112.5 * 1.05);
+            Assert.True(double.Parse(Cell(export, 0, 1, 0)) < double.Parse(Cell(export, 0, 1, 1)));
+        }
+
+        [Fact]
+        public void TheColorimeterMeasurementsAndTheCorrectionReportAreExported()
+        {
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
+            string measurements = Path.Combine(_dir, "guns.xls");
+            Click("button_ExportGuns_Click", DialogResult.OK, measurements);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
+            Assert.Equal("C2", Cell(measurements, 0, 2, 0));
+            Assert.Equal("301", Cell(measurements, 0, 2, 1));
+
+            _messages.Clear();
+            string report = Path.Combine(_dir, "report.xls");
+            Click("button_Report_Click", DialogResult.OK, report);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
+            Assert.Equal("hall-1", Cell(report, 0, 0, 1));
         }
     }
 }

@@ -1462,7 +1462,9 @@ namespace Nova.Database
         {
             byte[] data;
             CabinetDBOperateResType res = ReadData(cabinetName, "AreaInfo", out data);
-            areaInfo = null;
+            // Without a stored area the cabinet has none: the database tool goes on with the
+            // areas' lengths (FormMain.GetCabinetLum).
+            areaInfo = new CabinetAreaInfo { CabinetName = cabinetName, CabinetRedArea = new double[0], CabinetGreenArea = new double[0], CabinetBlueArea = new double[0] };
             if (res == CabinetDBOperateResType.Success)
             {
                 Dictionary<string, double[]> areas = SplitArrays(Encoding.UTF8.GetString(data));

@@ -651,9 +651,17 @@ namespace Nova.CabinetDatabaseManager
         private bool isExcelInstalled()
         {
             // GetTypeFromProgID returns null when the Excel.Application ProgID is not registered.
-            // No Excel instance is started.
-            Type comType = Type.GetTypeFromProgID("Excel.Application");
-            return (comType != null);
+            // No Excel instance is started. A runtime without COM (Mono) can't be asked; the
+            // workbooks are written through NPOI (ExportToExcel), which needs no Excel there.
+            try
+            {
+                Type comType = Type.GetTypeFromProgID("Excel.Application");
+                return (comType != null);
+            }
+            catch (NotImplementedException)
+            {
+                return true;
+            }
         }
         #endregion
 

@@ -3,15 +3,16 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using Nova.Database;
+using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 
 namespace Nova.Correct.Base
 {
     /// <summary>
-    /// Writes the database tool's exports as Excel workbooks (.xlsx, through NPOI): a database's
-    /// report, a cabinet's luminance, and the colorimeter values of cabinets. Setting IsCancel
-    /// stops an export that is running.
+    /// Writes the database tool's exports as Excel workbooks through NPOI (.xls as the tool names
+    /// them, .xlsx for any other name): a database's report, a cabinet's luminance, and the
+    /// colorimeter values of cabinets. Setting IsCancel stops an export that is running.
     /// </summary>
     public static class ExportToExcel
     {
@@ -213,7 +214,7 @@ namespace Nova.Correct.Base
         /// <summary>Fills a new workbook and saves it; 写文件失败 when the file can't be written.</summary>
         private static ExcelOperateIbfo Write(string excelPath, Func<IWorkbook, ExcelOperateIbfo> fill)
         {
-            IWorkbook book = new XSSFWorkbook();
+            IWorkbook book = ".xls".Equals(Path.GetExtension(excelPath), StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
             ExcelOperateIbfo result;
             try
             {
