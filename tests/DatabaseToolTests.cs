@@ -45,9 +45,10 @@ namespace Tests
         /// <summary>
         /// A project as the calibration program saves it: its database name-1.db, with cabinets of
         /// 4 x 2 pixels, each with its measured and target primaries, coefficients, pixel
-        /// measurements, average luminance, LED areas and own edge factors, and the public curves and edge
-        /// factors of the screen and the program's settings; and beside it the project folder, whose Lum folder holds the
-        /// camera's response of every LED to each lit colour.
+        /// measurements, average luminance, LED areas and own edge factors, the public curves and
+        /// edge factors of the screen and the program's settings; and beside it the project
+        /// folder, whose Lum and Area folders hold the camera's response of every LED to each lit
+        /// colour and each LED's light area.
         /// </summary>
         private string CreateProject(string name, params string[] cabinets)
         {
@@ -79,6 +80,10 @@ namespace Tests
                 files.WriteRgb(LEDColorType.Red, cabinet, all(200 + c), all(20), all(5));
                 files.WriteRgb(LEDColorType.Green, cabinet, all(30), all(300), all(40));
                 files.WriteRgb(LEDColorType.Blue, cabinet, all(10), all(15), all(400));
+                foreach (LEDColorType color in new[] { LEDColorType.Red, LEDColorType.Green, LEDColorType.Blue })
+                {
+                    files.WriteArea(color, cabinet, all(1));
+                }
             }
             double[] curve = new double[Curve.CoefLength];
             curve[0] = 100;
@@ -606,6 +611,28 @@ namespace Tests
             Click("button_Report_Click", DialogResult.OK, report);
             WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
             Assert.Equal("hall-1", Cell(report, 0, 0, 1));
+        }
+
+        [Fact]
+        public void ACabinetIsRenamedInItsDatabaseAndItsLedFiles()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_ModifyCabinetName");
+            Get<TextBox>(form, "txtOrgName").Text = "C2";
+            Get<TextBox>(form, "txtTargetName").Text = "C9";
+            Click("crystalButton_Modify_Click", DialogResult.OK);
+            Assert.Contains(Get<string>(form, "str_ModifyCabinetNameOk"), _messages);
+
+            Assert.Equal(new[] { "C1", "C9" }, Read(db, d =>
+            {
+                List<Nova.Correct.Application.CainetCorrectInfo> cabinets;
+                d.GetAllCabinet(out cabinets);
+                return cabinets.Select(c => c.CabinetName).OrderBy(n => n).ToArray();
+            }));
+            Assert.True(File.Exists(Path.Combine(_dir, "hall", "Lum", "C9_Red.txt")));
+            Assert.False(File.Exists(Path.Combine(_dir, "hall", "Lum", "C2_Red.txt")));
+            Assert.Equal(new[] { "C1", "C9" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.OrderBy(k => k).ToArray());
         }
     }
 }

@@ -441,8 +441,8 @@ namespace Nova.CabinetDatabaseManager
             try
             {
                 // The data folders sit next to the database file. For example, "D:\Proj\cab.db"
-                // gives "D:\Proj". A path with no backslash makes Substring throw.
-                string cbdFolderPath = listDbinfo.path.Substring(0, listDbinfo.path.LastIndexOf('\\'));
+                // gives "D:\Proj".
+                string cbdFolderPath = Path.GetDirectoryName(listDbinfo.path);
                 DirectoryInfo folder = new DirectoryInfo(cbdFolderPath);
                 //获取Data文件夹下Area和Lum下的txt文件重命名
                 DirectoryInfo[] folders = folder.GetDirectories();

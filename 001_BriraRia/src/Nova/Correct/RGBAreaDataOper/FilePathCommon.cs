@@ -7,7 +7,8 @@ namespace Nova.Correct.RGBAreaDataOper
     /// Where a correction keeps its per-LED data: the luminance (RGB) files and the light-area
     /// files of each cabinet and colour, merged per cabinet (MergeRGBPath, MergeAreaPath) or
     /// for the single colour being captured (TempSingleRGBPath, TempSingleAreaPath). The
-    /// program sets the folders when it opens a project.
+    /// program sets the folders when it opens a project. The files are named
+    /// cabinet_colour.txt, as the database tool finds them when it renames a cabinet.
     /// </summary>
     public static class FilePathCommon
     {
@@ -24,7 +25,7 @@ namespace Nova.Correct.RGBAreaDataOper
         /// </summary>
         public static string GetRgbPath(string cabinetName, LEDColorType color)
         {
-            return Path.Combine(MergeRGBPath ?? "", cabinetName + "_" + ColorName(color) + ".lum");
+            return Path.Combine(MergeRGBPath ?? "", cabinetName + "_" + ColorName(color) + ".txt");
         }
 
         /// <summary>
@@ -32,7 +33,7 @@ namespace Nova.Correct.RGBAreaDataOper
         /// </summary>
         public static string GetAreaPath(string cabinetName, LEDColorType color)
         {
-            return Path.Combine(MergeAreaPath ?? "", cabinetName + "_" + ColorName(color) + ".area");
+            return Path.Combine(MergeAreaPath ?? "", cabinetName + "_" + ColorName(color) + ".txt");
         }
 
         private static string ColorName(LEDColorType color)
