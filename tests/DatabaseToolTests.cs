@@ -250,5 +250,23 @@ namespace Tests
             Assert.Equal(new[] { "C1", "C2" }, Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Cast<object>().Select(o => o.ToString()).ToArray());
             Assert.NotNull(Get<PictureBox>(Get<UC_Simulate>(form, "uC_Simulate1"), "pictureBox_Simulate").Image);
         }
+
+        [Fact]
+        public void DeletingACabinetTellsTheCalibrationProgramAndReportsSuccess()
+        {
+            // The calibration program is told through user32 (FindWindow, SendMessage), which the
+            // stand-in stubs/Win32/user32.c answers under Mono: it has no window, as on Windows
+            // when the calibration program isn't running, and the job goes on to its message.
+            FormMain form = Start(CreateProject("hall", "C1", "C2"), "en");
+            Get<TextBox>(form, "textBox_searchName").Text = "C2";
+            Click("button_Search_Click");
+            Get<DataGridView>(form, "dataGridView_SearchResult").Rows[0].Selected = true;
+            Click("button_DeleteCabinet_Click", DialogResult.Yes);
+
+            Assert.Equal(Get<string>(form, "str_DeleteOK"), _messages.Last());
+            Assert.Equal(0, Get<DataGridView>(form, "dataGridView_SearchResult").Rows.Count);
+            ListView list = Get<ListView>(form, "listView_DatabaseInfo");
+            Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)list.Items[0].Tag).cabinetsVSPath.Keys.ToArray());
+        }
     }
 }

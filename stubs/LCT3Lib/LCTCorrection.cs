@@ -5,15 +5,17 @@
 // StandIn.LCT.Display, e.g. "width=256;height=128;moduleWidth=64;moduleHeight=32;comPort=COM3;
 // version=3.0;cards=0-0-0,0-0-1;config=C:\cfg\cabinet.rcfg"), keeps what is sent to it (the
 // sections and bitmaps shown, the coefficients uploaded and saved, the files and gamma sent), and
-// reports each result as the real link does: a return code (0 = success), then an event raised
-// from another thread a moment later.
+// reports each result (quick-view files included) as the real link does: a return code
+// (0 = success), then an event raised from another thread a moment later.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Xml;
 using Nova.LCT.CorrectionProtocol;
 using StandIn;
 
@@ -33,6 +35,7 @@ namespace LCT3Lib
         private readonly List<UploadedCoefficients> _uploaded = new List<UploadedCoefficients>();
         private readonly List<Rectangle> _savedToFlash = new List<Rectangle>();
         private readonly Dictionary<string, byte[]> _files = new Dictionary<string, byte[]>();
+        private byte[] _quickViewCoefficients;
 
         public event EventHandler DisconnectedLCT;
         public event GetDisplayCountEventHandler GetDisplayCount;
@@ -96,6 +99,7 @@ namespace LCT3Lib
             lock (_lock)
             {
                 _shown.Clear();
+                _quickViewCoefficients = null;
                 _isConnect = true;
             }
             Connected = this;
@@ -328,6 +332,7 @@ namespace LCT3Lib
         /// Keeps the file for the receiving-card address (group 1, command 1: receiving-card
         /// configuration; group 1, command 2: quick-view command file); the result comes by
         /// NotifyScanBdPropConfigSendResultEvent on controllers that report a version, else by SendFileEvent.
+        /// A quick-view file is then answered by SendFileRequestEvent (AnswerQuickView).
         /// </summary>
         public long LCT3_SendFile(byte group, byte command, string addInfo, string filePath)
         {
@@ -354,7 +359,80 @@ namespace LCT3Lib
             {
                 Reply(() => { SendFileEvent?.Invoke(this, new OperationFileEventArgs(group, command, filePath, NetFreamResults.Success)); });
             }
+            if (group == 1 && command == 2)
+            {
+                Reply(() => AnswerQuickView(content));
+            }
             return 0;
+        }
+
+        /// <summary>
+        /// Answers a quick-view file (group 1, command 2: "QVCF", a type byte, the length of the
+        /// request XML as a 32-bit little-endian integer, the XML, then the data) by
+        /// SendFileRequestEvent (group 1, command 3) with a result file: first its receipt
+        /// (FileResultType 0), then the outcome of the operation the request names (FileResultType
+        /// 1). A Coef file must carry coefficients, and a View needs those of a Coef file sent
+        /// before it. A file whose request can't be read gets no answer.
+        /// </summary>
+        private void AnswerQuickView(byte[] file)
+        {
+            string operation = null;
+            int length = file.Length >= 9 && Encoding.ASCII.GetString(file, 0, 4) == "QVCF" ? BitConverter.ToInt32(file, 5) : 0;
+            if (length > 0 && length <= file.Length - 9)
+            {
+                try
+                {
+                    XmlDocument request = new XmlDocument();
+                    request.Load(new MemoryStream(file, 9, length));
+                    operation = request.DocumentElement["QuickViewCorrectOperType"]?.InnerText.Trim();
+                }
+                catch (XmlException)
+                {
+                }
+            }
+            if (string.IsNullOrEmpty(operation))
+            {
+                return;
+            }
+            QuickViewResult(0, operation, "FileOperSucceeded");
+            string outcome = "FileOperSucceeded";
+            lock (_lock)
+            {
+                if (operation == "Coef")
+                {
+                    byte[] coefficients = new byte[file.Length - 9 - length];
+                    Array.Copy(file, 9 + length, coefficients, 0, coefficients.Length);
+                    _quickViewCoefficients = coefficients.Length > 0 ? coefficients : _quickViewCoefficients;
+                    outcome = coefficients.Length > 0 ? outcome : "FileOperFailed";
+                }
+                else if (operation == "View" && _quickViewCoefficients == null)
+                {
+                    outcome = "NoApplicableCorrectcoeFileFound";
+                }
+            }
+            QuickViewResult(1, operation, outcome);
+        }
+
+        /// <summary>Hands the program a quick-view result file (the XML of Nova's QuickViewCorrectResultXMLFile).</summary>
+        private void QuickViewResult(int fileResultType, string operation, string outcome)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "LCT3Lib-QuickViewResult-" + Guid.NewGuid().ToString("N") + ".xml");
+            using (XmlWriter writer = XmlWriter.Create(path))
+            {
+                writer.WriteStartElement("QuickViewCorrectResultXMLFile");
+                writer.WriteElementString("FileResultType", fileResultType.ToString());
+                writer.WriteElementString("QuickViewCorrectOperType", operation);
+                writer.WriteElementString("CommunicationFileFileOperResult", outcome);
+                writer.WriteEndElement();
+            }
+            try
+            {
+                SendFileRequestEvent?.Invoke(this, new OperateFileEventArgs(1, 3, path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         /// <summary>

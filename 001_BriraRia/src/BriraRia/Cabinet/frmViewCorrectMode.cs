@@ -2190,6 +2190,11 @@ namespace BriraRia.Cabinet
             Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmViewCorrectMode_String", out _infoTable);
             RelaodLangMsg();
             SetColorGamut();
+            // The controller answers the quick-view files by this event; CancelEvent detaches it.
+            if (Form_Main.LCTCorrection != null)
+            {
+                Form_Main.LCTCorrection.SendFileRequestEvent += LCTCorrection_SendFileRequestEvent;
+            }
         }
         /// <summary>
         /// The same check as Tab_Correct's before a target is applied: unless this is a primary
