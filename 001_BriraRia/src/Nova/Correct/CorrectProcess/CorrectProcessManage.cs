@@ -402,7 +402,8 @@ namespace Nova.Correct.CorrectProcess
         /// in each image and puts their brightness together into one per LED. The scientific
         /// camera captures through its Y filter, then its X and Z filters (the LEDs'
         /// chromaticity); a digital camera's picture gives each LED's red, green and blue
-        /// response at once. The per-LED files are written, then the colour is measured.
+        /// response at once (its chromaticity through the camera's colour fit). The per-LED
+        /// files are written, then the colour is measured.
         /// </summary>
         private StepsErrType AnalyseColor(int c)
         {
@@ -474,9 +475,32 @@ namespace Nova.Correct.CorrectProcess
             OnProcessStep(ProcessStep.AnalyzingLedImage, c, new ScreenViewInfo { UintCol = unitCol, UintRow = unitRow }, "OK", FilterWheelType.Y);
             WriteLedFiles(c, filtered, planes, area);
 
-            StepsErrType result = MeasureColor(c, filtered[(int)FilterWheelType.X], filtered[(int)FilterWheelType.Z], area);
+            double[] xImage = filtered[(int)FilterWheelType.X], zImage = filtered[(int)FilterWheelType.Z];
+            if (IsUseDigitalCamera)
+            {
+                FitXZ(c, planes, out xImage, out zImage);
+            }
+            StepsErrType result = MeasureColor(c, xImage, zImage, area);
             OnSingleColorResult(lastParam, result);
             return result;
+        }
+
+        /// <summary>
+        /// A digital camera's X and Z per LED: its red, green and blue response to colour c
+        /// through the camera's colour fit, as the database tool takes them.
+        /// </summary>
+        private static void FitXZ(int c, double[][] planes, out double[] x, out double[] z)
+        {
+            Nova.Correct.PolynomialChroma.PolynomialChroma chroma = new Nova.Correct.PolynomialChroma.PolynomialChroma();
+            x = new double[planes[0].Length];
+            z = new double[planes[0].Length];
+            for (int i = 0; i < x.Length; i++)
+            {
+                float[] rgb = { (float)planes[0][i], (float)planes[1][i], (float)planes[2][i] }, xyz = null;
+                if (c == 0) chroma.FitRed2XYZ(rgb, ref xyz); else if (c == 1) chroma.FitGreen2XYZ(rgb, ref xyz); else chroma.FitBlue2XYZ(rgb, ref xyz);
+                x[i] = xyz[0];
+                z[i] = xyz[2];
+            }
         }
 
         /// <summary>
