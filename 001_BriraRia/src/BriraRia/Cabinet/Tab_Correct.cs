@@ -696,8 +696,8 @@ namespace BriraRia.Cabinet
         /// </summary>
         public LedZoneCoefficient LedZoneCoefficient
         {
-            // Before a correction process manager exists, this returns the default value instead
-            // of throwing.
+            // Before a correction process manager exists, this returns an empty coefficient (no
+            // zone, no coefficients) instead of throwing.
             get
             {
                 if (_correctProcessManage!=null)
@@ -705,7 +705,7 @@ namespace BriraRia.Cabinet
                     return _correctProcessManage.LedZoneCoefficient;
                 }
 
-                return default(LedZoneCoefficient);
+                return new LedZoneCoefficient();
             }
         }
 

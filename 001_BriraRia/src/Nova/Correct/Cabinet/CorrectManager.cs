@@ -473,16 +473,22 @@ namespace Nova.Correct.Cabinet
         }
 
         /// <summary>The largest difference over a cols x rows cabinet between two profiles.</summary>
-        public void CompareHVDifference(int cols, int rows, LedCalculationPat stepCols, LedCalculationPat stepRows, MeasReviseCoef current, MeasReviseCoef global, ref double diffValue)
+        public void CompareHVDifference(int cols, int rows, int stepCols, int stepRows, MeasReviseCoef current, MeasReviseCoef global, out double diffValue)
         {
             diffValue = 0;
-            for (int row = 0; row < rows; row += Math.Max(1, (int)stepRows))
+            for (int row = 0; row < rows; row += Math.Max(1, stepRows))
             {
-                for (int col = 0; col < cols; col += Math.Max(1, (int)stepCols))
+                for (int col = 0; col < cols; col += Math.Max(1, stepCols))
                 {
                     diffValue = Math.Max(diffValue, Math.Abs(current.ValueAt(col, row, cols, rows) - global.ValueAt(col, row, cols, rows)));
                 }
             }
+        }
+
+        /// <summary>The same, with the grid step given as a pattern (Tab_ReacordManage's form).</summary>
+        public void CompareHVDifference(int cols, int rows, LedCalculationPat stepCols, LedCalculationPat stepRows, MeasReviseCoef current, MeasReviseCoef global, ref double diffValue)
+        {
+            CompareHVDifference(cols, rows, (int)stepCols, (int)stepRows, current, global, out diffValue);
         }
 
         /// <summary>Least-squares cubic of the row and column means over the cabinet's mean.</summary>
