@@ -35,6 +35,10 @@ static void ini_load(const char *path, IniFile *ini)
     fseek(f, 0, SEEK_END);
     size = ftell(f);
     fseek(f, 0, SEEK_SET);
+    if (size < 0) {
+        fclose(f);
+        return;
+    }
     text = malloc(size + 1);
     size = (long)fread(text, 1, size, f);
     text[size] = 0;
