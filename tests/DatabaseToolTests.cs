@@ -411,24 +411,19 @@ namespace Tests
         }
 
         [Fact]
-        public void AFoundCabinetIsDeletedFromItsDatabase()
+        public void AFoundCabinetIsDeletedFromItsDatabaseAndTheCalibrationProgramIsTold()
         {
+            // The calibration program is told through user32 (FindWindow, SendMessage), which the
+            // stand-in stubs/Win32/user32.c answers under Mono: it has no window, as on Windows
+            // when the calibration program isn't running, and the job goes on to its message.
             string db = CreateProject("hall", "C1", "C2");
             FormMain form = Start(db);
             Get<TextBox>(form, "textBox_searchName").Text = "C2";
             Click("button_Search_Click");
             Get<DataGridView>(form, "dataGridView_SearchResult").Rows[0].Selected = true;
+            Click("button_DeleteCabinet_Click", DialogResult.Yes);
 
-            try
-            {
-                Click("button_DeleteCabinet_Click", DialogResult.Yes);
-                Assert.Contains(Get<string>(form, "str_DeleteOK"), _messages);
-            }
-            catch (TargetInvocationException e) when (e.InnerException is EntryPointNotFoundException || e.InnerException is DllNotFoundException)
-            {
-                // The last step tells the calibration program through user32's FindWindow and
-                // SendMessage, which Mono does not have until their stand-in lands.
-            }
+            Assert.Equal(Get<string>(form, "str_DeleteOK"), _messages.Last());
             Assert.Equal(CabinetDBOperateResType.NoData, Read(db, d =>
             {
                 ushort[] coefs;
