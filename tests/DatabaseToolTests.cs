@@ -144,7 +144,13 @@ namespace Tests
                     }
                     else if (open.GetType().FullName.Contains("CommonDialog"))
                     {
-                        open.Controls.OfType<ComboBox>().ElementAt(1).Text = fileName;
+                        // A file dialog takes the name; a folder dialog keeps the folder that the
+                        // test chose before it opened.
+                        ComboBox name = open.Controls.OfType<ComboBox>().ElementAtOrDefault(1);
+                        if (name != null)
+                        {
+                            name.Text = fileName;
+                        }
                         ((Button)open.AcceptButton).PerformClick();
                     }
                     else if (open.GetType().Name == "Form_Processing")
@@ -213,8 +219,16 @@ namespace Tests
 
         private void Click(string handler, DialogResult answer = DialogResult.Yes, string fileName = null)
         {
-            MethodInfo method = typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
-            Answer(() => method.Invoke(_form, new object[] { _form, EventArgs.Empty }), answer, fileName);
+            Click(_form, handler, answer, fileName);
+        }
+
+        /// <summary>
+        /// Clicks a button of the form or of one of its controls.
+        /// </summary>
+        private void Click(object owner, string handler, DialogResult answer = DialogResult.Yes, string fileName = null)
+        {
+            MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            Answer(() => method.Invoke(owner, new object[] { owner, EventArgs.Empty }), answer, fileName);
         }
 
         /// <summary>
@@ -628,6 +642,62 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(_dir, "hall", "Lum", "C9_Red.txt")));
             Assert.False(File.Exists(Path.Combine(_dir, "hall", "Lum", "C2_Red.txt")));
             Assert.Equal(new[] { "C1", "C9" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.OrderBy(k => k).ToArray());
+        }
+
+        [Fact]
+        public void BrightLedsAreFoundShownAndSetToTheAverageInANewDatabase()
+        {
+            string db = CreateProject("hall", "C1");
+            FormMain form = Start(db);
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_LEDCoefModify");
+            UC_BrightDeadLedHandler leds = Get<UC_BrightDeadLedHandler>(form, "uC_BrightDeadLedHandler");
+            Answer(() => Get<ComboBox>(leds, "comboBox_cabinetSelect").SelectedItem = "C1", DialogResult.OK);
+            Click(leds, "crystalButton_ReadData_Click");
+            WaitFor(() => Get<Label>(leds, "label_MaxRR").Text == "2055");
+            Assert.Equal("2048", Get<Label>(leds, "label_MinRR").Text);
+            Assert.Equal("2051.50", Get<Control>(leds, "fntTargetRR").Text);
+
+            // The two brightest red LEDs; green and blue are searched in a range none reaches.
+            Get<Control>(leds, "fnt_RRMin").Text = "2054";
+            foreach (string colour in new[] { "GG", "BB" })
+            {
+                Get<Control>(leds, "fnt_" + colour + "Min").Text = "3000";
+                Get<Control>(leds, "fnt_" + colour + "Max").Text = "3001";
+            }
+            Click(leds, "crystalButton_SearchLED_Click");
+            DataGridView found = Get<DataGridView>(leds, "dataGridView_SearchResult");
+            WaitFor(() => found.Rows.Count == 2);
+            Assert.Equal(new[] { "2/1", "3/1" }, found.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_Col"].Value + "/" + r.Cells["Column_Row"].Value).ToArray());
+
+            Click(leds, "crystalButton_LedImageView_Click");
+            frm_ViewLED view = Get<frm_ViewLED>(leds, "frm_ViewLED");
+            Assert.True(view.Visible);
+            Assert.NotNull(Get<PictureBox>(view, "pictureBox").Image);
+            view.Close();
+
+            string copies = Path.Combine(_dir, "copies");
+            Directory.CreateDirectory(copies);
+            Get<FolderBrowserDialog>(leds, "folderBrowserDialog").SelectedPath = copies;
+            Click(leds, "crystalButton_CrateNewLEDDb_Click");
+            string copy = Path.Combine(copies, "hall-1(new).db");
+            WaitFor(() => File.Exists(copy));
+            Click(leds, "crystalButton_LEDSaveCoef_Click");
+            WaitFor(() => _messages.Contains(Get<string>(leds, "str_SavingSuccess")));
+            ushort[] saved = Read(copy, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C1", 4, 2, out read);
+                return read;
+            });
+            Assert.Equal(new ushort[] { 2051, 0, 0, 0, 2051, 0, 0, 0, 2051 }, saved.Skip(6 * 9).Take(9).ToArray());
+            Assert.Equal(2053, saved[5 * 9]);
+            // The project's own database is left as it was.
+            Assert.Equal(2055, Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C1", 4, 2, out read);
+                return read;
+            })[7 * 9]);
         }
     }
 }
