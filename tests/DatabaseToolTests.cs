@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Nova.CabinetDatabaseManager;
+using Nova.Correct.Base;
+using Nova.Correct.RGBAreaDataOper;
 using Nova.Database;
 using Xunit;
 
@@ -18,6 +20,12 @@ namespace Tests
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "DatabaseToolTests-" + Guid.NewGuid().ToString("N"));
         private readonly List<string> _messages = new List<string>();
+        /// <summary>
+        /// What the user does in a dialog of the tool, by the dialog's class name; the dialogs
+        /// without an entry are closed.
+        /// </summary>
+        private readonly Dictionary<string, Action<Form>> _dialogs = new Dictionary<string, Action<Form>>();
+        private readonly HashSet<Form> _handled = new HashSet<Form>();
         private FormMain _form;
 
         public DatabaseToolTests()
@@ -35,19 +43,26 @@ namespace Tests
         }
 
         /// <summary>
-        /// A project database as the calibration program saves it: cabinets of 4 x 2 pixels, each
-        /// with its measured and target primaries, coefficients, pixel measurements and the public
-        /// curves of the screen.
+        /// A project as the calibration program saves it: its database name-1.db, with cabinets of
+        /// 4 x 2 pixels, each with its measured and target primaries, coefficients, pixel
+        /// measurements, average luminance, LED areas and own edge factors, the public curves and
+        /// edge factors of the screen and the program's settings; and beside it the project
+        /// folder, whose Lum and Area folders hold the camera's response of every LED to each lit
+        /// colour and each LED's light area.
         /// </summary>
         private string CreateProject(string name, params string[] cabinets)
         {
-            string file = Path.Combine(_dir, name + ".db");
+            string file = Path.Combine(_dir, name + "-1.db");
             ICabinetScreenAccessor db = new CabinetSqliteHandler();
             Assert.Equal(CabinetDBOperateResType.OperateOK, db.CreatDatabase(file, "<sqlite-password>", name, 1024, 768, 10, AccessDatabaseType.Cabinet));
             string protocol;
             long cols, rows;
             AccessDatabaseType type;
             Assert.Equal(CabinetDBOperateResType.OperateOK, db.LoadDatabase(file, "<sqlite-password>", out protocol, out cols, out rows, out type));
+            FilePathCommon.MergeRGBPath = Path.Combine(_dir, name, "Lum");
+            FilePathCommon.MergeAreaPath = Path.Combine(_dir, name, "Area");
+            FileDbOperation files = new FileDbOperation(Path.Combine(_dir, name));
+            Func<double, double[]> all = v => Enumerable.Repeat(v, 8).ToArray();
             for (int c = 0; c < cabinets.Length; c++)
             {
                 string cabinet = cabinets[c];
@@ -55,20 +70,43 @@ namespace Tests
                 Assert.Equal(CabinetDBOperateResType.SUCCESS, db.AddNewCabinetInfo(cabinet, 4, 2, DateTime.Now, "1.0", out ratio));
                 db.WriteCabMeasValues(cabinet, new CIE_XYZ(300 + c, 0.69, 0.3), new CIE_XYZ(600, 0.17, 0.7), new CIE_XYZ(80, 0.14, 0.05), CorrectModeType.Chroma);
                 db.WriteCabTargets(cabinet, new CIE_XYZ(280, 0.68, 0.31), new CIE_XYZ(560, 0.18, 0.69), new CIE_XYZ(70, 0.15, 0.06), new CIE_XYZ(900, 0.31, 0.33), CorrectModeType.Chroma);
+                db.WriteCabinetAvgLum(cabinet, new Dictionary<string, double> { { "red", 300 + c }, { "green", 600 }, { "blue", 80 } }, "0");
                 ushort[] coefs = Enumerable.Range(0, 8 * 9).Select(i => (ushort)(i % 9 % 4 == 0 ? 2048 + 10 * c + i / 9 : 0)).ToArray();
                 Assert.Equal(CabinetDBOperateResType.OK, db.WriteCabCoefficients(cabinet, 0, 0, 3, 1, coefs));
                 db.WriteCabMeasures(cabinet, 0, 0, 3, 1, Enumerable.Range(0, 24).Select(i => new CIE_XYZ(100 + i + c, 0.3, 0.4)).ToArray());
+                EdgeCoeValue edge = new EdgeCoeValue(1.01, 0.99, 1.02, 0.98);
+                db.WriteCabinetCorrectEdge(cabinet, false, edge, edge, edge);
+                db.WriteCabinetAreaInfo(cabinet, new CabinetAreaInfo { CabinetName = cabinet, CabinetRedArea = all(1), CabinetGreenArea = all(1), CabinetBlueArea = all(1) });
+                files.WriteRgb(LEDColorType.Red, cabinet, all(200 + c), all(20), all(5));
+                files.WriteRgb(LEDColorType.Green, cabinet, all(30), all(300), all(40));
+                files.WriteRgb(LEDColorType.Blue, cabinet, all(10), all(15), all(400));
+                foreach (LEDColorType color in new[] { LEDColorType.Red, LEDColorType.Green, LEDColorType.Blue })
+                {
+                    files.WriteArea(color, cabinet, all(1));
+                }
             }
-            db.WriteCabinetCurveCoef("1", new[] { 1.0, 0.5 }, new[] { 2.0 }, new[] { 3.0 }, true, 1);
+            double[] curve = new double[Curve.CoefLength];
+            curve[0] = 100;
+            db.WriteCabinetCurveCoef("1", curve, curve, curve, true, cabinets.Length);
+            EdgeCoeValue publicEdge = new EdgeCoeValue(1.03, 0.97, 1.01, 0.99);
+            db.WriteCabinetCorrectEdge("1", true, publicEdge, publicEdge, publicEdge);
+            // The calibration program's settings, kept in the project database as XML.
+            using (MemoryStream settings = new MemoryStream())
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(BriraRia.Cabinet.CabinetParasData)).Serialize(settings, new BriraRia.Cabinet.CabinetParasData());
+                db.WriteCabinetSoftParasCfg("CabinetParasCfg", settings.ToArray());
+            }
             db.CloseDatabase();
             return file;
         }
 
         /// <summary>
         /// Starts the tool as its Program does, with a database path and a language, and lets its
-        /// Load (which loads the path) finish.
+        /// Load (which loads the path) finish. The language files are read from beside the program
+        /// that runs the tests; where a test has not put them there, the language is left empty
+        /// and the window keeps its designer's (Chinese) texts.
         /// </summary>
-        private FormMain Start(string path, string language)
+        private FormMain Start(string path, string language = "")
         {
             // The loaded databases are static (one FormMain to a process): each test starts empty.
             foreach (string list in new[] { "dBInfo", "subFilePaths", "TempList", "arraylist", "searchResultOK" })
@@ -106,10 +144,35 @@ namespace Tests
                     }
                     else if (open.GetType().FullName.Contains("CommonDialog"))
                     {
-                        open.Controls.OfType<ComboBox>().ElementAt(1).Text = fileName;
+                        // A file dialog takes the name; a folder dialog keeps the folder that the
+                        // test chose before it opened.
+                        ComboBox name = open.Controls.OfType<ComboBox>().ElementAtOrDefault(1);
+                        if (name != null)
+                        {
+                            name.Text = fileName;
+                        }
                         ((Button)open.AcceptButton).PerformClick();
                     }
-                    else if (open.Modal && open.GetType().Name != "Form_Processing")
+                    else if (open.GetType().Name == "Form_Processing")
+                    {
+                        // A job's worker shows its processing window through BeginInvoke and
+                        // closes it through Invoke; under Mono the close can come while the modal
+                        // window is still being mapped, and the window then stays. It is closed
+                        // once the worker has ended.
+                        System.Threading.Thread worker = open.Owner == null ? null : Get<System.Threading.Thread>(open.Owner, "othread");
+                        if (open.Modal && (worker == null || !worker.IsAlive))
+                        {
+                            open.Close();
+                        }
+                    }
+                    else if (_dialogs.ContainsKey(open.GetType().Name))
+                    {
+                        if (_handled.Add(open))
+                        {
+                            _dialogs[open.GetType().Name](open);
+                        }
+                    }
+                    else if (open.Modal)
                     {
                         _messages.Add(open.GetType().Name);
                         open.Close();
@@ -156,8 +219,83 @@ namespace Tests
 
         private void Click(string handler, DialogResult answer = DialogResult.Yes, string fileName = null)
         {
-            MethodInfo method = typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
-            Answer(() => method.Invoke(_form, new object[] { _form, EventArgs.Empty }), answer, fileName);
+            Click(_form, handler, answer, fileName);
+        }
+
+        /// <summary>
+        /// Clicks a button of the form or of one of its controls.
+        /// </summary>
+        private void Click(object owner, string handler, DialogResult answer = DialogResult.Yes, string fileName = null)
+        {
+            MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            Answer(() => method.Invoke(owner, new object[] { owner, EventArgs.Empty }), answer, fileName);
+        }
+
+        /// <summary>
+        /// Adds a database through the Load menu, keeping those already loaded.
+        /// </summary>
+        private void AddDatabase(string file)
+        {
+            Click("ToolStripMenuItem_AddDB_Click", DialogResult.Yes, file);
+        }
+
+        /// <summary>
+        /// Opens a database as the tool does and reads what a job wrote.
+        /// </summary>
+        private static T Read<T>(string file, Func<ICabinetScreenAccessor, T> read)
+        {
+            ICabinetScreenAccessor db = new CabinetSqliteHandler();
+            string description;
+            long cols, rows;
+            AccessDatabaseType type;
+            Assert.Equal(CabinetDBOperateResType.Success, db.LoadDatabase(file, "<SQLITE_DB_PASSWORD>", out description, out cols, out rows, out type));
+            try
+            {
+                return read(db);
+            }
+            finally
+            {
+                db.CloseDatabase();
+            }
+        }
+
+        /// <summary>
+        /// Simulates every cabinet of the selected database, as the adjustment tabs need first.
+        /// </summary>
+        private void SimulateAll(FormMain form, int cabinets)
+        {
+            Get<RadioButton>(form, "radioButton_SimulateAll").Checked = true;
+            Click("button_Simulate_Click");
+            WaitFor(() => Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Count == cabinets);
+        }
+
+        /// <summary>
+        /// Opens a tab of the coefficient adjustment (0 simulation, 1 luminance and chromaticity,
+        /// 2 curve, 3 edge, 4 fine-tuning) after simulating every cabinet.
+        /// </summary>
+        private void OpenAdjustment(FormMain form, int cabinets, int tab)
+        {
+            SimulateAll(form, cabinets);
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_RecomputeCoef");
+            Get<TabControl>(form, "tabControl_CoefAdjust").SelectedIndex = tab;
+        }
+
+        private static string[] EdgeGridRow(FormMain form, int row)
+        {
+            DataGridViewRow cells = Get<DataGridView>(form, "dataGridView_EdgeAdjust").Rows[row];
+            return new[] { "Top1", "Bottom1", "Left1", "Right1" }.Select(c => (string)cells.Cells[c].Value).ToArray();
+        }
+
+        /// <summary>
+        /// The text of a cell of an exported workbook.
+        /// </summary>
+        private static string Cell(string workbook, int sheet, int row, int column)
+        {
+            using (FileStream stream = File.OpenRead(workbook))
+            {
+                NPOI.SS.UserModel.ICell cell = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(sheet).GetRow(row).GetCell(column);
+                return cell.CellType == NPOI.SS.UserModel.CellType.Numeric ? cell.NumericCellValue.ToString() : cell.StringCellValue;
+            }
         }
 
         [Fact]
@@ -167,7 +305,7 @@ namespace Tests
             FormMain form = Start(db, "en");
 
             ListView list = Get<ListView>(form, "listView_DatabaseInfo");
-            Assert.Equal(new[] { "hall.db" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+            Assert.Equal(new[] { "hall-1.db" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
             Assert.True(list.Items[0].Selected);
             Assert.Equal(db, ((CommonDataType.DBInfo)list.Items[0].Tag).path);
             Assert.Equal(new[] { "C1", "C2" }, ((CommonDataType.DBInfo)list.Items[0].Tag).cabinetsVSPath.Keys.OrderBy(k => k).ToArray());
@@ -223,7 +361,7 @@ namespace Tests
         [Fact]
         public void ACabinetIsFoundAndExportedToADatabaseThatTheToolLoadsAgain()
         {
-            FormMain form = Start(CreateProject("hall", "C1", "C2"), "en");
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
             Get<TextBox>(form, "textBox_searchName").Text = "C2";
             Click("button_Search_Click");
             DataGridView found = Get<DataGridView>(form, "dataGridView_SearchResult");
@@ -235,7 +373,7 @@ namespace Tests
             Assert.True(File.Exists(export), string.Join(" / ", _messages));
 
             _form.Dispose();
-            form = Start(export, "en");
+            form = Start(export);
             ListView list = Get<ListView>(form, "listView_DatabaseInfo");
             Assert.Equal(new[] { "C2" }, ((CommonDataType.DBInfo)list.Items[0].Tag).cabinetsVSPath.Keys.ToArray());
         }
@@ -243,7 +381,7 @@ namespace Tests
         [Fact]
         public void SimulationShowsTheChosenCabinetsAndFillsTheAdjustmentTabs()
         {
-            FormMain form = Start(CreateProject("hall", "C1", "C2"), "en");
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
             Get<RadioButton>(form, "radioButton_SimulateAll").Checked = true;
             Click("button_Simulate_Click");
             WaitFor(() => Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Count == 2);
@@ -252,21 +390,314 @@ namespace Tests
         }
 
         [Fact]
-        public void DeletingACabinetTellsTheCalibrationProgramAndReportsSuccess()
+        public void TwoSelectedDatabasesAreMergedIntoANewProject()
+        {
+            FormMain form = Start(CreateProject("east", "E1"));
+            AddDatabase(CreateProject("west", "W1", "W2"));
+            ListView list = Get<ListView>(form, "listView_DatabaseInfo");
+            Assert.Equal(2, list.Items.Count);
+            foreach (ListViewItem item in list.Items)
+            {
+                item.Selected = true;
+            }
+            Assert.True(Get<TabControl>(form, "tabControl_OperateInfo").TabPages[4].Enabled);
+            Get<RadioButton>(form, "radioButton_MergeTotal").Checked = true;
+
+            string project = Path.Combine(_dir, "merged.NCPro");
+            Click("button_Merge_Click", DialogResult.OK, project);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_MergeOK")));
+
+            string merged = Path.Combine(_dir, "merged", "merged-1.db");
+            Assert.True(File.Exists(Path.Combine(_dir, "merged", "merged.NCPro")));
+            Assert.Equal(new[] { "E1", "W1", "W2" }, Read(merged, db =>
+            {
+                List<Nova.Correct.Application.CainetCorrectInfo> cabinets;
+                db.GetAllCabinet(out cabinets);
+                return cabinets.Select(c => c.CabinetName).OrderBy(n => n).ToArray();
+            }));
+            ushort[] coefs = Read(merged, db =>
+            {
+                ushort[] read;
+                db.GetCoefByCabinetName("W2", 4, 2, out read);
+                return read;
+            });
+            Assert.Equal(2048 + 10, coefs[0]);
+        }
+
+        [Fact]
+        public void AFoundCabinetIsDeletedFromItsDatabaseAndTheCalibrationProgramIsTold()
         {
             // The calibration program is told through user32 (FindWindow, SendMessage), which the
             // stand-in stubs/Win32/user32.c answers under Mono: it has no window, as on Windows
             // when the calibration program isn't running, and the job goes on to its message.
-            FormMain form = Start(CreateProject("hall", "C1", "C2"), "en");
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
             Get<TextBox>(form, "textBox_searchName").Text = "C2";
             Click("button_Search_Click");
             Get<DataGridView>(form, "dataGridView_SearchResult").Rows[0].Selected = true;
             Click("button_DeleteCabinet_Click", DialogResult.Yes);
 
             Assert.Equal(Get<string>(form, "str_DeleteOK"), _messages.Last());
-            Assert.Equal(0, Get<DataGridView>(form, "dataGridView_SearchResult").Rows.Count);
-            ListView list = Get<ListView>(form, "listView_DatabaseInfo");
-            Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)list.Items[0].Tag).cabinetsVSPath.Keys.ToArray());
+            Assert.Equal(CabinetDBOperateResType.NoData, Read(db, d =>
+            {
+                ushort[] coefs;
+                return d.GetCoefByCabinetName("C2", 4, 2, out coefs);
+            }));
+            Assert.Empty(Get<DataGridView>(form, "dataGridView_SearchResult").Rows);
+            Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.ToArray());
+        }
+
+        [Fact]
+        public void TheCommonTargetOfAllCabinetsIsSimulatedAndSavedAsNewCoefficients()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            SimulateAll(form, 2);
+            Get<TabControl>(form, "tabControl_CoefAdjust").SelectedIndex = 1;
+
+            Click("button_AutoTarget_Click");
+            var target = Get<Nova.Control.Correct.AdjustmentTarget.UCAdjustmentTarget>(form, "ucAdjustmentTarget1").TargetGamutInfo;
+            Assert.Equal(300f, target.RLum, 0);
+
+            Click("button_LumApply_Click");
+            List<Nova.CabinetDatabaseManager.Common.SimulateCabinet> applied = Get<List<Nova.CabinetDatabaseManager.Common.SimulateCabinet>>(form, "cabinetApplyLum");
+            Assert.Equal(2, applied.Count);
+            Assert.Empty(_messages);
+
+            Click("button_LumSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            ushort[] saved = Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C1", 4, 2, out read);
+                return read;
+            });
+            Assert.Equal(applied[0].Coef.Select(c => (ushort)c).ToArray(), saved);
+        }
+
+        [Fact]
+        public void ACabinetsRedCurveIsSwappedFromThePublicToItsOwnAndSaved()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            OpenAdjustment(form, 2, 2);
+            Answer(() => Get<ComboBox>(form, "comboBox_CurveCabinet").SelectedIndex = 0, DialogResult.OK);
+            // The calibration program stores only the public curves: the cabinet uses them.
+            Assert.True(Get<Label>(form, "label_CurvePublic").Visible);
+            Assert.False(Get<Label>(form, "label1_CurveSelf").Visible);
+
+            Click("button_CurveApply_Click");
+            Assert.True(Get<Label>(form, "label1_CurveSelf").Visible);
+            Assert.False(Get<Label>(form, "label_CurvePublic").Visible);
+
+            Click("button_CurveSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            bool[] usePublic = Read(db, d =>
+            {
+                double[] red, green, blue;
+                bool r, g, b;
+                d.GetCurve("C1", out red, out green, out blue, out r, out g, out b);
+                Assert.Equal(100, red[0]);
+                return new[] { r, g, b };
+            });
+            Assert.Equal(new[] { false, true, true }, usePublic);
+        }
+
+        [Fact]
+        public void TheScreensEdgeFactorsAreGeneratedExportedSimulatedSavedAndSwappedPerCabinet()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            OpenAdjustment(form, 2, 3);
+            Assert.Equal(new[] { "1.030000", "0.970000", "1.010000", "0.990000" }, EdgeGridRow(form, 0));
+
+            // Generated from the cabinets the user picks in frm_AutoEdge.
+            _dialogs["frm_AutoEdge"] = dialog =>
+            {
+                DataGridView cabinets = (DataGridView)dialog.Controls.Find("dataGridView_CabinetList", true)[0];
+                foreach (DataGridViewRow row in cabinets.Rows)
+                {
+                    row.Selected = true;
+                }
+                dialog.GetType().GetMethod("button_ComputeEdge_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                DataGridView edges = (DataGridView)dialog.Controls.Find("dataGridView_Edge", true)[0];
+                for (int i = 0; i < 500 && edges.Rows.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                dialog.GetType().GetMethod("button_OK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+            };
+            Click("button_EdgeAuto_Click");
+            string[] generated = EdgeGridRow(form, 0);
+            Assert.NotEqual(new[] { "1.030000", "0.970000", "1.010000", "0.990000" }, generated);
+
+            string export = Path.Combine(_dir, "hall.edge");
+            Click("button_ExportEdge_Click", DialogResult.OK, export);
+            Assert.True(File.Exists(export), string.Join(" / ", _messages));
+
+            Click("button_EdgeApply_Click");
+            Click("button_EdgeSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            EdgeCoeValue saved = Read(db, d =>
+            {
+                EdgeCoeValue r, g, b;
+                d.GetCabinetCorrectEdge("1", true, out r, out g, out b);
+                return r;
+            });
+            Assert.Equal(generated, new[] { saved.CoeTop1, saved.CoeBottom1, saved.CoeLeft1, saved.CoeRight1 }.Select(v => v.ToString("f6")).ToArray());
+
+            // A cabinet's own factors, swapped with the public ones.
+            Get<RadioButton>(form, "radioButton_EdgeSelf").Checked = true;
+            Answer(() => Get<ComboBox>(form, "comboBox_EdgeCabinet").SelectedIndex = 0, DialogResult.OK);
+            EdgeCoeValue own = Read(db, d =>
+            {
+                EdgeCoeValue r, g, b;
+                d.GetCabinetCorrectEdge("C1", false, out r, out g, out b);
+                return r;
+            });
+            Assert.Equal(new[] { own.CoeTop1, own.CoeBottom1, own.CoeLeft1, own.CoeRight1 }.Select(v => v.ToString("f6")).ToArray(), EdgeGridRow(form, 0));
+            Click("button_SwapEdge_Click");
+            Assert.Equal(generated, EdgeGridRow(form, 0));
+        }
+
+        [Fact]
+        public void ACabinetsRedIsTunedByTheSliderAndSaved()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            OpenAdjustment(form, 2, 4);
+            Answer(() => Get<ComboBox>(form, "comboBox_TotalCabinet").SelectedIndex = 1, DialogResult.OK);
+            TrackBar slider = Get<TrackBar>(form, "trackBar1");
+            slider.Value = 10;
+            typeof(FormMain).GetMethod("trackBar1_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { slider, EventArgs.Empty });
+            Assert.Equal("0.90", Get<Label>(form, "label_ratio").Text);
+
+            Click("button_TotalSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            ushort[] saved = Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C2", 4, 2, out read);
+                return read;
+            });
+            // Red of every LED at 90%, green and blue as they were.
+            Assert.Equal((ushort)((2048 + 10) * 0.9), saved[0]);
+            Assert.Equal(2048 + 10, saved[4]);
+            Assert.Equal(2048 + 10 + 1, saved[9 + 8]);
+        }
+
+        [Fact]
+        public void ACabinetsLuminanceBeforeCorrectionIsExported()
+        {
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_LumAnalysis");
+            ComboBox cabinet = Get<ComboBox>(form, "comboBox_LumCabinet");
+            Assert.Equal(2, cabinet.Items.Count);
+            Answer(() => cabinet.SelectedItem = "C2", DialogResult.OK);
+
+            string export = Path.Combine(_dir, "C2.xls");
+            Click("button_LumExport_Click", DialogResult.OK, export);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
+            // The red block first: the luminance measured at each LED (101, 102, ...), brought to
+            // the cabinet's average of 301.
+            Assert.InRange(double.Parse(Cell(export, 0, 1, 0)), 101 * 301 / 112.5 * 0.95, 101 * 301 / 112.5 * 1.05);
+            Assert.True(double.Parse(Cell(export, 0, 1, 0)) < double.Parse(Cell(export, 0, 1, 1)));
+        }
+
+        [Fact]
+        public void TheColorimeterMeasurementsAndTheCorrectionReportAreExported()
+        {
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
+            string measurements = Path.Combine(_dir, "guns.xls");
+            Click("button_ExportGuns_Click", DialogResult.OK, measurements);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
+            Assert.Equal("C2", Cell(measurements, 0, 2, 0));
+            Assert.Equal("301", Cell(measurements, 0, 2, 1));
+
+            _messages.Clear();
+            string report = Path.Combine(_dir, "report.xls");
+            Click("button_Report_Click", DialogResult.OK, report);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
+            Assert.Equal("hall-1", Cell(report, 0, 0, 1));
+        }
+
+        [Fact]
+        public void ACabinetIsRenamedInItsDatabaseAndItsLedFiles()
+        {
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_ModifyCabinetName");
+            Get<TextBox>(form, "txtOrgName").Text = "C2";
+            Get<TextBox>(form, "txtTargetName").Text = "C9";
+            Click("crystalButton_Modify_Click", DialogResult.OK);
+            Assert.Contains(Get<string>(form, "str_ModifyCabinetNameOk"), _messages);
+
+            Assert.Equal(new[] { "C1", "C9" }, Read(db, d =>
+            {
+                List<Nova.Correct.Application.CainetCorrectInfo> cabinets;
+                d.GetAllCabinet(out cabinets);
+                return cabinets.Select(c => c.CabinetName).OrderBy(n => n).ToArray();
+            }));
+            Assert.True(File.Exists(Path.Combine(_dir, "hall", "Lum", "C9_Red.txt")));
+            Assert.False(File.Exists(Path.Combine(_dir, "hall", "Lum", "C2_Red.txt")));
+            Assert.Equal(new[] { "C1", "C9" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.OrderBy(k => k).ToArray());
+        }
+
+        [Fact]
+        public void BrightLedsAreFoundShownAndSetToTheAverageInANewDatabase()
+        {
+            string db = CreateProject("hall", "C1");
+            FormMain form = Start(db);
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_LEDCoefModify");
+            UC_BrightDeadLedHandler leds = Get<UC_BrightDeadLedHandler>(form, "uC_BrightDeadLedHandler");
+            Answer(() => Get<ComboBox>(leds, "comboBox_cabinetSelect").SelectedItem = "C1", DialogResult.OK);
+            Click(leds, "crystalButton_ReadData_Click");
+            WaitFor(() => Get<Label>(leds, "label_MaxRR").Text == "2055");
+            Assert.Equal("2048", Get<Label>(leds, "label_MinRR").Text);
+            Assert.Equal("2051.50", Get<Control>(leds, "fntTargetRR").Text);
+
+            // The two brightest red LEDs; green and blue are searched in a range none reaches.
+            Get<Control>(leds, "fnt_RRMin").Text = "2054";
+            foreach (string colour in new[] { "GG", "BB" })
+            {
+                Get<Control>(leds, "fnt_" + colour + "Min").Text = "3000";
+                Get<Control>(leds, "fnt_" + colour + "Max").Text = "3001";
+            }
+            Click(leds, "crystalButton_SearchLED_Click");
+            DataGridView found = Get<DataGridView>(leds, "dataGridView_SearchResult");
+            WaitFor(() => found.Rows.Count == 2);
+            Assert.Equal(new[] { "2/1", "3/1" }, found.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_Col"].Value + "/" + r.Cells["Column_Row"].Value).ToArray());
+
+            Click(leds, "crystalButton_LedImageView_Click");
+            frm_ViewLED view = Get<frm_ViewLED>(leds, "frm_ViewLED");
+            Assert.True(view.Visible);
+            Assert.NotNull(Get<PictureBox>(view, "pictureBox").Image);
+            view.Close();
+
+            string copies = Path.Combine(_dir, "copies");
+            Directory.CreateDirectory(copies);
+            Get<FolderBrowserDialog>(leds, "folderBrowserDialog").SelectedPath = copies;
+            Click(leds, "crystalButton_CrateNewLEDDb_Click");
+            string copy = Path.Combine(copies, "hall-1(new).db");
+            WaitFor(() => File.Exists(copy));
+            Click(leds, "crystalButton_LEDSaveCoef_Click");
+            WaitFor(() => _messages.Contains(Get<string>(leds, "str_SavingSuccess")));
+            ushort[] saved = Read(copy, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C1", 4, 2, out read);
+                return read;
+            });
+            Assert.Equal(new ushort[] { 2051, 0, 0, 0, 2051, 0, 0, 0, 2051 }, saved.Skip(6 * 9).Take(9).ToArray());
+            Assert.Equal(2053, saved[5 * 9]);
+            // The project's own database is left as it was.
+            Assert.Equal(2055, Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C1", 4, 2, out read);
+                return read;
+            })[7 * 9]);
         }
     }
 }
