@@ -17,7 +17,6 @@ using Nova.Correct.AuthorManage;
 using Nova.Correct.Base;
 using Nova.Correct.CameraInterface;
 using Nova.Correct.Cabinet;
-using Nova.Correct.FullScreen.NewCorrect;
 using Nova.Correct.Log;
 using Nova.Correct.Saturability;
 using Nova.Correct.SingleColorHandle;
@@ -27,7 +26,6 @@ using Nova.EncodeDog;
 using Nova.NVControl;
 using Nova.Windows.Forms;
 using ProgressControls;
-using Nova.Control.Correct.PreviewForm;
 using Nova.Database;
 using System.Diagnostics;
 using Nova.Control.Correct.AdjustmentTarget;
@@ -3550,7 +3548,7 @@ namespace BriraRia.Cabinet
                 return;
             }
             this.DisplayCabinet(DisplayColorType.Green, 50);
-            Form_PrePicQSI form_PrePicQSI = new Form_PrePicQSI();
+            Form_GetQSIImage form_PrePicQSI = new Form_GetQSIImage();
             form_PrePicQSI.StartPosition = FormStartPosition.CenterParent;
             form_PrePicQSI.setCameraInfo(Form_Main.CameraController.ICameraInfo);
             form_PrePicQSI.ShowDialog();
