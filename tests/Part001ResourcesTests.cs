@@ -100,55 +100,37 @@ namespace Tests
         }
 
         /// <summary>
-        /// The program's App.config (the copy beside it) holds what Form_Main's constructor reads,
-        /// names a barcode gun class that the program can create as it does, and points each
-        /// device stand-in at files of this machine, where the stand-in finds its device.
+        /// The program's App.config (the tests run with it) holds what Form_Main's constructor
+        /// reads, names a barcode gun class that the program can create as it does, and points
+        /// each device stand-in at files of this machine, where the stand-in finds its device.
         /// </summary>
         [Fact]
         public void TheProgramsSettingsCreateTheBarcodeGunAndFindTheDevices()
         {
-            KeyValueConfigurationCollection settings = ConfigurationManager.OpenExeConfiguration(Program.Location).AppSettings.Settings;
             foreach (string key in new[] { "IsShowLEDTempratureMenu", "AutoDevice", "CompanyID", "BigCabinetCorect", "BarcodeGunType", "CabinetRow", "CabinetCol", "SaveToFactory" })
             {
-                Assert.True(settings[key] != null, key);
+                Assert.True(ConfigurationManager.AppSettings[key] != null, key);
             }
             // As Form_Main's constructor creates it.
-            object gun = Assembly.Load(settings["NameSpace"].Value).CreateInstance(settings["Class"].Value);
-            Assert.IsAssignableFrom<Nova.Correct.BarcodeManage.IBarcodeGunControl>(gun);
+            Nova.Correct.BarcodeManage.IBarcodeGunControl gun = (Nova.Correct.BarcodeManage.IBarcodeGunControl)Assembly.Load(ConfigurationManager.AppSettings["NameSpace"]).CreateInstance(ConfigurationManager.AppSettings["Class"]);
+            gun.ComName = "COM2";
+            gun.Baud = 9600;
+            Assert.True(gun.Start());
+            gun.Stop();
 
-            string[] devices = { "StandIn.LCT.Display", "StandIn.Camera", "StandIn.Colorimeter.File", "StandIn.BarcodeGun.File", "StandIn.PLC.File", "StandIn.Thermometer.File" };
-            try
-            {
-                // The stand-ins read their settings from the environment before App.config.
-                foreach (string key in devices)
-                {
-                    Environment.SetEnvironmentVariable(key.Replace('.', '_'), settings[key].Value);
-                }
-                LCT3Lib.LCTCorrection screen = new LCT3Lib.LCTCorrection();
-                Assert.Equal(0, screen.LCT3_Connect("127.0.0.1", 5200));
-                screen.LCT3_Disconnect();
-                Nova.Correct.CameraInterface.CameraCtrl camera = new Nova.Correct.CameraInterface.CameraCtrl();
-                Assert.True(camera.ConnectToCamera(0));
-                camera.DisconnectCamera();
-                Nova.Correct.ColorimeterManage.LightGunManager colorimeter = new Nova.Correct.ColorimeterManage.LightGunManager { ComName = "COM1" };
-                Assert.Equal(Nova.Correct.ColorimeterManage.LightGunErrType.Succeed, colorimeter.Connect());
-                Nova.Correct.BarcodeManage.IBarcodeGunControl barcodeGun = (Nova.Correct.BarcodeManage.IBarcodeGunControl)gun;
-                barcodeGun.ComName = "COM2";
-                barcodeGun.Baud = 9600;
-                Assert.True(barcodeGun.Start());
-                barcodeGun.Stop();
-                Nova.Correct.RedThermometricInstrumentManage.RedThermometricInstrument thermometer = new Nova.Correct.RedThermometricInstrumentManage.RedThermometricInstrument { ComName = "COM3", Baud = 9600 };
-                Assert.True(thermometer.Start());
-                thermometer.Stop();
-                Assert.True(File.Exists(settings["StandIn.PLC.File"].Value));
-            }
-            finally
-            {
-                foreach (string key in devices)
-                {
-                    Environment.SetEnvironmentVariable(key.Replace('.', '_'), null);
-                }
-            }
+            LCT3Lib.LCTCorrection screen = new LCT3Lib.LCTCorrection();
+            Assert.Equal(0, screen.LCT3_Connect("127.0.0.1", 5200));
+            screen.LCT3_Disconnect();
+            Nova.Correct.CameraInterface.CameraCtrl camera = new Nova.Correct.CameraInterface.CameraCtrl();
+            Assert.True(camera.ConnectToCamera(0));
+            camera.DisconnectCamera();
+            Nova.Correct.ColorimeterManage.LightGunManager colorimeter = new Nova.Correct.ColorimeterManage.LightGunManager { ComName = "COM1" };
+            Assert.Equal(Nova.Correct.ColorimeterManage.LightGunErrType.Succeed, colorimeter.Connect());
+            colorimeter.Disconnect();
+            Nova.Correct.RedThermometricInstrumentManage.RedThermometricInstrument thermometer = new Nova.Correct.RedThermometricInstrumentManage.RedThermometricInstrument { ComName = "COM3", Baud = 9600 };
+            Assert.True(thermometer.Start());
+            thermometer.Stop();
+            Assert.True(File.Exists(ConfigurationManager.AppSettings["StandIn.PLC.File"]));
         }
 
         /// <summary>
