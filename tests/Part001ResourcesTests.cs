@@ -27,24 +27,46 @@ namespace Tests
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lang", "Form_Main." + language + ".resources");
         }
 
+        private static object Field(object owner, string name)
+        {
+            FieldInfo field = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            Assert.True(field != null, owner.GetType().Name + "." + name);
+            return field.GetValue(owner);
+        }
+
         /// <summary>
-        /// Every window built here whose designer code reads its resources through
-        /// ComponentResourceManager gets each image and icon it reads.
+        /// The main window, made as the program makes it, and each page and dialog, get every
+        /// image and icon their designer code reads through ComponentResourceManager, and the
+        /// images they take from the program's resource classes.
         /// </summary>
         [Fact]
-        public void EachWindowGetsTheImagesItsDesignerCodeReads()
+        public void TheMainWindowItsPagesAndDialogsGetTheirImages()
         {
-            int checkedWindows = 0;
-            foreach (string resource in Program.GetManifestResourceNames().Where(r => r.EndsWith(".resources")))
+            using (Form_Main main = new Form_Main(false))
             {
-                Type window = Program.GetType(resource.Substring(0, resource.Length - ".resources".Length));
-                // The main window is started as the program starts it, in its own test.
-                if (window == null || window == typeof(Form_Main) || !typeof(System.Windows.Forms.Control).IsAssignableFrom(window) || window.GetConstructor(Type.EmptyTypes) == null)
+                // The status bar (ImageResource) and a correction step's picture (Properties.Resources).
+                Assert.NotNull(((ToolStripItem)Field(main, "toolStripStatusLabel_Camera")).Image);
+                Assert.NotNull(((PictureBox)Field(Field(main, "_tabCorrect"), "pictureBox_createCoefs")).Image);
+
+                // The pages are the main window's; a dialog is made as its opener makes it.
+                List<object> made = main.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => typeof(System.Windows.Forms.Control).IsAssignableFrom(f.FieldType)).Select(f => f.GetValue(main)).Where(v => v != null).ToList();
+                made.Add(main);
+                int checkedWindows = 0;
+                foreach (string resource in Program.GetManifestResourceNames().Where(r => r.EndsWith(".resources")))
                 {
-                    continue;
-                }
-                using (System.Windows.Forms.Control instance = (System.Windows.Forms.Control)Activator.CreateInstance(window))
-                {
+                    Type window = Program.GetType(resource.Substring(0, resource.Length - ".resources".Length));
+                    if (window == null || !typeof(System.Windows.Forms.Control).IsAssignableFrom(window))
+                    {
+                        continue;
+                    }
+                    object instance = made.FirstOrDefault(m => m.GetType() == window);
+                    if (instance == null)
+                    {
+                        // With what its opener hands it, here nothing.
+                        ConstructorInfo constructor = window.GetConstructors().OrderBy(c => c.GetParameters().Length).First();
+                        instance = constructor.Invoke(new object[constructor.GetParameters().Length]);
+                    }
                     ResourceManager resources = new System.ComponentModel.ComponentResourceManager(window);
                     foreach (DictionaryEntry entry in resources.GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, false))
                     {
@@ -54,48 +76,64 @@ namespace Tests
                             continue;
                         }
                         int dot = name.LastIndexOf('.');
-                        FieldInfo field = name.StartsWith("$this.") ? null : window.GetField(name.Substring(0, dot), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                        Assert.True(field != null || name.StartsWith("$this."), window.Name + ": " + name);
-                        object owner = field == null ? instance : field.GetValue(instance);
+                        object owner = name.StartsWith("$this.") ? instance : Field(instance, name.Substring(0, dot));
                         object value = owner.GetType().GetProperty(name.Substring(dot + 1)).GetValue(owner, null);
                         Assert.True(value != null, window.Name + ": " + name);
                         Size expected = entry.Value is Icon ? ((Icon)entry.Value).Size : ((Image)entry.Value).Size;
                         Assert.Equal(expected, value is Icon ? ((Icon)value).Size : ((Image)value).Size);
                     }
+                    checkedWindows++;
                 }
-                checkedWindows++;
+                Assert.True(checkedWindows >= 21, checkedWindows + " windows");
             }
-            Assert.True(checkedWindows >= 10, checkedWindows + " windows");
         }
 
         /// <summary>
-        /// A dialog's Load takes its texts from the language file Form_Main has chosen: switching
-        /// the file switches the texts, and back.
+        /// The language buttons of the main window switch its texts to the language chosen, keep
+        /// the choice in the settings file, and the dialogs it opens then show that language.
         /// </summary>
         [Fact]
-        public void ADialogShowsTheTextsOfTheChosenLanguage()
+        public void TheLanguageButtonsSwitchTheMainWindowAndItsDialogs()
         {
-            string before = Form_Main.LangResFile;
+            // The program reads Lang\ and its settings file beside itself; the tests' host runs
+            // from elsewhere, so both are pointed at this test's files.
+            FieldInfo langPath = typeof(SysInfo).GetField("LangPath");
+            string programLangPath = (string)langPath.GetValue(null);
+            string programSettings = SysInfo.StrFileName;
+            langPath.SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lang") + Path.DirectorySeparatorChar);
+            SysInfo.StrFileName = Path.Combine(Path.GetTempPath(), "Part001ResourcesTests_" + Guid.NewGuid().ToString("N") + ".bin");
             try
             {
-                Dictionary<string, string> seen = new Dictionary<string, string>();
-                foreach (string language in new[] { "en", "ko-KR", "zh-CN" })
+                using (Form_Main main = new Form_Main(false))
                 {
-                    Form_Main.LangResFile = LangFile(language);
-                    using (Form_FileName dialog = new Form_FileName())
+                    // As Form_main_Load starts with no settings file.
+                    Form_Main.SysData = new SysInfo();
+                    System.Windows.Forms.Control tools = (System.Windows.Forms.Control)Field(main, "naviPanel_Tools");
+                    foreach (string[] choice in new[]
                     {
-                        dialog.Show();
-                        seen[language] = dialog.Controls.Find("btn_cancel", true)[0].Text + "|" + dialog.Text;
-                        dialog.Close();
+                        new[] { "childButton_english", "en", "Tools", "Cancel" },
+                        new[] { "childButton_koKR", "ko-KR", "도구", "취소" },
+                        new[] { "childButton_chinese", "zh-CN", "工具", "取消" },
+                    })
+                    {
+                        System.Windows.Forms.Control button = (System.Windows.Forms.Control)Field(main, choice[0]);
+                        typeof(System.Windows.Forms.Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+                        Assert.Equal(choice[2], tools.Text);
+                        Assert.Equal(choice[1], ((SysInfo)Form_Main.ConfigDataAccessor.LoadInfo()).language);
+                        using (Form_FileName dialog = new Form_FileName())
+                        {
+                            dialog.Show();
+                            Assert.Equal(choice[3], dialog.Controls.Find("btn_cancel", true)[0].Text);
+                            dialog.Close();
+                        }
                     }
                 }
-                Assert.Equal("Cancel|File name", seen["en"]);
-                Assert.Equal("취소|파일 이름", seen["ko-KR"]);
-                Assert.Equal("取消|文件名称", seen["zh-CN"]);
             }
             finally
             {
-                Form_Main.LangResFile = before;
+                File.Delete(SysInfo.StrFileName);
+                SysInfo.StrFileName = programSettings;
+                langPath.SetValue(null, programLangPath);
             }
         }
 
