@@ -28,6 +28,143 @@ namespace Tests
         }
 
         /// <summary>
+        /// Closes every window but main that comes up (message boxes, modal dialogs) while action
+        /// runs, and gives their titles and texts.
+        /// </summary>
+        private static string WithPopUpsClosed(Form main, Action action)
+        {
+            string seen = "";
+            using (Timer closer = new Timer { Interval = 300 })
+            {
+                closer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList())
+                    {
+                        seen += form.GetType().Name + ":" + form.Text + ":" + string.Join("|", AllControls(form).OfType<Label>().Select(l => l.Text)) + ";";
+                        form.Close();
+                    }
+                };
+                closer.Start();
+                action();
+                Application.DoEvents();
+            }
+            return seen;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The main window as the program's start makes and shows it. Its Load ends the process
+        /// when another process of its name runs (one copy of the program at a time), and test
+        /// hosts share their name: it waits for other test hosts to end first. Closing or disposing it ends
+        /// the process too (Environment.Exit), so the tests only hide it.
+        /// </summary>
+        private static Form_Main ShowMainWindow()
+        {
+            Form_Main main = new Form_Main(false);
+            string name = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
+            int i = 0;
+            for (; i < 1200 && System.Diagnostics.Process.GetProcessesByName(name).Length > 1; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+            }
+            Assert.True(i < 1200, "Other test hosts ran for ten minutes; showing the main window would end this one.");
+            WithPopUpsClosed(main, main.Show);
+            return main;
+        }
+
+        private static Control Field(Form_Main main, string name)
+        {
+            return (Control)typeof(Form_Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(main);
+        }
+
+        private static string ShownScreen(Form main)
+        {
+            Func<Control, bool> isScreen = c => c is UserControl && c.GetType().Name.StartsWith("Tab_");
+            Func<Control, bool> inScreen = c => { for (Control p = c.Parent; p != null; p = p.Parent) if (isScreen(p)) return true; return false; };
+            return string.Join(",", AllControls(main).Where(c => isScreen(c) && c.Visible && !inScreen(c)).Select(c => c.GetType().Name));
+        }
+
+        /// <summary>
+        /// The main window, made as the program's start makes it: each button of its navigation bar
+        /// shows its screen; the correction screen, shown, asks for a project database; about shows
+        /// the version.
+        /// </summary>
+        [Fact]
+        public void MainWindow_EachNavigationButtonShowsItsScreen()
+        {
+            Form_Main main = ShowMainWindow();
+            try
+            {
+                string[][] buttons =
+                {
+                    new[] { "childButton_creatDB", "Tab_CreatDB" }, new[] { "childButton_cabninetCtrl", "Tab_Net" },
+                    new[] { "childButton_camera", "Tab_Camera" }, new[] { "childButton_lightGun", "Tab_Colorimeter" },
+                    new[] { "childButton_BarcodeGun", "Tab_BarcodeGun" }, new[] { "childButton_PLC", "Tab_Equipment" },
+                    new[] { "childButton_MeasureTemprature", "Tab_MeasureTemprature" }, new[] { "childButton_CabinetParam", "Tab_CabParas" },
+                    new[] { "childButton_CorrectParam", "Tab_CorrectParas" }, new[] { "childButton_TargetView", "Tab_TargetSettingStep" },
+                    new[] { "childButton_cabRecordManage", "Tab_ReacordManage" }, new[] { "childButton_measImage", "Tab_MeasureImage" },
+                    new[] { "childButton_ModuleCorrect", "Tab_ModuleCorrect" }, new[] { "childButton_AuthorizationManage", "Tab_Authorization" },
+                    new[] { "childButton_TargetModify", "Tab_ClearDifference" }
+                };
+                foreach (string[] button in buttons)
+                {
+                    WithPopUpsClosed(main, () => Click(Field(main, button[0])));
+                    Assert.Equal(button[1], ShownScreen(main));
+                }
+
+                string refused = WithPopUpsClosed(main, () => Click(Field(main, "childButton_correct")));
+                Assert.Contains("数据库没有打开", refused);
+                Assert.Equal("Tab_Correct", ShownScreen(main));
+                string about = WithPopUpsClosed(main, () => Click(Field(main, "cbAbout")));
+                Assert.Contains("BriraRia-Cabinet", about);
+            }
+            finally
+            {
+                main.Hide();
+            }
+        }
+
+        /// <summary>
+        /// A correction tried as the operator would, with no licence dongle: connecting the LED
+        /// controller on the display-control screen is refused for want of the licence file, and
+        /// the correction screen's start then stops, the controller having told no module size.
+        /// </summary>
+        [Fact]
+        public void ACorrection_StopsBehindTheLicenceCheck()
+        {
+            Form_Main main = ShowMainWindow();
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_cabninetCtrl")));
+                string connecting = WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabControl"), "btn_connect")));
+                Assert.Contains("授权文件不存在", connecting);
+                Assert.False(Form_Main.IsLCTConnected);
+                Assert.False(Form_Main.LCTCorrection.IsConnect);
+
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_correct")));
+                string starting = WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCorrect"), "btn_startCorrect")));
+                // The module size the controller reports is missing, so the start stops at once.
+                Assert.Contains("灯板信息错误", starting);
+                Assert.Empty(Form_Main.LCTCorrection.Shown);
+            }
+            finally
+            {
+                main.Hide();
+            }
+        }
+
+        /// <summary>
         /// Tab_Net's module-area wizard on a 128 x 64 screen of 32 x 16 modules: the module size,
         /// then the screen divided into areas of whole modules and shown on the screen with their
         /// numbers, then the module picked in the chosen area; the captured area is that module with

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using Nova.Correct.Application;
 
@@ -13,9 +12,11 @@ namespace BriraRia.Cabinet.ModuleCorrect
     public static class ModuleCorrectCommon
     {
         /// <summary>
-        /// Whether CreateBitmap writes each area's number (1-based) into it.
+        /// Whether CreateBitmap writes each area's number (1-based) into it; on at first, as
+        /// frmAutoModule2's "显示编号" box is (its Load sets the box from this, and a change of the box
+        /// divides the screen again on a worker thread).
         /// </summary>
-        public static bool IsDrawNumber { get; set; }
+        public static bool IsDrawNumber { get; set; } = true;
 
         /// <summary>
         /// Divides the area (startCol, startRow, cols x rows) into divCols x divRows areas, each a whole
@@ -51,36 +52,98 @@ namespace BriraRia.Cabinet.ModuleCorrect
 
         /// <summary>
         /// Draws the areas' outlines (in color, at bright percent) on a black cols x rows picture, with
-        /// their numbers when IsDrawNumber is set, and returns the file it is saved in.
+        /// their numbers when IsDrawNumber is set, and returns the file it is saved in (a new one each
+        /// call). The picture is written as a plain 24-bit BMP without GDI+, as frmAutoModule2 also
+        /// calls this from a worker thread.
         /// </summary>
         public static string CreateBitmap(int startCol, int startRow, int cols, int rows, DisplayColorType color, int bright,
             Rectangle[] areas)
         {
-            int level = Math.Max(0, Math.Min(255, bright * 255 / 100));
-            Color line = Color.FromArgb(color == DisplayColorType.Red || color == DisplayColorType.White || color == DisplayColorType.Yellow ? level : 0,
-                color == DisplayColorType.Green || color == DisplayColorType.White || color == DisplayColorType.Yellow ? level : 0,
-                color == DisplayColorType.Blue || color == DisplayColorType.White ? level : 0);
-            string file = Path.Combine(Path.GetTempPath(), "ModuleCorrectArea.bmp");
-            using (Bitmap bmp = new Bitmap(Math.Max(1, cols), Math.Max(1, rows)))
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (Pen pen = new Pen(line))
-            using (Brush brush = new SolidBrush(line))
-            using (Font font = new Font(FontFamily.GenericSansSerif, 10f))
+            cols = Math.Max(1, cols);
+            rows = Math.Max(1, rows);
+            byte level = (byte)Math.Max(0, Math.Min(255, bright * 255 / 100));
+            byte[] bgr = new byte[3];
+            bgr[2] = color == DisplayColorType.Red || color == DisplayColorType.White || color == DisplayColorType.Yellow ? level : (byte)0;
+            bgr[1] = color == DisplayColorType.Green || color == DisplayColorType.White || color == DisplayColorType.Yellow ? level : (byte)0;
+            bgr[0] = color == DisplayColorType.Blue || color == DisplayColorType.White ? level : (byte)0;
+            int stride = (cols * 3 + 3) / 4 * 4;
+            byte[] pixels = new byte[stride * rows];
+            Action<int, int> set = delegate(int x, int y)
             {
-                g.Clear(Color.Black);
-                for (int i = 0; i < (areas == null ? 0 : areas.Length); i++)
+                if (x >= 0 && y >= 0 && x < cols && y < rows)
                 {
-                    Rectangle r = areas[i];
-                    r.Offset(-startCol, -startRow);
-                    g.DrawRectangle(pen, r.X, r.Y, r.Width - 1, r.Height - 1);
-                    if (IsDrawNumber)
-                    {
-                        g.DrawString((i + 1).ToString(), font, brush, r.X + 2, r.Y + 2);
-                    }
+                    // BMP rows run bottom-up.
+                    Buffer.BlockCopy(bgr, 0, pixels, (rows - 1 - y) * stride + x * 3, 3);
                 }
-                bmp.Save(file, ImageFormat.Bmp);
+            };
+            for (int i = 0; i < (areas == null ? 0 : areas.Length); i++)
+            {
+                Rectangle r = areas[i];
+                r.Offset(-startCol, -startRow);
+                for (int x = r.Left; x < r.Right; x++)
+                {
+                    set(x, r.Top);
+                    set(x, r.Bottom - 1);
+                }
+                for (int y = r.Top; y < r.Bottom; y++)
+                {
+                    set(r.Left, y);
+                    set(r.Right - 1, y);
+                }
+                if (IsDrawNumber)
+                {
+                    DrawNumber((i + 1).ToString(), r.Left + 2, r.Top + 2, Math.Max(1, Math.Min(r.Width, r.Height) / 24), set);
+                }
+            }
+            string file = Path.Combine(Path.GetTempPath(), "ModuleCorrectArea_" + Guid.NewGuid().ToString("N") + ".bmp");
+            using (BinaryWriter writer = new BinaryWriter(File.Create(file)))
+            {
+                writer.Write((byte)'B');
+                writer.Write((byte)'M');
+                writer.Write(54 + pixels.Length);
+                writer.Write(0);
+                writer.Write(54);
+                writer.Write(40);
+                writer.Write(cols);
+                writer.Write(rows);
+                writer.Write((short)1);
+                writer.Write((short)24);
+                writer.Write(0);
+                writer.Write(pixels.Length);
+                writer.Write(2835);
+                writer.Write(2835);
+                writer.Write(0);
+                writer.Write(0);
+                writer.Write(pixels);
             }
             return file;
+        }
+
+        /// <summary>
+        /// The digits 0-9 as 3 x 5 dots, a row of three bits each, top row first.
+        /// </summary>
+        private static readonly int[][] Digits =
+        {
+            new[] { 7, 5, 5, 5, 7 }, new[] { 2, 6, 2, 2, 7 }, new[] { 7, 1, 7, 4, 7 }, new[] { 7, 1, 7, 1, 7 }, new[] { 5, 5, 7, 1, 1 },
+            new[] { 7, 4, 7, 1, 7 }, new[] { 7, 4, 7, 5, 7 }, new[] { 7, 1, 1, 1, 1 }, new[] { 7, 5, 7, 5, 7 }, new[] { 7, 5, 7, 1, 7 }
+        };
+
+        private static void DrawNumber(string number, int left, int top, int scale, Action<int, int> set)
+        {
+            for (int n = 0; n < number.Length; n++)
+            {
+                int[] glyph = Digits[number[n] - '0'];
+                for (int row = 0; row < 5 * scale; row++)
+                {
+                    for (int col = 0; col < 3 * scale; col++)
+                    {
+                        if ((glyph[row / scale] & (4 >> (col / scale))) != 0)
+                        {
+                            set(left + n * 4 * scale + col, top + row);
+                        }
+                    }
+                }
+            }
         }
     }
 }
