@@ -52,16 +52,21 @@ namespace Tests
         /// </summary>
         private string CreateProject(string name, params string[] cabinets)
         {
-            string file = Path.Combine(_dir, name + "-1.db");
+            return CreateProjectIn(_dir, name, cabinets);
+        }
+
+        private string CreateProjectIn(string folder, string name, params string[] cabinets)
+        {
+            string file = Path.Combine(folder, name + "-1.db");
             ICabinetScreenAccessor db = new CabinetSqliteHandler();
             Assert.Equal(CabinetDBOperateResType.OperateOK, db.CreatDatabase(file, "<sqlite-password>", name, 1024, 768, 10, AccessDatabaseType.Cabinet));
             string protocol;
             long cols, rows;
             AccessDatabaseType type;
             Assert.Equal(CabinetDBOperateResType.OperateOK, db.LoadDatabase(file, "<sqlite-password>", out protocol, out cols, out rows, out type));
-            FilePathCommon.MergeRGBPath = Path.Combine(_dir, name, "Lum");
-            FilePathCommon.MergeAreaPath = Path.Combine(_dir, name, "Area");
-            FileDbOperation files = new FileDbOperation(Path.Combine(_dir, name));
+            FilePathCommon.MergeRGBPath = Path.Combine(folder, name, "Lum");
+            FilePathCommon.MergeAreaPath = Path.Combine(folder, name, "Area");
+            FileDbOperation files = new FileDbOperation(Path.Combine(folder, name));
             Func<double, double[]> all = v => Enumerable.Repeat(v, 8).ToArray();
             for (int c = 0; c < cabinets.Length; c++)
             {
@@ -698,6 +703,52 @@ namespace Tests
                 d.GetCoefByCabinetName("C1", 4, 2, out read);
                 return read;
             })[7 * 9]);
+        }
+
+        [Fact]
+        public void EachCabinetsAverageCoefficientsAreListed()
+        {
+            FormMain form = Start(CreateProject("hall", "C1", "C2"));
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_CabinetAvgCoef");
+            UC_CabinetAvgCoef averages = Get<UC_CabinetAvgCoef>(form, "uC_CabinetAvgCoef");
+            Click(averages, "crystalButton_ReadData_Click");
+            DataGridView grid = Get<DataGridView>(averages, "dataGridViewAvgCoef");
+            WaitFor(() => grid.Rows.Count == 2);
+            Assert.Equal(new object[] { "C1", "C2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_CabinetName"].Value).ToArray());
+            Assert.Equal(2048 + 10 + 3.5, Convert.ToDouble(grid.Rows[1].Cells["Column_RR"].Value));
+            Assert.Equal(0.0, Convert.ToDouble(grid.Rows[1].Cells["Column_RG"].Value));
+        }
+
+        [Fact]
+        public void TwoProjectsAreCombinedIntoANewOne()
+        {
+            // The tab of this job is taken off the window at load (Form1_Load); its controls and
+            // handler are still the form's.
+            FormMain form = Start(CreateProject("hall", "C1"));
+            string[] sources = { "east", "west" };
+            foreach (string name in sources)
+            {
+                string folder = Path.Combine(_dir, name);
+                Directory.CreateDirectory(folder);
+                string db = CreateProjectIn(folder, name, name == "east" ? new[] { "E1", "E2" } : new[] { "W1" });
+                new Nova.Cabinet.ProjectManage.ProjectFile().CreateProjectFile(Path.Combine(folder, name + ".NCPro"),
+                    new Nova.Cabinet.ProjectManage.ProjectInfo { DataBasePath = folder, LastDataBaseFile = db, DataBaseFiles = new[] { db } });
+            }
+            Get<TextBox>(form, "textBox_SourceFileAPath").Text = Path.Combine(_dir, "east");
+            Get<TextBox>(form, "textBox_SourceFileBPath").Text = Path.Combine(_dir, "west");
+            Get<TextBox>(form, "textBox_CombineProjectPath").Text = _dir;
+            Get<TextBox>(form, "textBox_ProjectName").Text = "both";
+            Get<RadioButton>(form, "radioButton_SourceProjectA").Checked = true;
+            Click("button_CombineProject_Click", DialogResult.OK);
+            WaitFor(() => _messages.Contains("合并工程成功！"));
+
+            Assert.True(File.Exists(Path.Combine(_dir, "both", "both.NCPro")));
+            Assert.Equal(new[] { "E1", "E2", "W1" }, Read(Path.Combine(_dir, "both", "both.db"), d =>
+            {
+                List<Nova.Correct.Application.CainetCorrectInfo> cabinets;
+                d.GetAllCabinet(out cabinets);
+                return cabinets.Select(c => c.CabinetName).OrderBy(n => n).ToArray();
+            }));
         }
     }
 }
