@@ -469,8 +469,22 @@ namespace Tests
             Assert.Equal(2, applied.Count);
             Assert.Empty(_messages);
 
-            Click("button_LumSave_Click", DialogResult.Yes);
-            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            // The save passes the settings through SoftWareConfig.xml beside the program that runs
+            // it (here the test host), which the test removes again.
+            string settings = Path.Combine(Application.StartupPath, "SoftWareConfig.xml");
+            bool hadSettings = File.Exists(settings);
+            try
+            {
+                Click("button_LumSave_Click", DialogResult.Yes);
+                WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            }
+            finally
+            {
+                if (!hadSettings)
+                {
+                    File.Delete(settings);
+                }
+            }
             ushort[] saved = Read(db, d =>
             {
                 ushort[] read;
