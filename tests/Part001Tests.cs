@@ -66,8 +66,8 @@ namespace Tests
         /// <summary>
         /// The main window as the program's start makes and shows it. Its Load ends the process
         /// when another process of its name runs (one copy of the program at a time), and test
-        /// hosts share their name: it waits for other test hosts to end first. Closing or disposing it ends
-        /// the process too (Environment.Exit), so the tests only hide it.
+        /// hosts share their name: it waits for other test hosts to end first. Closing it ends the
+        /// process too (Environment.Exit), so the tests put it away with PutAway.
         /// </summary>
         private static Form_Main ShowMainWindow()
         {
@@ -81,6 +81,16 @@ namespace Tests
             Assert.True(i < 1200, "Other test hosts ran for ten minutes; showing the main window would end this one.");
             WithPopUpsClosed(main, main.Show);
             return main;
+        }
+
+        /// <summary>
+        /// Puts the main window away with its timers, without the close that ends the process.
+        /// </summary>
+        private static void PutAway(Form_Main main)
+        {
+            main.Hide();
+            main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "Form_main_FormClosing");
+            WithPopUpsClosed(main, main.Dispose);
         }
 
         private static Control Field(Form_Main main, string name)
@@ -131,7 +141,7 @@ namespace Tests
             }
             finally
             {
-                main.Hide();
+                PutAway(main);
             }
         }
 
@@ -160,7 +170,7 @@ namespace Tests
             }
             finally
             {
-                main.Hide();
+                PutAway(main);
             }
         }
 

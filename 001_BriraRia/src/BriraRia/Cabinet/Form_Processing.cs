@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Thread = System.Threading.Thread;
 using System.Windows.Forms;
 
 namespace BriraRia.Cabinet
@@ -8,7 +9,8 @@ namespace BriraRia.Cabinet
     /// The "please wait" window of a long job: a line of text, a progress bar that fills over the
     /// expected time (in seconds) given to the constructor, and a cancel button that raises
     /// ExitEvent. ShowProcessText shows it beside its owner, ShowProcessTextDialog shows it modal,
-    /// RefreshText changes the text.
+    /// RefreshText changes the text. Close and Hide take effect whenever they come: from another
+    /// thread, or while the window is still opening (the window then goes as soon as it shows).
     /// </summary>
     public class Form_Processing : Form
     {
@@ -16,6 +18,11 @@ namespace BriraRia.Cabinet
         private ProgressBar progressBar_process;
         private Button button_cancel;
         private Timer timer_process;
+
+        private readonly Thread _windowThread = Thread.CurrentThread;
+        private volatile bool _isCloseAsked;
+        private volatile bool _isHideAsked;
+        private bool _isGone;
 
         private bool _isShowCancelButton = true;
         private bool _isEnglish = false;
@@ -46,6 +53,7 @@ namespace BriraRia.Cabinet
                 progressBar_process.Maximum = expectedSeconds;
                 timer_process.Tick += new EventHandler(timer_process_Tick);
             }
+            timer_process.Tick += delegate { GoIfAsked(); };
             LocationOff = Point.Empty;
         }
 
@@ -98,6 +106,7 @@ namespace BriraRia.Cabinet
         /// </summary>
         public void ShowProcessText(Form parentForm, string processText)
         {
+            ForgetEarlierClose();
             ProcessText = processText;
             PlaceOver(parentForm);
             if (!Visible)
@@ -120,6 +129,7 @@ namespace BriraRia.Cabinet
         /// </summary>
         public void ShowProcessTextDialog(Form parentForm, string processText)
         {
+            ForgetEarlierClose();
             ProcessText = processText;
             if (Visible)
             {
@@ -180,6 +190,84 @@ namespace BriraRia.Cabinet
         {
             timer_process.Stop();
             base.OnFormClosed(e);
+        }
+
+        public new void Close()
+        {
+            if (IsHandleCreated || Thread.CurrentThread != _windowThread)
+            {
+                _isCloseAsked = true;
+            }
+            TakeEffect();
+        }
+
+        public new void Hide()
+        {
+            if (IsHandleCreated || Thread.CurrentThread != _windowThread)
+            {
+                _isHideAsked = true;
+            }
+            TakeEffect();
+        }
+
+        /// <summary>
+        /// Done at once on the window's thread; from another thread it is posted there. Asked from
+        /// another thread before the window exists, it waits for the window to show (on the window's
+        /// own thread it is nothing then, as for any window).
+        /// </summary>
+        private void TakeEffect()
+        {
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
+            if (Thread.CurrentThread != _windowThread)
+            {
+                BeginInvoke(new MethodInvoker(GoIfAsked));
+                return;
+            }
+            GoIfAsked();
+        }
+
+        private void GoIfAsked()
+        {
+            if (IsDisposed || (!_isCloseAsked && !_isHideAsked))
+            {
+                return;
+            }
+            _isGone = true;
+            timer_process.Stop();
+            if (_isCloseAsked)
+            {
+                base.Close();
+            }
+            else
+            {
+                base.Hide();
+            }
+        }
+
+        /// <summary>
+        /// A new showing after the window went starts without the requests that made it go; a
+        /// request that came before the window showed at all still counts.
+        /// </summary>
+        private void ForgetEarlierClose()
+        {
+            if (_isGone)
+            {
+                _isGone = false;
+                _isCloseAsked = false;
+                _isHideAsked = false;
+            }
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && (_isCloseAsked || _isHideAsked))
+            {
+                BeginInvoke(new MethodInvoker(GoIfAsked));
+            }
         }
 
         private void InitializeComponent()
