@@ -20,14 +20,15 @@ namespace Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                CustomMessageBox box = Application.OpenForms.OfType<CustomMessageBox>().FirstOrDefault();
-                if (box == null || !box.Visible)
+                // Only this test's box: a window an earlier test left open is not touched.
+                CustomMessageBox box = Application.OpenForms.OfType<CustomMessageBox>().FirstOrDefault(b => b.Visible && b.Controls.Find("button_No", true).Length > 0);
+                if (box == null)
                 {
                     return;
                 }
                 timer.Stop();
                 shownText = box.Controls["label_Text"].Text;
-                ((Button)box.Controls.Find("button_No", true).Single()).PerformClick();
+                ((Button)box.Controls.Find("button_No", true)[0]).PerformClick();
             };
             timer.Start();
 
