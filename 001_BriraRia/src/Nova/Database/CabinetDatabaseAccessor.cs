@@ -588,7 +588,8 @@ namespace Nova.Database
                 info = new CainetCorrectInfo { CabinetName = Str(found[0][0]), Cols = (int)ToLong(found[0][1]), Rows = (int)ToLong(found[0][2]) };
                 return CabinetDBOperateResType.Success;
             });
-            if (info != null)
+            // A project without a corrected cabinet has no size yet: none is given back.
+            if (info != null || res == CabinetDBOperateResType.NoData)
             {
                 cabinetInfo = info;
             }

@@ -184,12 +184,13 @@ namespace BriraRia.Correct.SaturationManager
                 if (!string.IsNullOrEmpty(property.Tv)) ICameraController.SetCameraTv(property.Tv);
                 if (!string.IsNullOrEmpty(property.Av)) ICameraController.SetCameraAv(property.Av);
                 string image = Path.Combine(string.IsNullOrEmpty(StepDispatcher.StrFileFloder) ? Path.GetTempPath() : StepDispatcher.StrFileFloder, "Saturation_" + color + ".bmp");
-                if (!Capture(image))
+                int width, height;
+                byte[][] planes = CameraImageProcessor.CaptureAndRead(ICameraController, image, image, out width, out height);
+                if (planes == null)
                 {
                     return StepsErrType.CaptureFailed;
                 }
-                int width, height;
-                byte[] gray = LedImageAnalyser.ReadGray(image, out width, out height);
+                byte[] gray = LedImageAnalyser.ToGray(planes);
                 saturation = SaturabilityAndImagingArea.SaturationPercent(gray);
                 int unitCol = VisualAngleInfo != null && VisualAngleInfo.IsBigVisualAngle ? Math.Max(1, VisualAngleInfo.PixelCol) : 1;
                 int unitRow = VisualAngleInfo != null && VisualAngleInfo.IsBigVisualAngle ? Math.Max(1, VisualAngleInfo.PixelRow) : 1;
@@ -239,35 +240,5 @@ namespace BriraRia.Correct.SaturationManager
             return StepsErrType.None;
         }
 
-        private bool Capture(string imagePath)
-        {
-            // A digital camera writes into its own folder: the picture it reports is copied.
-            AutoResetEvent done = new AutoResetEvent(false);
-            bool captured = false;
-            string shot = null;
-            CaptureEventHandler onCaptured = delegate(object sender, CaptureEventArgs e)
-            {
-                captured = e.CaptureResult;
-                shot = e.ImagePath;
-                done.Set();
-            };
-            ICameraController.CaptureImageEvent += onCaptured;
-            try
-            {
-                if (!ICameraController.Capture(imagePath) || !done.WaitOne(60000) || !captured)
-                {
-                    return false;
-                }
-            }
-            finally
-            {
-                ICameraController.CaptureImageEvent -= onCaptured;
-            }
-            if (!string.IsNullOrEmpty(shot) && shot != imagePath && File.Exists(shot))
-            {
-                File.Copy(shot, imagePath, true);
-            }
-            return File.Exists(imagePath);
-        }
     }
 }

@@ -1,15 +1,59 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Threading;
+using Nova.Correct.CameraInterface;
+using Nova.Correct.SingleColorHandle;
 
 namespace Nova.Correct.Base
 {
     /// <summary>
-    /// Reads and converts the images of the QSI camera: 16 bits per channel, three channels per
-    /// pixel, row by row.
+    /// Takes and reads the camera's images; reads and converts the images of the QSI camera: 16
+    /// bits per channel, three channels per pixel, row by row.
     /// </summary>
     public class CameraImageProcessor
     {
+        /// <summary>
+        /// Takes a picture into imagePath and waits for it (a camera asked with an empty
+        /// cameraPath writes into its own folder: its picture is copied), then reads the picture's
+        /// red, green and blue planes. Null when no picture came.
+        /// </summary>
+        public static byte[][] CaptureAndRead(ICameraController camera, string cameraPath, string imagePath,
+            out int width, out int height)
+        {
+            width = height = 0;
+            AutoResetEvent done = new AutoResetEvent(false);
+            bool captured = false;
+            string shot = null;
+            CaptureEventHandler onCaptured = delegate(object sender, CaptureEventArgs e)
+            {
+                captured = e.CaptureResult;
+                shot = e.ImagePath;
+                done.Set();
+            };
+            camera.CaptureImageEvent += onCaptured;
+            try
+            {
+                if (!camera.Capture(cameraPath) || !done.WaitOne(60000) || !captured)
+                {
+                    return null;
+                }
+            }
+            finally
+            {
+                camera.CaptureImageEvent -= onCaptured;
+            }
+            if (!string.IsNullOrEmpty(shot) && shot != imagePath && File.Exists(shot))
+            {
+                File.Copy(shot, imagePath, true);
+            }
+            if (!File.Exists(imagePath))
+            {
+                return null;
+            }
+            return LedImageAnalyser.ReadPlanes(imagePath, out width, out height);
+        }
+
         /// <summary>
         /// Reads the image at path into buffer (width x height x 3 values of the camera). An
         /// image file that Windows Forms can open (bmp, png, tif, jpg) gives its 8-bit channels

@@ -204,14 +204,15 @@ namespace Nova.Correct.Cabinet
             string image = Path.Combine(Path.GetTempPath(), "CorrectManager_" + DisplayColors[c] + ".bmp");
             double[] brightness = null;
             Point[] corners = null;
-            if (_isCancel || !Capture(image))
+            int width = 0, height = 0;
+            byte[][] planes = _isCancel ? null : CameraImageProcessor.CaptureAndRead(ICameraController, image, image, out width, out height);
+            if (planes == null)
             {
                 result.Correctevent = CorrectEventType.CameraError;
             }
             else
             {
-                int width, height;
-                byte[] gray = LedImageAnalyser.ReadGray(image, out width, out height);
+                byte[] gray = LedImageAnalyser.ToGray(planes);
                 Rectangle rect;
                 brightness = LedImageAnalyser.LocateLeds(gray, width, height, cols, rows, Direction, out rect);
                 if (brightness == null)
@@ -238,37 +239,6 @@ namespace Nova.Correct.Cabinet
             {
                 handler(this, result);
             }
-        }
-
-        private bool Capture(string imagePath)
-        {
-            // A digital camera writes into its own folder: the picture it reports is copied.
-            AutoResetEvent done = new AutoResetEvent(false);
-            bool captured = false;
-            string shot = null;
-            CaptureEventHandler onCaptured = delegate(object sender, CaptureEventArgs e)
-            {
-                captured = e.CaptureResult;
-                shot = e.ImagePath;
-                done.Set();
-            };
-            ICameraController.CaptureImageEvent += onCaptured;
-            try
-            {
-                if (!ICameraController.Capture(imagePath) || !done.WaitOne(60000) || !captured)
-                {
-                    return false;
-                }
-            }
-            finally
-            {
-                ICameraController.CaptureImageEvent -= onCaptured;
-            }
-            if (!string.IsNullOrEmpty(shot) && shot != imagePath && File.Exists(shot))
-            {
-                File.Copy(shot, imagePath, true);
-            }
-            return File.Exists(imagePath);
         }
 
         /// <summary>

@@ -446,12 +446,13 @@ namespace Nova.Correct.CorrectProcess
                         lastParam = new CaptureParam { ColorType = DisplayColors[c], ScreenViewInfo = view, FilterWheelType = filter };
                         string index = (r * unitCol + u + 1).ToString();
                         OnProcessStep(ProcessStep.Capture, c, view, index, filter);
-                        string image;
-                        StepsErrType err = ShowAndCapture(lastParam, out image);
+                        byte[][] image;
+                        int width, height;
+                        StepsErrType err = ShowAndCapture(lastParam, out image, out width, out height);
                         if (err == StepsErrType.None)
                         {
                             OnProcessStep(ProcessStep.AnalyzingLedImage, c, view, index, filter);
-                            err = AnalyseImage(image, view, cols, rows, leds, filter == FilterWheelType.Y ? area : null, planes);
+                            err = AnalyseImage(image, width, height, view, cols, rows, leds, filter == FilterWheelType.Y ? area : null, planes);
                         }
                         if (err != StepsErrType.None)
                         {
@@ -541,11 +542,12 @@ namespace Nova.Correct.CorrectProcess
 
         /// <summary>
         /// Shows a dot pattern of the colour on the zone (inside its structure border) and takes
-        /// the picture with the colour's camera settings; the image's path comes back.
+        /// the picture with the colour's camera settings; the image's planes come back.
         /// </summary>
-        private StepsErrType ShowAndCapture(CaptureParam param, out string imagePath)
+        private StepsErrType ShowAndCapture(CaptureParam param, out byte[][] image, out int width, out int height)
         {
-            imagePath = null;
+            image = null;
+            width = height = 0;
             ScreenViewInfo view = param.ScreenViewInfo;
             int begCol = Zone.PixelBegCol + Zone.StructBorder.Left;
             int begRow = Zone.PixelBegRow + Zone.StructBorder.Top;
@@ -567,8 +569,8 @@ namespace Nova.Correct.CorrectProcess
             }
             string folder = string.IsNullOrEmpty(FileDirectory) ? Path.GetTempPath() : FileDirectory;
             Directory.CreateDirectory(folder);
-            imagePath = Path.Combine(folder, string.Format("{0}_{1}_{2}_{3}.bmp", param.ColorType, param.FilterWheelType, view.CurrentRow, view.CurrentCol));
-            return Capture((int)param.ColorType, param.FilterWheelType, imagePath);
+            string imagePath = Path.Combine(folder, string.Format("{0}_{1}_{2}_{3}.bmp", param.ColorType, param.FilterWheelType, view.CurrentRow, view.CurrentCol));
+            return Capture((int)param.ColorType, param.FilterWheelType, imagePath, out image, out width, out height);
         }
 
         /// <summary>
@@ -577,7 +579,7 @@ namespace Nova.Correct.CorrectProcess
         /// to the filter (X, Y or Z at positions 0, 1, 2) and takes the filter's exposure. A
         /// digital camera writes into its own folder: its picture is copied.
         /// </summary>
-        private StepsErrType Capture(int colorIndex, FilterWheelType filter, string imagePath)
+        private StepsErrType Capture(int colorIndex, FilterWheelType filter, string imagePath, out byte[][] image, out int width, out int height)
         {
             RGBCameraPro settings = CameraProperys as RGBCameraPro;
             CameraProperty property = settings == null ? null : colorIndex == 1 ? settings.RLed : colorIndex == 2 ? settings.GLed : settings.BLed;
@@ -596,42 +598,16 @@ namespace Nova.Correct.CorrectProcess
             {
                 Thread.Sleep(CalibrationCaptureRef.DelayTime);
             }
-            AutoResetEvent done = new AutoResetEvent(false);
-            bool captured = false;
-            string shot = null;
-            CaptureEventHandler onCaptured = delegate(object sender, CaptureEventArgs e)
-            {
-                captured = e.CaptureResult;
-                shot = e.ImagePath;
-                done.Set();
-            };
-            ICameraController.CaptureImageEvent += onCaptured;
-            try
-            {
-                if (!ICameraController.Capture(IsUseDigitalCamera ? "" : imagePath) || !done.WaitOne(60000) || !captured)
-                {
-                    return _isCancel ? StepsErrType.Canceled : StepsErrType.CaptureFailed;
-                }
-            }
-            finally
-            {
-                ICameraController.CaptureImageEvent -= onCaptured;
-            }
-            if (!string.IsNullOrEmpty(shot) && shot != imagePath && File.Exists(shot))
-            {
-                File.Copy(shot, imagePath, true);
-            }
-            return File.Exists(imagePath) ? StepsErrType.None : StepsErrType.CaptureFailed;
+            image = CameraImageProcessor.CaptureAndRead(ICameraController, IsUseDigitalCamera ? "" : imagePath, imagePath, out width, out height);
+            return image != null ? StepsErrType.None : _isCancel ? StepsErrType.Canceled : StepsErrType.CaptureFailed;
         }
 
         /// <summary>
         /// Locates the pattern's LEDs in an image and puts their brightness into leds, their
         /// light area into area and their red, green and blue response into planes (when given).
         /// </summary>
-        private StepsErrType AnalyseImage(string imagePath, ScreenViewInfo view, int cols, int rows, double[] leds, double[] area, double[][] planes)
+        private StepsErrType AnalyseImage(byte[][] rgb, int width, int height, ScreenViewInfo view, int cols, int rows, double[] leds, double[] area, double[][] planes)
         {
-            int width, height;
-            byte[][] rgb = LedImageAnalyser.ReadPlanes(imagePath, out width, out height);
             byte[] gray = LedImageAnalyser.ToGray(rgb);
             LocationPointRectHandler handler = LocationPointRectEvent;
             if (handler != null)

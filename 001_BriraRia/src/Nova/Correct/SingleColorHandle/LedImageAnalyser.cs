@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using Nova.Correct.Application;
 
 namespace Nova.Correct.SingleColorHandle
@@ -12,26 +13,20 @@ namespace Nova.Correct.SingleColorHandle
     /// </summary>
     public static class LedImageAnalyser
     {
-        /// <summary>
-        /// Reads an image file into grey values (0..255, the mean of red, green and blue),
-        /// row by row.
-        /// </summary>
-        public static byte[] ReadGray(string imagePath, out int width, out int height)
-        {
-            return ToGray(ReadPlanes(imagePath, out width, out height));
-        }
-
         public static byte[] ToGray(Bitmap image, out int width, out int height)
         {
             return ToGray(ToPlanes(image, out width, out height));
         }
 
         /// <summary>
-        /// Reads an image file's red, green and blue planes (0..255), each row by row.
+        /// Reads an image file's red, green and blue planes (0..255), each row by row. The file
+        /// is read as the program's other files are (its path may be written as Windows writes
+        /// it), then decoded.
         /// </summary>
         public static byte[][] ReadPlanes(string imagePath, out int width, out int height)
         {
-            using (Bitmap image = new Bitmap(imagePath))
+            using (MemoryStream file = new MemoryStream(File.ReadAllBytes(imagePath)))
+            using (Bitmap image = new Bitmap(file))
             {
                 return ToPlanes(image, out width, out height);
             }
