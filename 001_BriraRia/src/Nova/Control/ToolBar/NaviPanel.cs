@@ -16,47 +16,9 @@ namespace Nova.Control.ToolBar
     /// </summary>
     public class NaviPanel : System.Windows.Forms.Panel
     {
-        /// <summary>The child buttons of a panel, in the order they are shown.</summary>
-        public class ChildButtonCollection : Collection<ChildButton>
-        {
-            private readonly NaviPanel _owner;
-
-            internal ChildButtonCollection(NaviPanel owner)
-            {
-                _owner = owner;
-            }
-
-            protected override void InsertItem(int index, ChildButton item)
-            {
-                if (item == null || Contains(item)) return;
-                base.InsertItem(index, item);
-                if (item.Parent != _owner) _owner.Controls.Add(item);
-                _owner.RelayoutBar();
-            }
-
-            protected override void RemoveItem(int index)
-            {
-                ChildButton item = this[index];
-                base.RemoveItem(index);
-                if (item.Parent == _owner) _owner.Controls.Remove(item);
-                _owner.RelayoutBar();
-            }
-
-            protected override void SetItem(int index, ChildButton item)
-            {
-                RemoveItem(index);
-                InsertItem(index, item);
-            }
-
-            protected override void ClearItems()
-            {
-                while (Count > 0) RemoveItem(Count - 1);
-            }
-        }
-
         private const int DefaultMainButtonWidth = 72;
 
-        private readonly ChildButtonCollection _childButtons;
+        private readonly OwnedCollection<ChildButton> _childButtons;
         private Image _image;
         private Color _textColor = Color.Black;
         private Rectangle _backgroundPaintLimit = Rectangle.Empty;
@@ -67,7 +29,7 @@ namespace Nova.Control.ToolBar
 
         public NaviPanel()
         {
-            _childButtons = new ChildButtonCollection(this);
+            _childButtons = new OwnedCollection<ChildButton>(this, RelayoutBar);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
                 | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
         }
@@ -75,7 +37,7 @@ namespace Nova.Control.ToolBar
         /// <summary>The child buttons shown in this panel.</summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ChildButtonCollection childBtnCollection
+        public OwnedCollection<ChildButton> childBtnCollection
         {
             get { return _childButtons; }
         }
