@@ -177,9 +177,9 @@ namespace IPAddressControlLib
             {
                 int border = Height - ClientSize.Height;
                 int wanted = fieldHeight + border + 2;
-                if (Height != wanted) { Height = wanted; return; }
+                if (Height != wanted) Height = wanted;
             }
-            int dotWidth = TextRenderer.MeasureText(".", Font).Width;
+            int dotWidth = TextRenderer.MeasureText(".", Font, Size.Empty, TextFormatFlags.NoPadding).Width;
             int fieldWidth = Math.Max(1, (ClientSize.Width - dotWidth * (FieldCount - 1)) / FieldCount);
             int top = Math.Max(0, (ClientSize.Height - fieldHeight) / 2);
             int x = 0;
@@ -189,7 +189,7 @@ namespace IPAddressControlLib
                 x += fieldWidth;
                 if (i < FieldCount - 1)
                 {
-                    _dots[i].SetBounds(x, top, dotWidth, fieldHeight);
+                    _dots[i].SetBounds(x, 0, dotWidth, ClientSize.Height);
                     x += dotWidth;
                 }
             }

@@ -55,7 +55,7 @@ namespace Nova.Control.Correct.AdjustmentTarget
                     _table.Controls.Add(_measure[r, c], c + 1, r + 1);
                     FloatNumberTextbox box = new FloatNumberTextbox();
                     box.DecimalDigitCapacity = c == 2 ? 3 : 4;
-                    box.Width = ColumnWidth - 6;
+                    box.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                     box.Validated += delegate { OnTargetEdited(); };
                     _target[r, c] = box;
                     _table.Controls.Add(box, c + 4, r + 1);
@@ -87,7 +87,7 @@ namespace Nova.Control.Correct.AdjustmentTarget
             Label label = new Label();
             label.Text = text;
             label.AutoSize = false;
-            label.Size = new Size(ColumnWidth - 4, 20);
+            label.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             label.TextAlign = ContentAlignment.MiddleCenter;
             return label;
         }
@@ -320,12 +320,15 @@ namespace Nova.Control.Correct.AdjustmentTarget
 
         protected override void OnLayout(LayoutEventArgs e)
         {
+            // The columns narrow to fit a control smaller than the table (part 002's is 328 wide).
+            int width = Math.Max(30, Math.Min(ColumnWidth, (ClientSize.Width - 36) / 6));
+            for (int c = 1; c < 7; c++) _table.ColumnStyles[c].Width = width;
             base.OnLayout(e);
             _temperatureLabel.Location = new Point(_table.Left + 4, _table.Bottom + 10);
             _temperature.Location = new Point(_temperatureLabel.Right + 4, _table.Bottom + 6);
             int left = _table.Right + 6;
             int side = Math.Max(0, Math.Min(ClientSize.Width - left - 3, ClientSize.Height - 6));
-            _chart.SetBounds(left, 3, side, side);
+            _chart.SetBounds(left, 3, side < 60 ? 0 : side, side < 60 ? 0 : side);
         }
     }
 }
