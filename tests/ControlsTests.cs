@@ -1,21 +1,49 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BriraRia.Cabinet;
-using Nova.Control.ToolBar;
-using Nova.NVControl;
+using Nova.Control;
+using Nova.Control.ColorGamut;
+using Nova.Control.Correct.AdjustmentTarget;
 using Xunit;
 
 namespace Tests
 {
+    /// <summary>
+    /// The custom controls, each in a first-commit dialog or screen that holds it, driven as the
+    /// operator drives them, and read back through that window's own code.
+    /// </summary>
     public class ControlsTests
     {
+        public ControlsTests()
+        {
+            Form_Main.BindingParas.Clear();
+            Form_Main.BindingParas.Add(new CabinetParasData());
+        }
+
+        private static CabinetParasData Paras
+        {
+            get { return (CabinetParasData)Form_Main.BindingParas.List[0]; }
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
         private static void Raise(object control, string method, EventArgs args)
         {
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
                 .Invoke(control, new object[] { args });
+            Application.DoEvents();
         }
 
         /// <summary>Types c into the box as the keyboard would; true when the box took it.</summary>
@@ -28,118 +56,109 @@ namespace Tests
             return true;
         }
 
-        [Fact]
-        public void NumberBox_TakesOnlyDigitsAndItsDecimals()
+        /// <summary>A screen (user control) in a window of its own, shown as the main window shows it.</summary>
+        private static Form Host(UserControl screen)
         {
-            FloatTextBoxFiveDecimal box = new FloatTextBoxFiveDecimal();
-            box.DecimalDigitCapacity = 5;
-            foreach (char c in "0.12345") Assert.True(Type(box, c));
-            Assert.False(Type(box, '6'));
-            Assert.False(Type(box, 'a'));
-            Assert.False(Type(box, '.'));
-            Assert.Equal(0.12345, double.Parse(box.Text, System.Globalization.CultureInfo.InvariantCulture));
-
-            box.DecimalDigitCapacity = 0;
-            box.Text = "12";
-            box.SelectionStart = 2;
-            Assert.False(Type(box, '.'));
-            Assert.True(Type(box, '3'));
-            Assert.Equal("123", box.Text);
+            Form form = new Form { ClientSize = screen.Size };
+            form.Controls.Add(screen);
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
 
         [Fact]
-        public void WizardButtons_RaiseTheirClicks_OnlyWhenEnabled()
+        public void NumberBoxes_TakeOnlyNumbers_AndGiveTheirValueToTheirWindow()
         {
-            using (Form form = new Form())
+            using (FrmCorrectLedParaSetting dialog = new FrmCorrectLedParaSetting())
             {
-                CainetPreOrNextUserControl wizard = new CainetPreOrNextUserControl();
-                form.Controls.Add(wizard);
-                form.Show();
-                int next = 0, pre = 0;
-                wizard.NextClickEvent += delegate { next++; };
-                wizard.PreClickEvent += delegate { pre++; };
-                CrystalButton[] buttons = wizard.Controls.OfType<CrystalButton>().ToArray();
-                CrystalButton nextButton = buttons.Single(b => b.Name == "btn_Next");
-                CrystalButton preButton = buttons.Single(b => b.Name == "btn_Pre");
+                dialog.Show();
+                TextBox width = Find<TextBox>(dialog, "textBox_modWidthRatio");
+                width.Text = "";
+                Assert.False(Type(width, 'a'));
+                foreach (char c in "1.2") Assert.True(Type(width, c));
+                Assert.False(Type(width, '.'));
 
-                nextButton.PerformClick();
-                Assert.Equal(1, next);
-                wizard.PreBottonEnable = false;
-                preButton.PerformClick();
-                Assert.Equal(0, pre);
+                Raise(Find<Control>(dialog, "btn_ok"), "OnClick", EventArgs.Empty);
+                Assert.Equal(1.2, Paras.ModWidthRatio);
+                Assert.False(dialog.Visible);
+            }
+
+            // The target screen's x box keeps four decimals.
+            using (Form host = Host(new Tab_MeasureTargetValue()))
+            {
+                TextBox redX = Find<TextBox>(host, "textBox_rCx");
+                redX.Text = "0.123";
+                redX.SelectionStart = 5;
+                Assert.True(Type(redX, '4'));
+                Assert.False(Type(redX, '5'));
+                Assert.Equal("0.1234", redX.Text);
             }
         }
 
-        private static ChildButton Button(string text)
-        {
-            ChildButton b = new ChildButton();
-            b.Text = text;
-            b.Size = new Size(74, 74);
-            return b;
-        }
-
-        private static NaviPanel Panel(string text, params ChildButton[] buttons)
-        {
-            NaviPanel p = new NaviPanel();
-            p.Text = text;
-            p.Dock = DockStyle.Right;
-            p.Size = new Size(80, 69);
-            foreach (ChildButton b in buttons) p.Controls.Add(b);
-            return p;
-        }
-
-        /// <summary>The bar as Form_Main.Designed.cs builds it: panels into Controls, then into PanelCollection in order.</summary>
         [Fact]
-        public void NavigationBar_LaysOutItsGroups_UnfoldsOneAtATime_AndRaisesButtonClicks()
+        public void TargetEditor_ReportsAnEditedTargetToTheCorrectModeDialog_WhichRedrawsItsChart()
         {
-            using (Form form = new Form())
+            using (frmViewCorrectMode dialog = new frmViewCorrectMode(ViewMode.SetOrModifyTarget))
             {
-                form.Size = new Size(900, 200);
-                NavigateToolBar bar = new NavigateToolBar();
-                bar.Dock = DockStyle.Top;
-                bar.Height = 80;
-                ChildButton creatDB = Button("DB"), camera = Button("Camera"), lightGun = Button("Gun"), plc = Button("PLC");
-                NaviPanel prepare = Panel("Prepare", creatDB, camera);
-                NaviPanel devices = Panel("Devices", lightGun, plc);
-                bar.toolBarContainer.Controls.Add(devices);
-                bar.toolBarContainer.Controls.Add(prepare);
-                bar.toolBarContainer.PanelCollection.Add(prepare);
-                bar.toolBarContainer.PanelCollection.Add(devices);
-                form.Controls.Add(bar);
-                form.Show();
-                prepare.PanelFold = false;
-                devices.PanelFold = true;
+                dialog.Show();
+                Application.DoEvents();
+                UCAdjustmentTargetAndMode editor = Find<UCAdjustmentTargetAndMode>(dialog, "ucAdjustmentTargetAndMode");
+                ColorGamut chart = Find<ColorGamut>(dialog, "colorGamut");
+                // The first box of the target columns is red's x.
+                FloatNumberTextbox redX = editor.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c))
+                    .OfType<FloatNumberTextbox>().First();
 
-                Assert.Equal(2, prepare.childBtnCollection.Count);
-                Assert.Equal(0, prepare.Left);
-                Assert.Equal(prepare.Right, devices.Left);
-                Assert.True(prepare.Width > devices.Width);
-                Assert.True(creatDB.Right <= prepare.Width && camera.Right <= prepare.Width);
-
-                devices.panelMouseDown();
-                Assert.False(devices.PanelFold);
-                Assert.True(prepare.PanelFold);
-                Assert.Equal(prepare.Right, devices.Left);
-                Assert.True(devices.Width > prepare.Width);
-
-                int before = devices.Width;
-                devices.childBtnCollection.Remove(plc);
-                Assert.DoesNotContain(plc, devices.childBtnCollection);
-                Assert.Equal(before - plc.Width, devices.Width);
-
-                object sender = null;
-                lightGun.Click += (s, e) => sender = s;
-                Raise(lightGun, "OnClick", EventArgs.Empty);
-                Assert.Same(lightGun, sender);
-
-                lightGun.IsSelect = true;
-                devices.clearBtnSelect_Panel();
-                Assert.False(lightGun.IsSelect);
+                redX.Text = (0.65).ToString("0.0000", CultureInfo.CurrentCulture);
+                Raise(redX, "OnValidated", EventArgs.Empty);
+                Assert.Equal(0.65f, editor.TargetGamutInfo.RCx);
+                Assert.Equal(0.65f, chart.ChromaList.Last().Triangle.Red.X);
+                dialog.GetType().GetField("_closeManual", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
+                dialog.Close();
             }
         }
-            private static Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo Gamut(float blueLum)
+
+        [Fact]
+        public void GamutChart_APrimaryDraggedOnItGoesIntoTheTargetScreensBoxes()
         {
-            return new Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo
+            using (Form host = Host(new Tab_MeasureTargetValue()))
+            {
+                Tab_MeasureTargetValue screen = (Tab_MeasureTargetValue)host.Controls[0];
+                Raise(Find<Control>(host, "btn_chroma"), "OnClick", EventArgs.Empty);
+                using (Form chartWindow = (Form)Field(screen, "_formColorGumat"))
+                {
+                    ColorGamut chart = Find<ColorGamut>(chartWindow, "colorGamut");
+                    PointF from = chart.ChromaToPixel(chart.ChromaList.Last().Triangle.Red);
+                    PointF to = chart.ChromaToPixel(new PointF(0.6f, 0.32f));
+                    Raise(chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, (int)from.X, (int)from.Y, 0));
+                    Raise(chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, (int)to.X, (int)to.Y, 0));
+                    Raise(chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (int)to.X, (int)to.Y, 0));
+
+                    Assert.Equal(0.6, double.Parse(Find<TextBox>(host, "textBox_rCx").Text), 2);
+                    Assert.Equal(0.32, double.Parse(Find<TextBox>(host, "textBox_rCy").Text), 2);
+                    chartWindow.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void AddressBox_TakesFourNumbersUpTo255_AndGivesTheAddressToTheNetworkScreensSettings()
+        {
+            using (Form host = Host(new Tab_Net(null)))
+            {
+                TextBox[] fields = Find<Control>(host, "ipAddressControl_LCT").Controls.OfType<TextBox>().ToArray();
+                foreach (TextBox field in fields) field.Text = "";
+                foreach (char c in "10") Assert.True(Type(fields[0], c));
+                Assert.False(Type(fields[0], 'x'));
+                fields[1].Text = "0";
+                fields[2].Text = "0";
+                fields[3].Text = "300";
+                Assert.Equal("10.0.0.255", Paras.ControlIP);
+            }
+        }
+
+        private static TargetGamutInfo Gamut(float blueLum)
+        {
+            return new TargetGamutInfo
             {
                 RCx = 0.68f, RCy = 0.31f, RLum = 100, GCx = 0.17f, GCy = 0.72f, GLum = 300,
                 BCx = 0.14f, BCy = 0.05f, BLum = blueLum, WCx = 0.31f, WCy = 0.33f, WLum = 400
@@ -150,16 +169,16 @@ namespace Tests
         public void TargetCheck_RefusesATargetBrighterThanTheLedsGive_AndNamesTheLed()
         {
             Nova.Correct.ComputeCommon.LEDColorType color = Nova.Correct.ComputeCommon.LEDColorType.White;
-            Assert.True(Nova.Control.Correct.AdjustmentTarget.CheckTarget.CheckTargetIsOk(Gamut(50), Gamut(45), ref color));
+            Assert.True(CheckTarget.CheckTargetIsOk(Gamut(50), Gamut(45), ref color));
             Assert.Equal(Nova.Correct.ComputeCommon.LEDColorType.White, color);
 
-            Assert.False(Nova.Control.Correct.AdjustmentTarget.CheckTarget.CheckTargetIsOk(Gamut(50), Gamut(60), ref color));
+            Assert.False(CheckTarget.CheckTargetIsOk(Gamut(50), Gamut(60), ref color));
             Assert.Equal(Nova.Correct.ComputeCommon.LEDColorType.Blue, color);
 
-            Nova.Control.Correct.AdjustmentTarget.TargetGamutInfo flat = Gamut(50);
+            TargetGamutInfo flat = Gamut(50);
             flat.GCy = 0;
             color = Nova.Correct.ComputeCommon.LEDColorType.White;
-            Assert.False(Nova.Control.Correct.AdjustmentTarget.CheckTarget.CheckTargetIsOk(flat, Gamut(45), ref color));
+            Assert.False(CheckTarget.CheckTargetIsOk(flat, Gamut(45), ref color));
             Assert.Equal(Nova.Correct.ComputeCommon.LEDColorType.White, color);
         }
     }
