@@ -90,7 +90,8 @@ namespace Tests
 
         /// <summary>
         /// The language buttons of the main window switch its texts to the language chosen, keep
-        /// the choice in the settings file, and the dialogs it opens then show that language.
+        /// the choice in the settings file, and its pages, the dialogs it opens and its message
+        /// boxes' buttons then show that language.
         /// </summary>
         [Fact]
         public void TheLanguageButtonsSwitchTheMainWindowAndItsDialogs()
@@ -111,15 +112,21 @@ namespace Tests
                     System.Windows.Forms.Control tools = (System.Windows.Forms.Control)Field(main, "naviPanel_Tools");
                     foreach (string[] choice in new[]
                     {
-                        new[] { "childButton_english", "en", "Tools", "Cancel" },
-                        new[] { "childButton_koKR", "ko-KR", "도구", "취소" },
-                        new[] { "childButton_chinese", "zh-CN", "工具", "取消" },
+                        new[] { "childButton_english", "en", "Tools", "Cancel", "Connect camera" },
+                        new[] { "childButton_koKR", "ko-KR", "도구", "취소", "카메라 연결" },
+                        new[] { "childButton_chinese", "zh-CN", "工具", "取消", "连接相机" },
                     })
                     {
                         System.Windows.Forms.Control button = (System.Windows.Forms.Control)Field(main, choice[0]);
                         typeof(System.Windows.Forms.Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
                         Assert.Equal(choice[2], tools.Text);
                         Assert.Equal(choice[1], ((SysInfo)Form_Main.ConfigDataAccessor.LoadInfo()).language);
+                        Assert.Equal(choice[4], ((System.Windows.Forms.Control)Field(main, "_tabCamera")).Controls.Find("btn_connectCamera", true)[0].Text);
+                        using (Form box = (Form)typeof(Nova.Windows.Forms.CustomMessageBox).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0]
+                            .Invoke(new object[] { "", "", MessageBoxButtons.OKCancel, Nova.Windows.Forms.MessageBoxIconType.Question, false }))
+                        {
+                            Assert.Equal(choice[3], box.Controls.Find("button_Cancel", true)[0].Text);
+                        }
                         using (Form_FileName dialog = new Form_FileName())
                         {
                             dialog.Show();

@@ -369,6 +369,7 @@ namespace BriraRia.Cabinet
     private void UpdateLang(string language)
     {
       LangResFile = SysInfo.LangPath + "Form_Main." + language + ".resources";
+      Nova.Windows.Forms.CustomMessageBox.LangFileName = LangResFile;
       MultiLanguageUtils.UpdateLanguage(LangResFile, this);
       MultiLanguageUtils.ReadLanguageResource(LangResFile, "Form_Main_String", out _infoTable);
       _tab_Authorization.RelaodLangMsg();
