@@ -84,7 +84,6 @@ namespace BriraRia.Cabinet
         {
             this.colorGamut = new ColorGamut();
             this.SuspendLayout();
-            this.colorGamut.BackColor = Color.White;
             this.colorGamut.Dock = DockStyle.Fill;
             this.colorGamut.IsDrawBlackBodyLine = true;
             this.colorGamut.IsDrawRectCoordinateSystem = true;
