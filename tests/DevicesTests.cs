@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BriraRia.Cabinet;
+using Nova.Database;
 using Xunit;
 
 namespace Tests
@@ -14,13 +16,19 @@ namespace Tests
     /// The device jobs of the calibration program, run through its own screens on the device
     /// stand-ins (stubs/).
     /// </summary>
-    public class DevicesTests
+    public class DevicesTests : IDisposable
     {
         private readonly List<string> _messages = new List<string>();
+        private readonly List<Form> _windows = new List<Form>();
+
+        public void Dispose()
+        {
+            _windows.ForEach(window => window.Dispose());
+        }
 
         private static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         private static void SetField(object owner, string name, object value)
@@ -29,10 +37,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Keeps the window's messages coming until done holds (at most 15 s), recording and
-        /// closing every message box the program opens meanwhile.
+        /// Runs a job of the program, then keeps the window's messages coming until done holds (at
+        /// most 15 s), recording and closing every message box the program opens meanwhile.
         /// </summary>
-        private void PumpUntil(Func<bool> done)
+        private void Run(Action job, Func<bool> done = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -44,12 +52,32 @@ namespace Tests
                 }
             };
             timer.Start();
-            for (int i = 0; i < 1500 && !done(); i++)
+            job();
+            for (int i = 0; done == null ? i < 20 : i < 1500 && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
             timer.Dispose();
+        }
+
+        /// <summary>Clicks a button of a page, as its handler is wired.</summary>
+        private void Click(object page, string handler, Func<bool> done = null)
+        {
+            MethodInfo method = page.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            _messages.Clear();
+            Run(() => method.Invoke(page, new object[] { page, EventArgs.Empty }), done);
+        }
+
+        /// <summary>Shows a page of the main window in a window of its own, so that it loads.</summary>
+        private T Page<T>(Form_Main main, string field) where T : System.Windows.Forms.Control
+        {
+            T page = Field<T>(main, field);
+            Form host = new Form();
+            _windows.Add(host);
+            host.Controls.Add(page);
+            Run(host.Show);
+            return page;
         }
 
         [Fact]
@@ -65,8 +93,7 @@ namespace Tests
                     // After a preview, a colour change sends the gamma file, then the view file.
                     SetField(form, "_isPriview", true);
                     DateTime start = DateTime.Now;
-                    Field<RadioButton>(form, "radioButton_red").PerformClick();
-                    PumpUntil(() => !Field<Thread>(form, "_threadQuickView").IsAlive);
+                    Run(() => Field<RadioButton>(form, "radioButton_red").PerformClick(), () => !Field<Thread>(form, "_threadQuickView").IsAlive);
 
                     Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(5));
                     Assert.True(Field<bool>(form, "_isSetGamma"));
@@ -104,6 +131,201 @@ namespace Tests
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// The page's serial ports are the machine's; where the machine has none, the test stands
+        /// in one (the device stand-ins open no port).
+        /// </summary>
+        private static void ChoosePort(ComboBox ports)
+        {
+            if (ports.Items.Count == 0)
+            {
+                ports.Items.Add("COM1");
+            }
+            ports.SelectedIndex = 0;
+        }
+
+        private static string TempFile(string text)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "DevicesTests-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        [Fact]
+        public void TheBarcodeGunNamedInTheSettingsConnectsAndItsScansAreGathered()
+        {
+            string scans = TempFile("");
+            Environment.SetEnvironmentVariable("StandIn_BarcodeGun_File", scans);
+            try
+            {
+                using (Form_Main main = new Form_Main(false))
+                {
+                    Tab_BarcodeGun page = Page<Tab_BarcodeGun>(main, "_tab_BarcodeGun");
+                    ChoosePort(Field<ComboBox>(page, "comboBox_portNames"));
+                    // A gun fixed in the rig (the PLC's automatic equipment is on in App.config).
+                    Field<ComboBox>(page, "cboBordGun").SelectedIndex = 0;
+                    Click(page, "btn_connectLightGun_Click");
+
+                    Assert.Equal(new[] { Field<string>(page, "str_ConnectSuccess") }, _messages.ToArray());
+                    Assert.IsType<Nova.Correct.BarcodeManage.BarcodeGunControl>(Form_Main.IBarcodeGunControl);
+                    Assert.True(Form_Main.IBarcodeGunControl.IsOpen && Form_Main.IBarcodeGunControl.IsPermanent);
+                    Assert.Equal(9600, Form_Main.IBarcodeGunControl.Baud);
+                    Assert.True(Form_Main.DeviceState.BarcodeGunConnect);
+
+                    // The correction page listens while it is shown: scans are gathered once each.
+                    Tab_Correct correct = Page<Tab_Correct>(main, "_tabCorrect");
+                    List<string> gathered = Field<List<string>>(correct, "_lstScannedID");
+                    Run(() => File.AppendAllText(scans, "CAB-001\nCAB-002\nCAB-001\n"), () => gathered.Count == 2);
+                    Assert.Equal(new[] { "CAB-001", "CAB-002" }, gathered.ToArray());
+                }
+            }
+            finally
+            {
+                Form_Main.IBarcodeGunControl?.Stop();
+                Environment.SetEnvironmentVariable("StandIn_BarcodeGun_File", null);
+                File.Delete(scans);
+            }
+        }
+
+        [Fact]
+        public void TheThermometerConnectsFromItsPageAndShowsTheTemperature()
+        {
+            string readings = TempFile("35.0\n36.5\n");
+            Environment.SetEnvironmentVariable("StandIn_Thermometer_File", readings);
+            try
+            {
+                using (Form_Main main = new Form_Main(false))
+                {
+                    Tab_MeasureTemprature page = Page<Tab_MeasureTemprature>(main, "_tab_MeasureTemprature");
+                    ChoosePort(Field<ComboBox>(page, "comboBox_portNamesTemp"));
+                    Field<NumericUpDown>(page, "numericUpDown_Temprature").Value = 30;
+                    Click(page, "btn_connectLightGun_Click");
+
+                    Assert.Equal(new[] { Field<string>(page, "str_ConnectSuccess") }, _messages.ToArray());
+                    Assert.Equal(string.Format(Field<string>(page, "str_lbl_CurTemprature"), "36.5"), Field<Label>(page, "lblCurrentTemprature").Text);
+                    Assert.True(Form_Main.IsRedThermometricInstrumentConnected);
+                    Assert.Equal(30, Form_Main.IRedThermometricInstrumentObj.CorrectTmpreture);
+                }
+            }
+            finally
+            {
+                Form_Main.IRedThermometricInstrumentObj?.Stop();
+                Environment.SetEnvironmentVariable("StandIn_Thermometer_File", null);
+                File.Delete(readings);
+            }
+        }
+
+        [Fact]
+        public void ConnectingTheControllerOrTheCameraStopsAtTheLicenceCheck()
+        {
+            string db = Path.Combine(Path.GetTempPath(), "DevicesTests-" + Guid.NewGuid().ToString("N") + ".db");
+            using (Form_Main main = new Form_Main(false))
+            {
+                Tab_Net net = Page<Tab_Net>(main, "_tabControl");
+                Click(net, "btn_connect_Click");
+                Assert.Equal(new[] { Field<string>(main, "str_NoAuthoredFile") }, _messages.ToArray());
+                Assert.False(Form_Main.LCTCorrection.IsConnect);
+
+                // The camera is connected for an open project database.
+                string protocol;
+                long cols, rows;
+                AccessDatabaseType type;
+                Assert.Equal(CabinetDBOperateResType.OperateOK, Form_Main.DBOperation.CreatDatabase(db, "<sqlite-password>", "hall", 1024, 768, 10, AccessDatabaseType.Cabinet));
+                Form_Main.DBOperation.LoadDatabase(db, "<sqlite-password>", out protocol, out cols, out rows, out type);
+                try
+                {
+                    Tab_Camera camera = Page<Tab_Camera>(main, "_tabCamera");
+                    Click(camera, "btn_connectCamera_Click");
+                    Assert.Equal(Field<string>(camera, "str_NoDog"), _messages.Last());
+                    Assert.False(Form_Main.DeviceState.CameraConnect);
+                    Assert.False(Form_Main.CameraController.IsConnect);
+                }
+                finally
+                {
+                    Form_Main.DBOperation.CloseDatabase();
+                    File.Delete(db);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheControllerPagesIniSettingsAreReadAndWrittenAsWindowsDoes()
+        {
+            // A file edited by hand: a comment, names in other cases, blanks and quotes.
+            string ini = TempFile("; timings\r\n[time]\r\n regulerTime = \"4000\" \r\n");
+            try
+            {
+                using (Form_Main main = new Form_Main(false))
+                {
+                    Tab_Net page = Field<Tab_Net>(main, "_tabControl");
+                    Assert.Equal("4000", page.IniReadValue("Time", "RegulerTime", ini));
+                    page.IniWriteValue("Time", "RegulerTime", "3000", ini);
+                    page.IniWriteValue("Time", "IrregulerTime", "9000", ini);
+                    page.IniWriteValue("Camera", "Delay", "5", ini);
+
+                    Assert.Equal("3000", page.IniReadValue("Time", "RegulerTime", ini));
+                    Assert.Equal("9000", page.IniReadValue("TIME", "irregulertime", ini));
+                    Assert.Equal("", page.IniReadValue("Time", "Delay", ini));
+                    Assert.Equal("; timings\r\n[time]\r\nregulerTime=3000\r\nIrregulerTime=9000\r\n[Camera]\r\nDelay=5\r\n", File.ReadAllText(ini));
+                }
+            }
+            finally
+            {
+                File.Delete(ini);
+            }
+        }
+
+        [Fact]
+        public void TheToolButtonsStartEachOutsideToolWithItsArguments()
+        {
+            // Form_Main starts the tools from beside the program that runs it, here the tests'
+            // host: the stand-in tools the build puts beside the calibration program are put there.
+            string build = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            string program = Path.Combine(build, "..", "..", "..", "..", "001_BriraRia", "bin", Path.GetFileName(Path.GetDirectoryName(build)), Path.GetFileName(build));
+            string[] tools = { "CabinetToCabinet", "CabinetToScreen" };
+            foreach (string tool in tools)
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, tool));
+                foreach (string file in Directory.GetFiles(Path.Combine(program, tool)))
+                {
+                    File.Copy(file, Path.Combine(Application.StartupPath, tool, Path.GetFileName(file)), true);
+                }
+            }
+            List<Process> started = new List<Process>();
+            try
+            {
+                using (Form_Main main = new Form_Main(false))
+                {
+                    Form_Main.SysData = new SysInfo { language = "en" };
+                    string cabinetLog = Path.Combine(Application.StartupPath, "CabinetToCabinet", "started.log");
+                    string screenLog = Path.Combine(Application.StartupPath, "CabinetToScreen", "started.log");
+                    Click(main, "childButton_CabinetToCabinet_Click", () => File.Exists(cabinetLog));
+                    Click(main, "childButton_CabinetToScreen_Click", () => File.Exists(screenLog));
+                    // Under Mono a started tool is named after Mono: it is told by its command line.
+                    foreach (Process process in Process.GetProcesses())
+                    {
+                        string commandLine = File.Exists("/proc/" + process.Id + "/cmdline") ? File.ReadAllText("/proc/" + process.Id + "/cmdline") : "";
+                        if (commandLine.Contains(Application.StartupPath) && tools.Any(tool => commandLine.Contains(tool + ".exe")))
+                        {
+                            started.Add(process);
+                        }
+                    }
+                    Assert.Equal(2, started.Count);
+
+                    Assert.EndsWith("Nova.CabinetToCabinet started with arguments: -en", File.ReadAllText(cabinetLog).Trim());
+                    Assert.EndsWith("CabinetToScreen started with arguments: -s -en", File.ReadAllText(screenLog).Trim());
+                }
+            }
+            finally
+            {
+                started.ForEach(p => p.Kill());
+                foreach (string tool in tools)
+                {
+                    Directory.Delete(Path.Combine(Application.StartupPath, tool), true);
+                }
             }
         }
     }
