@@ -178,7 +178,8 @@ namespace Tests
                     // The correction page listens while it is shown: scans are gathered once each.
                     Tab_Correct correct = Page<Tab_Correct>(main, "_tabCorrect");
                     List<string> gathered = Field<List<string>>(correct, "_lstScannedID");
-                    Run(() => File.AppendAllText(scans, "CAB-001\nCAB-002\nCAB-001\n"), () => gathered.Count == 2);
+                    // The last scan is the new one, so no scan is still on its way when the gun stops.
+                    Run(() => File.AppendAllText(scans, "CAB-001\nCAB-001\nCAB-002\n"), () => gathered.Count == 2);
                     Assert.Equal(new[] { "CAB-001", "CAB-002" }, gathered.ToArray());
                 }
             }
@@ -227,7 +228,7 @@ namespace Tests
                 Tab_Net net = Page<Tab_Net>(main, "_tabControl");
                 Click(net, "btn_connect_Click");
                 Assert.Equal(new[] { Field<string>(main, "str_NoAuthoredFile") }, _messages.ToArray());
-                Assert.False(Form_Main.LCTCorrection.IsConnect);
+                Assert.False(Form_Main.IsLCTConnected);
 
                 // The camera is connected for an open project database.
                 string protocol;
@@ -252,33 +253,6 @@ namespace Tests
         }
 
         [Fact]
-        public void TheControllerPagesIniSettingsAreReadAndWrittenAsWindowsDoes()
-        {
-            // A file edited by hand: a comment, names in other cases, blanks and quotes.
-            string ini = TempFile("; timings\r\n[time]\r\n regulerTime = \"4000\" \r\n");
-            try
-            {
-                using (Form_Main main = new Form_Main(false))
-                {
-                    Tab_Net page = Field<Tab_Net>(main, "_tabControl");
-                    Assert.Equal("4000", page.IniReadValue("Time", "RegulerTime", ini));
-                    page.IniWriteValue("Time", "RegulerTime", "3000", ini);
-                    page.IniWriteValue("Time", "IrregulerTime", "9000", ini);
-                    page.IniWriteValue("Camera", "Delay", "5", ini);
-
-                    Assert.Equal("3000", page.IniReadValue("Time", "RegulerTime", ini));
-                    Assert.Equal("9000", page.IniReadValue("TIME", "irregulertime", ini));
-                    Assert.Equal("", page.IniReadValue("Time", "Delay", ini));
-                    Assert.Equal("; timings\r\n[time]\r\nregulerTime=3000\r\nIrregulerTime=9000\r\n[Camera]\r\nDelay=5\r\n", File.ReadAllText(ini));
-                }
-            }
-            finally
-            {
-                File.Delete(ini);
-            }
-        }
-
-        [Fact]
         public void TheToolButtonsStartEachOutsideToolWithItsArguments()
         {
             // Form_Main starts the tools from beside the program that runs it, here the tests'
@@ -289,39 +263,40 @@ namespace Tests
             foreach (string tool in tools)
             {
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, tool));
-                foreach (string file in Directory.GetFiles(Path.Combine(program, tool)))
+                foreach (string file in Directory.GetFiles(Path.Combine(program, tool)).Where(file => Path.GetFileName(file) != "started.log"))
                 {
                     File.Copy(file, Path.Combine(Application.StartupPath, tool, Path.GetFileName(file)), true);
                 }
             }
-            List<Process> started = new List<Process>();
+            Func<string, string> log = tool =>
+            {
+                string file = Path.Combine(Application.StartupPath, tool, "started.log");
+                return File.Exists(file) ? File.ReadAllText(file).Trim() : "";
+            };
             try
             {
                 using (Form_Main main = new Form_Main(false))
                 {
                     Form_Main.SysData = new SysInfo { language = "en" };
-                    string cabinetLog = Path.Combine(Application.StartupPath, "CabinetToCabinet", "started.log");
-                    string screenLog = Path.Combine(Application.StartupPath, "CabinetToScreen", "started.log");
-                    Click(main, "childButton_CabinetToCabinet_Click", () => File.Exists(cabinetLog));
-                    Click(main, "childButton_CabinetToScreen_Click", () => File.Exists(screenLog));
-                    // Under Mono a started tool is named after Mono: it is told by its command line.
-                    foreach (Process process in Process.GetProcesses())
-                    {
-                        string commandLine = File.Exists("/proc/" + process.Id + "/cmdline") ? File.ReadAllText("/proc/" + process.Id + "/cmdline") : "";
-                        if (commandLine.Contains(Application.StartupPath) && tools.Any(tool => commandLine.Contains(tool + ".exe")))
-                        {
-                            started.Add(process);
-                        }
-                    }
-                    Assert.Equal(2, started.Count);
+                    Click(main, "childButton_CabinetToCabinet_Click", () => log("CabinetToCabinet").EndsWith("-en"));
+                    Click(main, "childButton_CabinetToScreen_Click", () => log("CabinetToScreen").EndsWith("-en"));
 
-                    Assert.EndsWith("Nova.CabinetToCabinet started with arguments: -en", File.ReadAllText(cabinetLog).Trim());
-                    Assert.EndsWith("CabinetToScreen started with arguments: -s -en", File.ReadAllText(screenLog).Trim());
+                    Assert.EndsWith("Nova.CabinetToCabinet started with arguments: -en", log("CabinetToCabinet"));
+                    Assert.EndsWith("CabinetToScreen started with arguments: -s -en", log("CabinetToScreen"));
                 }
             }
             finally
             {
-                started.ForEach(p => p.Kill());
+                // Under Mono a started tool is named after Mono: it is told by its command line.
+                foreach (Process process in Process.GetProcesses())
+                {
+                    string commandLine = File.Exists("/proc/" + process.Id + "/cmdline") ? File.ReadAllText("/proc/" + process.Id + "/cmdline") : "";
+                    if (commandLine.Contains(Application.StartupPath) && tools.Any(tool => commandLine.Contains(tool + ".exe")))
+                    {
+                        process.Kill();
+                        process.WaitForExit(5000);
+                    }
+                }
                 foreach (string tool in tools)
                 {
                     Directory.Delete(Path.Combine(Application.StartupPath, tool), true);

@@ -71,14 +71,8 @@ namespace StandIn
 
         public void Dispose()
         {
-            lock (_lock)
-            {
-                if (_timer != null)
-                {
-                    _timer.Dispose();
-                    _timer = null;
-                }
-            }
+            // Not under the lock: a line being handed on may wait for the thread that stops the feed.
+            Interlocked.Exchange(ref _timer, null)?.Dispose();
         }
     }
 }
