@@ -104,7 +104,7 @@ namespace Tests
             }
             finally
             {
-                Form_Main.LCTCorrection.LCT3_Disconnect();
+                SharedController.Disconnect();
                 Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
             }
         }

@@ -188,42 +188,51 @@ namespace Tests
             Form_Main.ScreenPixCols = 128;
             Form_Main.ScreenPixRows = 64;
 
-            using (frmAutoModule1 size = new frmAutoModule1())
-            using (frmAutoModule2 areas = new frmAutoModule2())
-            using (frmAutoModule3 module = new frmAutoModule3())
+            try
             {
-                size.ModuleCols = 32;
-                size.ModuleRows = 16;
-                size.Show();
-                Click(Find<Button>(size, "btn_next"));
-                Assert.Equal(DialogResult.OK, size.DialogResult);
-                Assert.Equal(32, Form_Main.ModuleCorrectConfig.LampCol);
+                using (frmAutoModule1 size = new frmAutoModule1())
+                using (frmAutoModule2 areas = new frmAutoModule2())
+                using (frmAutoModule3 module = new frmAutoModule3())
+                {
+                    size.ModuleCols = 32;
+                    size.ModuleRows = 16;
+                    size.Show();
+                    Click(Find<Button>(size, "btn_next"));
+                    Assert.Equal(DialogResult.OK, size.DialogResult);
+                    Assert.Equal(32, Form_Main.ModuleCorrectConfig.LampCol);
 
-                areas.AreaRectangle = size.AreaRectangle;
-                areas.ModuleCols = size.ModuleCols;
-                areas.ModuleRows = size.ModuleRows;
-                areas.Show();
-                Application.DoEvents();
-                ComboBox areaIds = Find<ComboBox>(areas, "cbxAreaID");
-                Assert.Equal(16, areaIds.Items.Count);
-                Assert.True(File.Exists(Form_Main.LCTCorrection.LastShown.BitmapFile));
-                areaIds.SelectedIndex = 5;
-                Click(Find<Control>(areas, "vistaButton_next"));
-                Assert.Equal(DialogResult.OK, areas.DialogResult);
+                    areas.AreaRectangle = size.AreaRectangle;
+                    areas.ModuleCols = size.ModuleCols;
+                    areas.ModuleRows = size.ModuleRows;
+                    areas.Show();
+                    Application.DoEvents();
+                    ComboBox areaIds = Find<ComboBox>(areas, "cbxAreaID");
+                    Assert.Equal(16, areaIds.Items.Count);
+                    Assert.True(File.Exists(Form_Main.LCTCorrection.LastShown.BitmapFile));
+                    areaIds.SelectedIndex = 5;
+                    Click(Find<Control>(areas, "vistaButton_next"));
+                    Assert.Equal(DialogResult.OK, areas.DialogResult);
 
-                module.ModuleCols = size.ModuleCols;
-                module.ModuleRows = size.ModuleRows;
-                module.AreaRectangle = areas.AreaRectangle;
-                module.SelectItem = areas.SelectItem;
-                module.Show();
-                Application.DoEvents();
-                Click(Find<Button>(module, "btn_ok"));
-                SubAreaInfo picked = module.ModuleAreaInfo;
-                Assert.Equal(new Rectangle(32, 16, 32, 16), Rectangle.FromLTRB(picked.SubStartCol, picked.SubStartRow, picked.SubStopCol + 1, picked.SubStopRow + 1));
+                    module.ModuleCols = size.ModuleCols;
+                    module.ModuleRows = size.ModuleRows;
+                    module.AreaRectangle = areas.AreaRectangle;
+                    module.SelectItem = areas.SelectItem;
+                    module.Show();
+                    Application.DoEvents();
+                    Click(Find<Button>(module, "btn_ok"));
+                    SubAreaInfo picked = module.ModuleAreaInfo;
+                    Assert.Equal(new Rectangle(32, 16, 32, 16), Rectangle.FromLTRB(picked.SubStartCol, picked.SubStartRow, picked.SubStopCol + 1, picked.SubStopRow + 1));
 
-                Form_Main.ModuleCorrectConfig.ModuleAreaInfo = picked;
-                SubAreaInfo captured = Form_Main.ModuleCorrectConfig.GetFinallyAreaInfo(128, 64);
-                Assert.Equal(new Rectangle(0, 0, 96, 48), Rectangle.FromLTRB(captured.SubStartCol, captured.SubStartRow, captured.SubStopCol + 1, captured.SubStopRow + 1));
+                    Form_Main.ModuleCorrectConfig.ModuleAreaInfo = picked;
+                    SubAreaInfo captured = Form_Main.ModuleCorrectConfig.GetFinallyAreaInfo(128, 64);
+                    Assert.Equal(new Rectangle(0, 0, 96, 48), Rectangle.FromLTRB(captured.SubStartCol, captured.SubStartRow, captured.SubStopCol + 1, captured.SubStopRow + 1));
+                }
+            }
+            finally
+            {
+                // The controller is shared by every test: the next finds it unconnected.
+                SharedController.Disconnect();
+                Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
             }
         }
     }
