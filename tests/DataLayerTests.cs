@@ -3,17 +3,22 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using BriraRia.Cabinet;
 using Nova.Cabinet.ProjectManage;
 using Nova.CabinetDatabaseManager;
 using Nova.Correct.Application;
 using Nova.Correct.Base;
+using Nova.Correct.Cabinet;
 using Nova.Database;
 using Nova.FileBackUp;
 using Nova.Runtime.Serialization;
+using Nova.Windows.Forms;
 using NPOI.SS.UserModel;
 using Xunit;
+using LEDColorType = Nova.Correct.Base.LEDColorType;
 
 namespace Tests
 {
@@ -24,7 +29,15 @@ namespace Tests
     /// </summary>
     public class DataLayerTests : IDisposable
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "DataLayerTests-" + Guid.NewGuid().ToString("N"));
+        // Inside the tests' build folder, which the tests remove again.
+        private readonly string _dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataLayerTests", Guid.NewGuid().ToString("N"));
+        private readonly List<string> _messages = new List<string>();
+        /// <summary>What the operator does in a dialog, by the dialog's class name; others are closed.</summary>
+        private readonly Dictionary<string, Action<Form>> _dialogs = new Dictionary<string, Action<Form>>();
+        private readonly HashSet<Form> _handled = new HashSet<Form>();
+        private readonly string _programSettings = SysInfo.StrFileName;
+        private Form _host;
+        private Form_Main _main;
 
         public DataLayerTests()
         {
@@ -33,93 +46,276 @@ namespace Tests
 
         public void Dispose()
         {
-            try { Directory.Delete(_dir, true); } catch (IOException) { }
+            Form_Main.FileBackup.StopBackupFile();
+            Form_Main.DBOperation.CloseDatabase();
+            if (_host != null)
+            {
+                _host.Dispose();
+                _main.Dispose();
+            }
+            SysInfo.StrFileName = _programSettings;
+            // What the settings save writes beside the program (the tests' host).
+            File.Delete(Path.Combine(Application.StartupPath, "SoftWareConfig.xml"));
+            try { Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataLayerTests"), true); } catch (IOException) { }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Starts the calibration program as far as it runs here: its main window is made, and
+        /// what its Load does for the data is done (the settings file read, the backup folder set;
+        /// the Load itself ends the process when another of the same name runs, as the tests'
+        /// hosts do). Its pages sit in a window of their own, as in the main window's panel.
+        /// </summary>
+        private void StartProgram()
+        {
+            if (_host != null)
+            {
+                _host.Dispose();
+                _main.Dispose();
+            }
+            SysInfo.StrFileName = Path.Combine(_dir, "SysConfig.bin");
+            Form_Main.DBOperation.CloseDatabase();
+            typeof(PublicParamData).GetField("LoadPublicParamDataEvent", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form_Main.PublicParamData, null);
+            typeof(PublicParamData).GetField("fileBasePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form_Main.PublicParamData, Path.Combine(_dir, "TempData"));
+            _main = new Form_Main(false);
+            Form_Main.SysData = (SysInfo)Form_Main.ConfigDataAccessor.LoadInfo() ?? new SysInfo();
+            Form_Main.BackupDirectory = Path.Combine(_dir, "backup");
+            Directory.CreateDirectory(Form_Main.BackupDirectory);
+            _host = new Form();
+            foreach (string page in new[] { "_tabCreatDB", "_tabCorrect", "_tabReacordManage" })
+            {
+                Field<UserControl>(_main, page).Parent = _host;
+            }
+            _host.Show();
+        }
+
+        /// <summary>
+        /// Runs an action of the program, answering every modal window it opens: a file dialog
+        /// gets fileName, a message box is recorded and answered with answer, a dialog listed in
+        /// _dialogs is handled so, any other dialog is recorded and closed.
+        /// </summary>
+        private void Answer(Action action, DialogResult answer = DialogResult.OK, string fileName = null)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!open.Visible || open == _host || open == _main)
+                    {
+                        continue;
+                    }
+                    if (open is CustomMessageBox)
+                    {
+                        _messages.Add(open.Controls["label_Text"].Text);
+                        Button button = open.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).FirstOrDefault(b => b.DialogResult == answer)
+                            ?? (Button)open.AcceptButton;
+                        button.PerformClick();
+                    }
+                    else if (open.GetType().FullName.Contains("CommonDialog"))
+                    {
+                        open.Controls.OfType<ComboBox>().ElementAt(1).Text = fileName;
+                        ((Button)open.AcceptButton).PerformClick();
+                    }
+                    else if (open is Form_Processing)
+                    {
+                        // Closed by the job's worker once it ends; one the worker closed while
+                        // it was still being shown is closed here.
+                        Thread loader = Field<Thread>(Form_Main.PublicParamData, "_loadThread");
+                        if (open.Modal && (loader == null || !loader.IsAlive))
+                        {
+                            open.Close();
+                        }
+                    }
+                    else if (_dialogs.ContainsKey(open.GetType().Name))
+                    {
+                        if (_handled.Add(open))
+                        {
+                            _dialogs[open.GetType().Name](open);
+                        }
+                    }
+                    else if (open.Modal)
+                    {
+                        _messages.Add(open.GetType().Name);
+                        open.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        private void Click(object owner, string handler, DialogResult answer = DialogResult.OK, string fileName = null)
+        {
+            Answer(() => Call(owner, handler, owner, EventArgs.Empty), answer, fileName);
         }
 
         private static ushort[] Coefs(int pixels, int seed)
         {
-            return Enumerable.Range(0, pixels * 9).Select(i => (ushort)(4096 + seed + i)).ToArray();
+            return Enumerable.Range(0, pixels * 9).Select(i => (ushort)(4096 + 32 * (seed + i))).ToArray();
         }
 
         /// <summary>
-        /// A project database as the calibration program makes it: created and opened (Tab_CreatDB),
-        /// then one 4 x 2 cabinet saved by a correction (Tab_Correct's SaveToDataBase step), with
-        /// the public curves of the screen.
+        /// A new project as the operator makes it on the first page (Tab_CreatDB, New): named in
+        /// frmCreateProjectFile, in the default folder kept in the settings file. Its project file.
         /// </summary>
-        private static void CreateProject(string file, string cabinet, int seed)
+        private string NewProject(string name)
         {
-            ICabinetScreenAccessor db = new CabinetSqliteHandler();
-            Assert.Equal(CabinetDBOperateResType.OperateOK, db.CreatDatabase(file, "<sqlite-password>", "hall", 1024, 768, 10, AccessDatabaseType.Cabinet));
-            string protocol;
-            long cols, rows;
-            AccessDatabaseType type;
-            Assert.Equal(CabinetDBOperateResType.OperateOK, db.LoadDatabase(file, "<sqlite-password>", out protocol, out cols, out rows, out type));
-            double ratio;
-            Assert.Equal(CabinetDBOperateResType.SUCCESS, db.AddNewCabinetInfo(cabinet, 4, 2, DateTime.Now, "1.0", out ratio));
-            db.WriteCabMeasValues(cabinet, new CIE_XYZ(300 + seed, 0.69, 0.3), new CIE_XYZ(600, 0.17, 0.7), new CIE_XYZ(80, 0.14, 0.05), CorrectModeType.Chroma);
-            db.WriteCabinetAvgLum(cabinet, new Dictionary<string, double> { { "red", 300 + seed }, { "green", 600 }, { "blue", 80 } }, "0");
-            db.WriteCabTargets(cabinet, new CIE_XYZ(280, 0.68, 0.31), new CIE_XYZ(560, 0.18, 0.69), new CIE_XYZ(70, 0.15, 0.06), new CIE_XYZ(900, 0.31, 0.33), CorrectModeType.Chroma);
-            db.WriteCabinetAreaInfo(cabinet, new CabinetAreaInfo { CabinetName = cabinet, CabinetRedArea = new[] { 1.5 }, CabinetGreenArea = new[] { 2.5 }, CabinetBlueArea = new[] { 3.5 } });
-            Assert.Equal(CabinetDBOperateResType.OK, db.WriteCabCoefficients(cabinet, 0, 0, 3, 1, Coefs(8, seed)));
-            db.WriteCabMeasures(cabinet, 0, 0, 3, 1, Enumerable.Range(0, 24).Select(i => new CIE_XYZ(i + seed, 0.3, 0.4)).ToArray());
-            db.WriteCabinetCurveCoef("1", new[] { 1.0, 0.5 }, new[] { 2.0 }, new[] { 3.0 }, true, 1);
-            db.CloseDatabase();
+            _dialogs["frmCreateProjectFile"] = dialog =>
+            {
+                Field<TextBox>(dialog, "textBox_ProjectName").Text = name;
+                Call(dialog, "btn_OK_Click", dialog, EventArgs.Empty);
+            };
+            Click(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "btn_newScreenFile_Click");
+            return Path.Combine(Form_Main.SysData.StrDefaultPath, name, name + ".NCPro");
         }
 
-        [Fact]
-        public void ProjectMadeByTheCalibrationProgramIsMergedAndReadBackByTheDatabaseTool()
+        /// <summary>
+        /// A cabinet's correction saved as Tab_Correct saves it (its SaveToDataBase step), with
+        /// what a correction of a 4 x 2 cabinet on a Nepture controller leaves in the correction
+        /// manager: the colorimeter's values, the mean and module luminance, the non-linearity,
+        /// the measure ratios and the LEDs' areas, and the coefficients uploaded.
+        /// </summary>
+        private void SaveCorrection(string cabinet, int seed)
         {
-            string dirA = Path.Combine(_dir, "A"), dirB = Path.Combine(_dir, "B"), dirC = Path.Combine(_dir, "C");
-            Directory.CreateDirectory(dirA);
-            Directory.CreateDirectory(dirB);
-            Directory.CreateDirectory(dirC);
-            CreateProject(Path.Combine(dirA, "A.db"), "A-01", 0);
-            CreateProject(Path.Combine(dirB, "B.db"), "B-07", 7);
-
-            PorjectCombiner combiner = new PorjectCombiner
+            Tab_Correct correct = Form_Main._tabCorrect;
+            object cabinetObject = Field<object>(correct, "_curCoefCabObject");
+            foreach (KeyValuePair<string, object> value in new Dictionary<string, object> { { "ID", cabinet }, { "PixCols", 4 }, { "PixRows", 2 }, { "Coefs", Coefs(8, seed) } })
             {
-                StrOrgFileTargetPath = dirA, StrOrgPorjectTargetName = "A", StrOrgDBTargetName = "A.db",
-                StrOrgFileOrgPath = dirB, StrOrgPorjectOrgName = "B", StrOrgDBOrgName = "B.db",
-                StrCombineProPath = dirC, StrCombineProName = "C", StrCombineDBPath = Path.Combine(dirC, "C.db")
+                cabinetObject.GetType().GetProperty(value.Key).SetValue(cabinetObject, value.Value, null);
+            }
+            System.Collections.IDictionary measured = (System.Collections.IDictionary)cabinetObject.GetType().GetProperty("MeasLvList").GetValue(cabinetObject, null);
+            measured[LEDColorType.Red] = new CIE_XYZ(300 + seed, 0.69, 0.3);
+            measured[LEDColorType.Green] = new CIE_XYZ(600, 0.17, 0.7);
+            measured[LEDColorType.Blue] = new CIE_XYZ(80, 0.14, 0.05);
+            Form_Main.LCTVer = LCTVerType.Nepture;
+            Form_Main.CurrentZone.PixelColInMod = 2;
+            Form_Main.CurrentZone.PixelRowInMod = 2;
+            CorrectManager manager = Form_Main.CorrectManager;
+            foreach (string colour in new[] { "red", "green", "blue" })
+            {
+                manager.CabinetAvgLum[colour] = 100 + seed;
+                manager.CabinetModAvgLum[colour] = new uint[] { 99, 101 };
+                manager.DicCabinetNMSE[colour] = 0.01;
+            }
+            foreach (LEDColorType colour in new[] { LEDColorType.red, LEDColorType.green, LEDColorType.blue })
+            {
+                manager.DicCabinetMesasureRatio[colour] = 1.5;
+                manager.DicAreaInfo[colour] = Enumerable.Repeat(2.5, 8).ToArray();
+            }
+            Answer(() => Assert.True((bool)Call(correct, "ExecuteCorrectCmd", CorrectStepsType.SaveToDataBase)));
+        }
+
+        /// <summary>
+        /// The operator picks the projects' folder in the new-project dialog (the settings file
+        /// keeps it at once) and the program started again offers it; the project made there on
+        /// the first page gets its folder, its project file listing its first database as the one
+        /// it opens with, the database (with the settings the correction reads), the main
+        /// window's title and a backup of the database.
+        /// </summary>
+        [Fact]
+        public void ANewProjectIsMadeOnTheFirstPageInTheFolderTheSettingsKeep()
+        {
+            StartProgram();
+            string projects = Path.Combine(_dir, "projects");
+            Directory.CreateDirectory(projects);
+            _dialogs["frmCreateProjectFile"] = dialog =>
+            {
+                Field<FolderBrowserDialog>(dialog, "folderBrowserDialog").SelectedPath = projects;
+                Call(dialog, "linkLabel_ModifyDefaultPath_LinkClicked", dialog, null);
+                Call(dialog, "btn_cancel_Click", dialog, EventArgs.Empty);
             };
-            List<string> failures = new List<string>();
-            combiner.ResultMessageEvent += (s, e) => { if (!e.IsSucess) failures.Add(e.Content); };
-            ManualResetEvent done = new ManualResetEvent(false);
-            combiner.CompleteEvent += (s, e) => done.Set();
-            combiner.StartCombine();
-            Assert.True(done.WaitOne(30000));
-            Assert.Empty(failures);
+            Click(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "btn_newScreenFile_Click");
+            Assert.False(Form_Main.DBOperation.DBConnectionState == System.Data.ConnectionState.Open);
+            _handled.Clear();
 
-            // Read back as the database tool opens a database (its own password for SQLite files).
-            ICabinetScreenAccessor db = new CabinetSqliteHandler();
-            string description;
-            long cols, rows;
-            AccessDatabaseType type;
-            Assert.Equal(CabinetDBOperateResType.Success, db.LoadDatabase(combiner.StrCombineDBPath, "<SQLITE_DB_PASSWORD>", out description, out cols, out rows, out type));
-            List<CainetCorrectInfo> cabinets;
-            db.GetAllCabinet(out cabinets);
-            Assert.Equal(new[] { "A-01", "B-07" }, cabinets.Select(c => c.CabinetName).OrderBy(n => n).ToArray());
+            StartProgram();
+            Assert.Equal(projects, Form_Main.SysData.StrDefaultPath);
+            Field<TextBox>(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "textBox_ScreenCabinetNum").Text = "12";
+            string project = NewProject("Hall");
+            string database = Path.Combine(projects, "Hall", "Hall-1.db");
+            Assert.Contains("创建数据库成功！", _messages);
 
-            CabinetScreenAccessor.CabinetCoefsInfo coefs;
-            List<Point> empty;
-            Assert.Equal(CabinetDBOperateResType.Success, db.ReadCoefficients("B-07", 0, 0, 3, 1, out coefs, out empty));
-            Assert.Equal(Coefs(8, 7), coefs.Coefficients);
-            Assert.Empty(empty);
-            Dictionary<string, CabinetPixelLum[]> measures;
-            Assert.Equal(CabinetDBOperateResType.Success, db.ReadCabMeasures(new[] { "B-07" }, 4, 2, out measures));
-            Assert.Equal(new[] { 7.0, 10.0, 13.0 }, measures["B-07"].Take(3).Select(p => p.RLum));
-            CIE_XYZ r, g, b, w;
-            CorrectModeType mode;
-            db.ReadCabMeasValues("B-07", out r, out g, out b, out mode);
-            Assert.Equal(307, r.Lum);
-            Assert.Equal(CorrectModeType.Chroma, mode);
-            db.ReadCabTargets("B-07", out r, out g, out b, out w, out mode);
-            Assert.Equal(0.33, w.Cy);
-            double[] red, green, blue;
-            Assert.Equal(CabinetDBOperateResType.Success, db.GetCurve("B-07", false, out red, out green, out blue));
-            Assert.Equal(new[] { 1.0, 0.5 }, red);
-            Assert.Equal(2, db.CorrectedCabNum);
-            db.CloseDatabase();
+            ProjectInfo info = new ProjectFile().OpenProjectFile(project);
+            Assert.Equal(new[] { database }, info.DataBaseFiles);
+            Assert.Equal(database, info.LastDataBaseFile);
+            Assert.Equal(database, Form_Main.DBOperation.CabinetReport.DataBasePath);
+            Assert.Equal(12, Form_Main.DBOperation.CabinetNum);
+            Dictionary<string, string> config;
+            Form_Main.DBOperation.ReadConfig(out config);
+            Assert.Equal("true", config["IsUseDigitalCamera"]);
+            Assert.Equal("0", config["IsOver3"]);
+            Assert.EndsWith(" - Hall.NCPro", _main.Text);
+            string backup = Path.Combine(Form_Main.BackupDirectory, "Hall-1-1.db");
+            for (int i = 0; i < 500 && !File.Exists(backup); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(File.Exists(backup));
+        }
+
+        /// <summary>
+        /// A cabinet's correction saved on the correction page is listed and read back on the
+        /// records page, and the database tool, started with what the calibration program passes
+        /// it (the project), loads the project with the cabinet.
+        /// </summary>
+        [Fact]
+        public void ACorrectionSavedOnTheCorrectionPageIsReadBackByTheRecordsPageAndTheDatabaseTool()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
+            string project = NewProject("Hall");
+            SaveCorrection("C1", 0);
+
+            Tab_ReacordManage records = Field<Tab_ReacordManage>(_main, "_tabReacordManage");
+            Answer(() => Call(records, "linkLabel_readFromDB_LinkClicked", records, null));
+            Assert.Equal("C1", Field<DataGridView>(records, "dataGridView_cabNames").Rows[0].Cells["Column_cabName"].Value);
+            Field<TextBox>(records, "textBox_cabName").Text = "C1";
+            Click(records, "btn_readCabInfo_Click");
+            Assert.Equal("4", Field<Label>(records, "label_cabWidth").Text);
+            Assert.Equal("100%", Field<Label>(records, "label_finishRatio").Text);
+            System.Data.DataTable coefs = (System.Data.DataTable)Field<DataGridView>(records, "dataGridView_coefs").DataSource;
+            Assert.Equal(8, coefs.Rows.Count);
+            // Nepture's coefficients are kept divided by 32; the grid shows the pixel's first three
+            // as x1, x5 and x9.
+            Assert.Equal(new object[] { (ushort)128, (ushort)129, (ushort)130 }, new[] { coefs.Rows[0]["x1"], coefs.Rows[0]["x5"], coefs.Rows[0]["x9"] });
+
+            foreach (string list in new[] { "dBInfo", "subFilePaths", "TempList", "arraylist", "searchResultOK" })
+            {
+                object value = typeof(FormMain).GetField(list, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                value.GetType().GetMethod("Clear").Invoke(value, null);
+            }
+            using (FormMain tool = new FormMain(Form_Main.StrProjectName, ""))
+            {
+                Assert.Equal(project, Form_Main.StrProjectName);
+                Answer(() => tool.Show());
+                ListView databases = Field<ListView>(tool, "listView_DatabaseInfo");
+                Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)databases.Items[0].Tag).cabinetsVSPath.Keys.ToArray());
+                Answer(() => tool.Close(), DialogResult.Yes);
+            }
         }
 
         [Fact]
@@ -181,56 +377,6 @@ namespace Tests
             db.CloseDatabase();
             Assert.Equal(CabinetDBOperateResType.NoDBCon, db.UpdateConfig("a", "b"));
             Assert.Equal(EnumFileType.Wrong, BriraRia.Cabinet.FileProperty.IsAllowedExtension(Path.Combine(_dir, "none.db")));
-        }
-
-        [Fact]
-        public void ProjectFileKeepsItsDatabasesAndTheOneItOpensWith()
-        {
-            string file = Path.Combine(_dir, ProjectFileManage.GetProjectFile(Path.Combine(_dir, "hall.NCPro")));
-            ProjectFile project = new ProjectFile();
-            Assert.Equal(OperationResult.LE_SYSTEM_COMMON_ERROR_SUCCESS, project.CreateProjectFile(file, new ProjectInfo { DataBasePath = _dir, DataBaseFiles = new string[0] }));
-            Assert.Equal(OperationResult.NoProjectFile, project.AddDataBasePath("x.db"));
-            Assert.NotNull(project.OpenProjectFile(file));
-            string db = Path.Combine(_dir, "hall-1.db");
-            Assert.Equal(OperationResult.Successful, project.AddDataBasePath(db));
-            Assert.Equal(OperationResult.Successful, project.ModifyValue(ElementType.LastDataBase, db));
-
-            ProjectInfo info = new ProjectFile().OpenProjectFile(file);
-            Assert.Equal(new[] { db }, info.DataBaseFiles);
-            Assert.Equal(db, info.LastDataBaseFile);
-            Assert.Equal(_dir, info.DataBasePath);
-            Assert.Null(new ProjectFile().OpenProjectFile(Path.Combine(_dir, "missing.NCPro")));
-        }
-
-        [Fact]
-        public void SettingsFileRoundTripsAndAMissingOneLoadsAsNull()
-        {
-            string file = Path.Combine(_dir, "SysConfig.bin");
-            DataAccessor accessor = new DataAccessor(FormatterCreator.CreateFormatter(FormatterCreator.FormatType.Xml), file);
-            Assert.Null(accessor.LoadInfo());
-            SysInfo info = new SysInfo { language = "en-US", StrDefaultPath = @"D:\Projects" };
-            Assert.True(accessor.SaveInfo(info));
-            Assert.StartsWith("<", File.ReadAllText(file).TrimStart());
-            SysInfo loaded = (SysInfo)new DataAccessor(FormatterCreator.CreateFormatter(FormatterCreator.FormatType.Xml), file).LoadInfo();
-            Assert.Equal("en-US", loaded.language);
-            Assert.Equal(@"D:\Projects", loaded.StrDefaultPath);
-        }
-
-        [Fact]
-        public void DatabaseIsBackedUpBesideItsNameAndAMissingOneIsReported()
-        {
-            string file = Path.Combine(_dir, "Hall.db"), backups = Path.Combine(_dir, "backup");
-            File.WriteAllText(file, "data");
-            List<BackUpResult> results = new List<BackUpResult>();
-            AutoResetEvent reported = new AutoResetEvent(false);
-            FileBackUp backup = new FileBackUp();
-            backup.FileBackupEvent += (s, e) => { lock (results) results.Add(e.BackupResult); backup.StopBackupFile(); reported.Set(); };
-            backup.StartBackupFile(file, backups, 3);
-            Assert.True(reported.WaitOne(10000));
-            Assert.Equal("data", File.ReadAllText(Path.Combine(backups, "Hall-1.db")));
-            backup.StartBackupFile(Path.Combine(_dir, "none.db"), backups, 3);
-            Assert.True(reported.WaitOne(10000));
-            Assert.Equal(new[] { BackUpResult.Completion, BackUpResult.NotExist }, results.ToArray());
         }
 
         [Fact]

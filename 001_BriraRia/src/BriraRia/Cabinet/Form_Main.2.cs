@@ -105,7 +105,7 @@ namespace BriraRia.Cabinet
                 }
                 // An empty or nonexistent default path falls back to the same disk used for
                 // backups.
-                if (string.IsNullOrEmpty(SysData.StrDefaultPath) || !File.Exists(SysData.StrDefaultPath))
+                if (string.IsNullOrEmpty(SysData.StrDefaultPath) || !Directory.Exists(SysData.StrDefaultPath))
                 {
                     SysData.StrDefaultPath = Disk.GetComputerLastDisk();
                 }

@@ -146,6 +146,7 @@ namespace BriraRia.Cabinet
             Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
             Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmCreateProjectFile_String", out _infoTable);
             RefreshText(_infoTable);
+            this.label_DefaultPath.Text = Form_Main.SysData.StrDefaultPath;
         }
     }
 }
