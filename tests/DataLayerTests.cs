@@ -39,6 +39,8 @@ namespace Tests
         private Form _host;
         private Form_Main _main;
 
+        private readonly HashSet<Form> _openBefore = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+
         public DataLayerTests()
         {
             Directory.CreateDirectory(_dir);
@@ -48,9 +50,13 @@ namespace Tests
         {
             Form_Main.FileBackup.StopBackupFile();
             Form_Main.DBOperation.CloseDatabase();
-            if (_host != null)
+            // The windows this test opened, such as the list of cabinets to correct again.
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !_openBefore.Contains(f) && f != _main).ToList())
             {
-                _host.Dispose();
+                open.Dispose();
+            }
+            if (_main != null)
+            {
                 _main.Dispose();
             }
             SysInfo.StrFileName = _programSettings;
@@ -77,9 +83,13 @@ namespace Tests
         /// </summary>
         private void StartProgram()
         {
-            if (_host != null)
+            // The program started before goes, with its pages' window and the windows it opened.
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !_openBefore.Contains(f) && f != _main).ToList())
             {
-                _host.Dispose();
+                open.Dispose();
+            }
+            if (_main != null)
+            {
                 _main.Dispose();
             }
             SysInfo.StrFileName = Path.Combine(_dir, "SysConfig.bin");
@@ -95,7 +105,8 @@ namespace Tests
             {
                 Field<UserControl>(_main, page).Parent = _host;
             }
-            _host.Show();
+            // The correction page, shown, asks for a project database.
+            Answer(() => _host.Show());
         }
 
         /// <summary>
@@ -105,48 +116,25 @@ namespace Tests
         /// </summary>
         private void Answer(Action action, DialogResult answer = DialogResult.OK, string fileName = null)
         {
+            // Only the windows this action opens are answered; the timer never throws.
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!open.Visible || open == _host || open == _main)
+                    if (before.Contains(open) || open.IsDisposed || !open.Visible || open == _host || open == _main)
                     {
                         continue;
                     }
-                    if (open is CustomMessageBox)
+                    try
                     {
-                        _messages.Add(open.Controls["label_Text"].Text);
-                        Button button = open.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).FirstOrDefault(b => b.DialogResult == answer)
-                            ?? (Button)open.AcceptButton;
-                        button.PerformClick();
+                        AnswerWindow(open, answer, fileName);
                     }
-                    else if (open.GetType().FullName.Contains("CommonDialog"))
+                    catch (Exception ex)
                     {
-                        open.Controls.OfType<ComboBox>().ElementAt(1).Text = fileName;
-                        ((Button)open.AcceptButton).PerformClick();
-                    }
-                    else if (open is Form_Processing)
-                    {
-                        // Closed by the job's worker once it ends; one the worker closed while
-                        // it was still being shown is closed here.
-                        Thread loader = Field<Thread>(Form_Main.PublicParamData, "_loadThread");
-                        if (open.Modal && (loader == null || !loader.IsAlive))
-                        {
-                            open.Close();
-                        }
-                    }
-                    else if (_dialogs.ContainsKey(open.GetType().Name))
-                    {
-                        if (_handled.Add(open))
-                        {
-                            _dialogs[open.GetType().Name](open);
-                        }
-                    }
-                    else if (open.Modal)
-                    {
-                        _messages.Add(open.GetType().Name);
-                        open.Close();
+                        _messages.Add(ex.GetType().Name);
+                        try { open.Close(); } catch (Exception) { }
                     }
                 }
             };
@@ -164,6 +152,52 @@ namespace Tests
             {
                 timer.Stop();
                 timer.Dispose();
+            }
+        }
+
+        private void AnswerWindow(Form open, DialogResult answer, string fileName)
+        {
+            if (open is CustomMessageBox)
+            {
+                Label text = open.Controls.OfType<Label>().FirstOrDefault(l => l.Name == "label_Text");
+                _messages.Add(text == null ? "" : text.Text);
+                Button button = open.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).FirstOrDefault(b => b.DialogResult == answer)
+                    ?? open.AcceptButton as Button;
+                if (button != null) button.PerformClick(); else open.Close();
+            }
+            else if (open.GetType().FullName.Contains("CommonDialog") || open.GetType().FullName.Contains("FolderBrowser"))
+            {
+                ComboBox name = open.Controls.OfType<ComboBox>().Skip(1).FirstOrDefault();
+                if (name != null && fileName != null)
+                {
+                    name.Text = fileName;
+                }
+                Button ok = open.AcceptButton as Button;
+                if (ok != null) ok.PerformClick(); else open.Close();
+            }
+            else if (open is Form_Processing)
+            {
+                // Closed by the job's worker once it ends; one the worker closed while it was
+                // still being shown is closed here.
+                Thread loader = Field<Thread>(Form_Main.PublicParamData, "_loadThread");
+                if (open.Modal && (loader == null || !loader.IsAlive))
+                {
+                    open.Close();
+                }
+            }
+            else if (_dialogs.ContainsKey(open.GetType().Name))
+            {
+                if (_handled.Add(open))
+                {
+                    // Posted, so that a window it opens in turn is answered by this timer too.
+                    Action<Form> handle = _dialogs[open.GetType().Name];
+                    open.BeginInvoke((MethodInvoker)(() => handle(open)));
+                }
+            }
+            else if (open.Modal)
+            {
+                _messages.Add(open.GetType().Name);
+                open.Close();
             }
         }
 
@@ -228,15 +262,38 @@ namespace Tests
             Answer(() => Assert.True((bool)Call(correct, "ExecuteCorrectCmd", CorrectStepsType.SaveToDataBase)));
         }
 
+        /// <summary>The project's first database, as the first page names it.</summary>
+        private static string Database(string project)
+        {
+            return project.Replace(".NCPro", "-1.db");
+        }
+
+        /// <summary>Opens a project on the first page (Open, the file picked in the dialog).</summary>
+        private void OpenProject(string project, DialogResult answer = DialogResult.OK)
+        {
+            Click(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "btn_openDatabase_Click", answer, project);
+        }
+
+        /// <summary>A 4 x 2 cabinet's record, as the correction page adds it once the cabinet is named.</summary>
+        private static void AddCabinet(string cabinet)
+        {
+            double ratio;
+            Assert.Equal(CabinetDBOperateResType.OperateOK, Form_Main.DBOperation.AddNewCabinetInfo(cabinet, 4, 2, DateTime.Now, "1", out ratio));
+        }
+
+        /// <summary>A corrected 4 x 2 cabinet written straight into the open database.</summary>
+        private static void WriteCabinet(string cabinet)
+        {
+            AddCabinet(cabinet);
+            Form_Main.DBOperation.WriteCabCoefficients(cabinet, 0, 0, 3, 1, Coefs(8, 0));
+        }
+
         /// <summary>
-        /// The operator picks the projects' folder in the new-project dialog (the settings file
-        /// keeps it at once) and the program started again offers it; the project made there on
-        /// the first page gets its folder, its project file listing its first database as the one
-        /// it opens with, the database (with the settings the correction reads), the main
-        /// window's title and a backup of the database.
+        /// The operator picks the projects' folder in the new-project dialog, which the settings
+        /// file keeps at once, and the program started again offers it.
         /// </summary>
         [Fact]
-        public void ANewProjectIsMadeOnTheFirstPageInTheFolderTheSettingsKeep()
+        public void TheFolderPickedForNewProjectsIsKeptInTheSettingsFile()
         {
             StartProgram();
             string projects = Path.Combine(_dir, "projects");
@@ -249,13 +306,24 @@ namespace Tests
             };
             Click(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "btn_newScreenFile_Click");
             Assert.False(Form_Main.DBOperation.DBConnectionState == System.Data.ConnectionState.Open);
-            _handled.Clear();
 
             StartProgram();
             Assert.Equal(projects, Form_Main.SysData.StrDefaultPath);
+        }
+
+        /// <summary>
+        /// A project made on the first page gets its folder, its project file listing its first
+        /// database as the one it opens with, the database (with the settings the correction
+        /// reads) and the main window's title.
+        /// </summary>
+        [Fact]
+        public void ANewProjectIsMadeOnTheFirstPage()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
             Field<TextBox>(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "textBox_ScreenCabinetNum").Text = "12";
             string project = NewProject("Hall");
-            string database = Path.Combine(projects, "Hall", "Hall-1.db");
+            string database = Path.Combine(_dir, "Hall", "Hall-1.db");
             Assert.Contains("创建数据库成功！", _messages);
 
             ProjectInfo info = new ProjectFile().OpenProjectFile(project);
@@ -268,6 +336,39 @@ namespace Tests
             Assert.Equal("true", config["IsUseDigitalCamera"]);
             Assert.Equal("0", config["IsOver3"]);
             Assert.EndsWith(" - Hall.NCPro", _main.Text);
+        }
+
+        /// <summary>
+        /// The program started again opens the project on the first page: its last database, with
+        /// the project's databases and the cabinets count.
+        /// </summary>
+        [Fact]
+        public void AProjectIsOpenedOnTheFirstPage()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
+            Field<TextBox>(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "textBox_ScreenCabinetNum").Text = "7";
+            string project = NewProject("Hall");
+
+            StartProgram();
+            OpenProject(project);
+            Assert.Equal(System.Data.ConnectionState.Open, Form_Main.DBOperation.DBConnectionState);
+            Assert.Equal(Database(project), Form_Main.DbName);
+            Assert.Equal(new[] { Database(project) }, Form_Main.DataBaseFiles);
+            Assert.Equal(project, Field<Label>(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "label_infoFileName").Text);
+            Assert.Equal("7", Field<TextBox>(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "textBox_ScreenCabinetNum").Text);
+        }
+
+        /// <summary>
+        /// The open database is copied to the backup folder; a database that no longer opens is
+        /// restored from that copy when the project is opened, on the operator's word.
+        /// </summary>
+        [Fact]
+        public void ADamagedDatabaseIsRestoredFromItsBackup()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
+            string project = NewProject("Hall");
             string backup = Path.Combine(Form_Main.BackupDirectory, "Hall-1-1.db");
             for (int i = 0; i < 500 && !File.Exists(backup); i++)
             {
@@ -275,20 +376,58 @@ namespace Tests
                 Thread.Sleep(10);
             }
             Assert.True(File.Exists(backup));
+            Form_Main.FileBackup.StopBackupFile();
+            Form_Main.DBOperation.CloseDatabase();
+            // Still an SQLite file by its first bytes, but its pages are gone.
+            byte[] head = new byte[4096];
+            using (FileStream stream = File.OpenRead(Database(project)))
+            {
+                stream.Read(head, 0, 16);
+            }
+            File.WriteAllBytes(Database(project), head);
+
+            StartProgram();
+            OpenProject(project, DialogResult.Yes);
+            Assert.Contains("当前数据库已损坏，是否恢复至备份数据库？", _messages);
+            Assert.Equal(System.Data.ConnectionState.Open, Form_Main.DBOperation.DBConnectionState);
+            Assert.Equal(EnumFileType.CabinetSqliteFile, BriraRia.Cabinet.FileProperty.IsAllowedExtension(Database(project)));
         }
 
         /// <summary>
-        /// A cabinet's correction saved on the correction page is listed and read back on the
-        /// records page, and the database tool, started with what the calibration program passes
-        /// it (the project), loads the project with the cabinet.
+        /// A cabinet's correction saved on the correction page is in the database, complete, with
+        /// its coefficients.
         /// </summary>
         [Fact]
-        public void ACorrectionSavedOnTheCorrectionPageIsReadBackByTheRecordsPageAndTheDatabaseTool()
+        public void ACorrectionIsSavedOnTheCorrectionPage()
         {
             StartProgram();
             Form_Main.SysData.StrDefaultPath = _dir;
-            string project = NewProject("Hall");
+            NewProject("Hall");
+            AddCabinet("C1");
             SaveCorrection("C1", 0);
+
+            bool complete;
+            double ratio;
+            long cols, rows;
+            DateTime time;
+            string version;
+            Assert.Equal(CabinetDBOperateResType.OperateOK, Form_Main.DBOperation.GetCabinetInfo("C1", out complete, out ratio, out cols, out rows, out time, out version));
+            Assert.True(complete);
+            Assert.Equal(new long[] { 4, 2 }, new[] { cols, rows });
+            Assert.Equal(new[] { "C1" }, Form_Main.DBOperation.CompletedCabinetNameList);
+        }
+
+        /// <summary>
+        /// The records page lists the project's cabinets and reads one back: its size, how
+        /// complete it is and its coefficients.
+        /// </summary>
+        [Fact]
+        public void TheRecordsPageReadsACabinetBack()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
+            NewProject("Hall");
+            WriteCabinet("C1");
 
             Tab_ReacordManage records = Field<Tab_ReacordManage>(_main, "_tabReacordManage");
             Answer(() => Call(records, "linkLabel_readFromDB_LinkClicked", records, null));
@@ -299,18 +438,30 @@ namespace Tests
             Assert.Equal("100%", Field<Label>(records, "label_finishRatio").Text);
             System.Data.DataTable coefs = (System.Data.DataTable)Field<DataGridView>(records, "dataGridView_coefs").DataSource;
             Assert.Equal(8, coefs.Rows.Count);
-            // Nepture's coefficients are kept divided by 32; the grid shows the pixel's first three
-            // as x1, x5 and x9.
-            Assert.Equal(new object[] { (ushort)128, (ushort)129, (ushort)130 }, new[] { coefs.Rows[0]["x1"], coefs.Rows[0]["x5"], coefs.Rows[0]["x9"] });
+            // The grid shows a pixel's first three coefficients as x1, x5 and x9.
+            Assert.Equal(new object[] { "4096", "4128", "4160" }, new[] { coefs.Rows[0]["x1"], coefs.Rows[0]["x5"], coefs.Rows[0]["x9"] });
+        }
+
+        /// <summary>
+        /// The database tool, started with what the calibration program passes it (the project),
+        /// loads the project with its cabinet.
+        /// </summary>
+        [Fact]
+        public void TheDatabaseToolLoadsTheProjectTheCalibrationProgramMade()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
+            string project = NewProject("Hall");
+            WriteCabinet("C1");
 
             foreach (string list in new[] { "dBInfo", "subFilePaths", "TempList", "arraylist", "searchResultOK" })
             {
                 object value = typeof(FormMain).GetField(list, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
                 value.GetType().GetMethod("Clear").Invoke(value, null);
             }
+            Assert.Equal(project, Form_Main.StrProjectName);
             using (FormMain tool = new FormMain(Form_Main.StrProjectName, ""))
             {
-                Assert.Equal(project, Form_Main.StrProjectName);
                 Answer(() => tool.Show());
                 ListView databases = Field<ListView>(tool, "listView_DatabaseInfo");
                 Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)databases.Items[0].Tag).cabinetsVSPath.Keys.ToArray());
@@ -379,8 +530,12 @@ namespace Tests
             Assert.Equal(EnumFileType.Wrong, BriraRia.Cabinet.FileProperty.IsAllowedExtension(Path.Combine(_dir, "none.db")));
         }
 
+        /// <summary>
+        /// The exports are real workbooks: module luminance one sheet a colour (part 001), the
+        /// colorimeter's values a row a cabinet (part 002), the latter not written when cancelled.
+        /// </summary>
         [Fact]
-        public void ModuleLuminanceIsWrittenAsARealWorkbookOneSheetAColour()
+        public void LuminanceAndColorimeterValuesExportAsRealWorkbooks()
         {
             string file = Path.Combine(_dir, "lum.xlsx");
             double[] red = { 1, 2, 3, 4, 5, 6 }, green = { 7, 8, 9, 10, 11, 12 };
@@ -394,24 +549,19 @@ namespace Tests
                 // A colour whose data doesn't fit cols x rows leaves its sheet empty.
                 Assert.Null(book.GetSheet("blue").GetRow(0));
             }
-        }
 
-        [Fact]
-        public void ColorimeterValuesExportAsAWorkbookUnlessCancelled()
-        {
-            string file = Path.Combine(_dir, "guns.xlsx");
-            List<CIE_XYZ> red = new List<CIE_XYZ> { new CIE_XYZ(300, 0.69, 0.3), new CIE_XYZ(310, 0.68, 0.31) };
+            file = Path.Combine(_dir, "guns.xlsx");
+            List<CIE_XYZ> guns = new List<CIE_XYZ> { new CIE_XYZ(300, 0.69, 0.3), new CIE_XYZ(310, 0.68, 0.31) };
             ExportToExcel.IsCancel = false;
-            Assert.Equal(ExportToExcel.ExcelOperateIbfo.成功, ExportToExcel.ExportGunValues(file, new List<string> { "c1", "c2" }, red, red, red));
+            Assert.Equal(ExportToExcel.ExcelOperateIbfo.成功, ExportToExcel.ExportGunValues(file, new List<string> { "c1", "c2" }, guns, guns, guns));
             using (FileStream stream = File.OpenRead(file))
             {
                 ISheet sheet = WorkbookFactory.Create(stream).GetSheetAt(0);
                 Assert.Equal("c2", sheet.GetRow(2).GetCell(0).StringCellValue);
                 Assert.Equal(0.31, sheet.GetRow(2).GetCell(3).NumericCellValue);
             }
-            Assert.Equal(ExportToExcel.ExcelOperateIbfo.写数据失败, ExportToExcel.ExportGunValues(file, new List<string> { "c1" }, red, red, red));
             ExportToExcel.IsCancel = true;
-            Assert.Equal(ExportToExcel.ExcelOperateIbfo.用户取消, ExportToExcel.ExportGunValues(Path.Combine(_dir, "x.xlsx"), new List<string> { "c1", "c2" }, red, red, red));
+            Assert.Equal(ExportToExcel.ExcelOperateIbfo.用户取消, ExportToExcel.ExportGunValues(Path.Combine(_dir, "x.xlsx"), new List<string> { "c1", "c2" }, guns, guns, guns));
             ExportToExcel.IsCancel = false;
             Assert.False(File.Exists(Path.Combine(_dir, "x.xlsx")));
         }

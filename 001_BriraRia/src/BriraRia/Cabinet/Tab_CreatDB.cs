@@ -561,18 +561,6 @@ namespace BriraRia.Cabinet
             if (fileType != EnumFileType.CabinetSqliteFile)
             {
                 this.OnOpenDbFileFalse();
-                // An older database in the Access store is not opened: it is converted on request
-                // into the Access template beside the program (pcabinetdb.db).
-                if (fileType == EnumFileType.Access && CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, this.str_DBNeedConvert, this.str_TitleInfo, MessageBoxButtons.YesNo, MessageBoxIconType.Question) == DialogResult.Yes)
-                {
-                    List<AccessTable> tables = new List<AccessTable>();
-                    foreach (string table in new[] { "ScreenInfo", "Cabinet", "Coefficient", "Measure", "CurveCoe", "CabinetData" })
-                    {
-                        tables.Add(new AccessTable { TableName = table });
-                    }
-                    new frmDatabaseConvert(dataBaseFile, Form_Main.AccessPassword, tables, Path.Combine(Application.StartupPath, "pcabinetdb.db")).ShowDialog(this.ParentForm);
-                    return;
-                }
                 CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm,
                                    this.str_DBTypeError, this.str_TitleInfo, MessageBoxButtons.OK,
                                    MessageBoxIconType.Error);
