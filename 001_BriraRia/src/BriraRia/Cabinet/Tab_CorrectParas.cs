@@ -523,10 +523,10 @@ namespace BriraRia.Cabinet
         #endregion
         private void LoadFromBidingsObject()
         {
-            this.comboBox_backValue.SelectedValue = ((CabinetParasData)Form_Main.BindingParas.List[0]).EnvironmentBackValue;
+            this.comboBox_backValue.SelectedIndex = (int)((CabinetParasData)Form_Main.BindingParas.List[0]).EnvironmentBackValue;
             this.textBox_modWidthRatio.Text = ((CabinetParasData)Form_Main.BindingParas.List[0]).ModWidthRatio.ToString();
             this.textBox_modHeightRatio.Text = ((CabinetParasData)Form_Main.BindingParas.List[0]).ModHeightRatio.ToString();
-            this.comboBox_locateDirection.SelectedValue = ((CabinetParasData)Form_Main.BindingParas.List[0]).LocateDirection;
+            this.comboBox_locateDirection.SelectedIndex = (int)((CabinetParasData)Form_Main.BindingParas.List[0]).LocateDirection;
             this.numericUpDown_deadLedRatio.Value = ((CabinetParasData)Form_Main.BindingParas.List[0]).DeadLedRatio;
 
             int Rmode = ((CabinetParasData)Form_Main.BindingParas.List[0]).RGBSpectrumMode[0];
