@@ -31,7 +31,7 @@ namespace Tests
         /// Closes every window but main that comes up (message boxes, modal dialogs) while action
         /// runs, and gives their titles and texts.
         /// </summary>
-        private static string WithPopUpsClosed(Form main, Action action)
+        private static string WithPopUpsClosed(Form main, Action action, Func<Form, bool> answer = null)
         {
             string seen = "";
             using (Timer closer = new Timer { Interval = 300 })
@@ -41,7 +41,18 @@ namespace Tests
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList())
                     {
                         seen += form.GetType().Name + ":" + form.Text + ":" + string.Join("|", AllControls(form).OfType<Label>().Select(l => l.Text)) + ";";
-                        form.Close();
+                        bool answered = false;
+                        try
+                        {
+                            answered = answer != null && answer(form);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (!answered)
+                        {
+                            form.Close();
+                        }
                     }
                 };
                 closer.Start();
@@ -142,6 +153,72 @@ namespace Tests
             finally
             {
                 PutAway(main);
+            }
+        }
+
+        /// <summary>
+        /// The two parameter pages, with a new project open: a value changed on one is applied
+        /// when the operator leaves the page, into the project's parameters and the correction
+        /// core, and the page shows it again; the correction parameters page first asks, and
+        /// refuses a template ratio out of range with a warning.
+        /// </summary>
+        [Fact]
+        public void ParameterPages_ApplyAChangeOnLeavingAndKeepIt()
+        {
+            Form_Main main = ShowMainWindow();
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            string defaultPath = Form_Main.SysData.StrDefaultPath;
+            string dir = Path.Combine(Path.GetTempPath(), "Part001Tests-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Form_Main.SysData.StrDefaultPath = dir;
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
+                WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCreatDB"), "btn_newScreenFile")), form =>
+                {
+                    if (form.GetType().Name != "frmCreateProjectFile") return false;
+                    Find<TextBox>(form, "textBox_ProjectName").Text = "Hall";
+                    form.GetType().GetMethod("btn_OK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                    return true;
+                });
+                Assert.Equal(System.Data.ConnectionState.Open, Form_Main.DBOperation.DBConnectionState);
+
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_CabinetParam")));
+                Find<RadioButton>(Field(main, "_tabCabinetParas"), "radioButton_ledThree").Checked = true;
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_CorrectParam")));
+                Assert.Equal(3, paras.LedCountInPix);
+                Assert.Equal(3, Form_Main.CorrectManager.CabInfo.LedArrangeMode);
+
+                // Leaving the correction parameters page asks whether to save its change.
+                Func<Form, bool> yes = form =>
+                {
+                    if (!(form is Nova.Windows.Forms.CustomMessageBox)) return false;
+                    form.DialogResult = DialogResult.Yes;
+                    return true;
+                };
+                double widthBefore = paras.ModWidthRatio;
+                TextBox widthRatio = Find<TextBox>(Field(main, "_tabCorretParasSet"), "textBox_modWidthRatio");
+                widthRatio.Text = "1.6";
+                Assert.Contains("超出范围", WithPopUpsClosed(main, () => Click(Field(main, "childButton_CabinetParam")), yes));
+                Assert.Equal(widthBefore, paras.ModWidthRatio);
+                Assert.Equal("", widthRatio.Text);
+
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_CorrectParam")));
+                widthRatio.Text = "1.2";
+                Assert.Contains("是否要保存", WithPopUpsClosed(main, () => Click(Field(main, "childButton_CabinetParam")), yes));
+                Assert.Equal(1.2, paras.ModWidthRatio);
+                Assert.Equal(1.2, Form_Main.CorrectManager.LedCorrectInfo.ModWidthRatio);
+                Assert.Equal("Tab_CabParas", ShownScreen(main));
+                Assert.True(Find<RadioButton>(Field(main, "_tabCabinetParas"), "radioButton_ledThree").Checked);
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_CorrectParam")));
+                Assert.Equal("1.2", widthRatio.Text);
+            }
+            finally
+            {
+                Form_Main.SysData.StrDefaultPath = defaultPath;
+                Form_Main.FileBackup.StopBackupFile();
+                Form_Main.DBOperation.CloseDatabase();
+                PutAway(main);
+                try { Directory.Delete(dir, true); } catch (IOException) { }
             }
         }
 

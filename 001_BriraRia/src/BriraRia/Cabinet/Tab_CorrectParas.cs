@@ -387,10 +387,10 @@ namespace BriraRia.Cabinet
         {
             try
             {
-                // Combo boxes keep their SelectedValue object, while text boxes, the spinner and
+                // Combo boxes keep their SelectedIndex, while text boxes, the spinner and
                 // radio buttons keep string forms that ResetLastEffectiveParasCfg parses back.
-                this.comboBox_backValue.Tag = this.comboBox_backValue.SelectedValue;
-                this.comboBox_locateDirection.Tag = this.comboBox_locateDirection.SelectedValue;
+                this.comboBox_backValue.Tag = this.comboBox_backValue.SelectedIndex;
+                this.comboBox_locateDirection.Tag = this.comboBox_locateDirection.SelectedIndex;
                 this.textBox_modWidthRatio.Tag = this.textBox_modWidthRatio.Text.ToString();
                 this.textBox_modHeightRatio.Tag = this.textBox_modHeightRatio.Text.ToString();
                 this.numericUpDown_deadLedRatio.Tag = this.numericUpDown_deadLedRatio.Value.ToString();
@@ -422,8 +422,8 @@ namespace BriraRia.Cabinet
             {
                 // Before the first backup every Tag is null; the cast or ToString then throws and
                 // the catch only logs, so nothing is restored.
-                this.comboBox_backValue.SelectedValue = (EnvironmentBackValueType)this.comboBox_backValue.Tag;
-                this.comboBox_locateDirection.SelectedValue = (Nova.Correct.Application.LocateDirectionType)this.comboBox_locateDirection.Tag;
+                this.comboBox_backValue.SelectedIndex = (int)this.comboBox_backValue.Tag;
+                this.comboBox_locateDirection.SelectedIndex = (int)this.comboBox_locateDirection.Tag;
                 this.textBox_modWidthRatio.Text = this.textBox_modWidthRatio.Tag.ToString();
                 this.textBox_modHeightRatio.Text = this.textBox_modHeightRatio.Tag.ToString();
                 ((CabinetParasData)Form_Main.BindingParas.List[0]).ModWidthRatio = double.Parse(textBox_modWidthRatio.Text);
@@ -455,9 +455,9 @@ namespace BriraRia.Cabinet
             // A null Tag means no snapshot has been taken yet, which is reported as unchanged.
             if (this.comboBox_backValue.Tag == null)
                 return false;
-            if (this.comboBox_backValue.Tag.ToString() != this.comboBox_backValue.SelectedValue.ToString())
+            if (this.comboBox_backValue.Tag.ToString() != this.comboBox_backValue.SelectedIndex.ToString())
                 return true;
-            if (this.comboBox_locateDirection.Tag.ToString() != this.comboBox_locateDirection.SelectedValue.ToString())
+            if (this.comboBox_locateDirection.Tag.ToString() != this.comboBox_locateDirection.SelectedIndex.ToString())
                 return true;
             if (this.textBox_modWidthRatio.Tag.ToString() != this.textBox_modWidthRatio.Text.ToString())
                 return true;
