@@ -223,6 +223,50 @@ namespace Tests
         }
 
         /// <summary>
+        /// The target setting page (target view): OK takes a target that the LEDs can reach, and
+        /// refuses, naming the LED, a red target outside the gamut the LEDs span.
+        /// </summary>
+        [Fact]
+        public void TargetSetting_TakesAReachableTargetAndRefusesOneOutsideTheGamut()
+        {
+            Form_Main main = ShowMainWindow();
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            Control page = Field(main, "_tabTargetSettingStep");
+            int taken = 0;
+            EventHandler over = delegate { taken++; };
+            ((Tab_TargetSettingStep)page).SetTargetOverEvent += over;
+            double[][] leds = { new[] { 0.68, 0.31, 100 }, new[] { 0.17, 0.72, 300 }, new[] { 0.14, 0.05, 50 } };
+            double[][] aims = { new[] { 0.66, 0.32, 40 }, new[] { 0.20, 0.68, 120 }, new[] { 0.15, 0.07, 20 } };
+            Nova.Correct.Base.LEDColorType[] colours = { Nova.Correct.Base.LEDColorType.Red, Nova.Correct.Base.LEDColorType.Green, Nova.Correct.Base.LEDColorType.Blue };
+            try
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    paras.LedCIE[colours[i]].LedCx = leds[i][0];
+                    paras.LedCIE[colours[i]].LedCy = leds[i][1];
+                    paras.LedCIE[colours[i]].LedLum = leds[i][2];
+                    paras.LedCIEAim[colours[i]].LedCx = aims[i][0];
+                    paras.LedCIEAim[colours[i]].LedCy = aims[i][1];
+                    paras.LedCIEAim[colours[i]].LedLum = aims[i][2];
+                }
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetView")));
+                Assert.Equal("", WithPopUpsClosed(main, () => Click(Find<Control>(page, "button_ok"))));
+                Assert.Equal(1, taken);
+
+                // Just under the line from the red LED to the blue one.
+                paras.LedCIEAim[Nova.Correct.Base.LEDColorType.Red].LedCy = 0.29;
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetView")));
+                Assert.Contains("目标红色色域超出原始色域", WithPopUpsClosed(main, () => Click(Find<Control>(page, "button_ok"))));
+                Assert.Equal(1, taken);
+            }
+            finally
+            {
+                ((Tab_TargetSettingStep)page).SetTargetOverEvent -= over;
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
         /// A correction tried as the operator would, with no licence dongle: connecting the LED
         /// controller on the display-control screen is refused for want of the licence file, and
         /// the correction screen's start then stops, the controller having told no module size.
