@@ -267,6 +267,41 @@ namespace Tests
         }
 
         /// <summary>
+        /// The measured image page shows the camera's picture of the colour picked, from the
+        /// project's picture folder, and nothing for a colour not yet measured.
+        /// </summary>
+        [Fact]
+        public void MeasuredImage_ShowsThePictureOfTheColourPicked()
+        {
+            Form_Main main = ShowMainWindow();
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            string pictures = paras.Cr2FileSavePath;
+            string dir = Path.Combine(Path.GetTempPath(), "Part001Tests-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                paras.Cr2FileSavePath = dir;
+                Directory.CreateDirectory(dir);
+                using (Bitmap green = new Bitmap(40, 30))
+                {
+                    green.Save(Path.Combine(dir, "Green.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_measImage")));
+                Control page = Field(main, "_tabMeaImg");
+                Nova.Control.netPicview viewer = (Nova.Control.netPicview)typeof(Tab_MeasureImage).GetField("_viewer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                Find<RadioButton>(page, "radioButton_GMeas").Checked = true;
+                Assert.Equal(new Size(40, 30), viewer.Image.Size);
+                Find<RadioButton>(page, "radioButton_BMeas").Checked = true;
+                Assert.Null(viewer.Image);
+            }
+            finally
+            {
+                paras.Cr2FileSavePath = pictures;
+                PutAway(main);
+                try { Directory.Delete(dir, true); } catch (IOException) { }
+            }
+        }
+
+        /// <summary>
         /// A correction tried as the operator would, with no licence dongle: connecting the LED
         /// controller on the display-control screen is refused for want of the licence file, and
         /// the correction screen's start then stops, the controller having told no module size.
