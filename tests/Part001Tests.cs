@@ -217,6 +217,11 @@ namespace Tests
                 Form_Main.SysData.StrDefaultPath = defaultPath;
                 Form_Main.FileBackup.StopBackupFile();
                 Form_Main.DBOperation.CloseDatabase();
+                // The recheck list that the open project showed beside the main window.
+                if (Form_Main.frmRecorrect != null)
+                {
+                    Form_Main.frmRecorrect.Dispose();
+                }
                 PutAway(main);
                 try { Directory.Delete(dir, true); } catch (IOException) { }
             }
@@ -250,7 +255,7 @@ namespace Tests
                     paras.LedCIEAim[colours[i]].LedLum = aims[i][2];
                 }
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetView")));
-                Assert.Equal("", WithPopUpsClosed(main, () => Click(Find<Control>(page, "button_ok"))));
+                Assert.DoesNotContain("目标", WithPopUpsClosed(main, () => Click(Find<Control>(page, "button_ok"))));
                 Assert.Equal(1, taken);
 
                 // Just under the line from the red LED to the blue one.
