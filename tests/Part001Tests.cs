@@ -307,6 +307,59 @@ namespace Tests
         }
 
         /// <summary>
+        /// The common colour gamut tool: two batches' gamuts, the public gamut computed from them,
+        /// OK saves both to the tool's file, and the tool opened again shows them.
+        /// </summary>
+        [Fact]
+        public void CommonColourGamutTool_SavesTheBatchesAndThePublicGamutAndShowsThemAgain()
+        {
+            Form_Main main = ShowMainWindow();
+            string file = Path.Combine(Application.StartupPath, "configFiles", "PublicColorGamut");
+            Func<string, double[], Nova.ColourGamut.ColorGamutTriangle> batch = (name, c) => new Nova.ColourGamut.ColorGamutTriangle(
+                new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.RedLed), 100, c[0], c[1]),
+                new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.GreenLed), 300, c[2], c[3]),
+                new Nova.ColourGamut.MonoChroma(new Nova.ColourGamut.LedColorClass(Nova.ColourGamut.LEDColorType.BlueLed), 50, c[4], c[5]),
+                name);
+            Func<Nova.ColourGamut.ColourGamut> tool = () => Find<Nova.ColourGamut.ColourGamut>((Form)Field(main, "frmBatchColorGamut"), "colourGamut1");
+            // The program ships the folder beside itself; the tests' host has none.
+            bool madeFolder = !Directory.Exists(Path.GetDirectoryName(file));
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            try
+            {
+                Assert.False(File.Exists(file));
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_PublicColorGamut")), form => form is frmBatchColorGamut);
+                tool().MeasGamutList = new System.Collections.Generic.List<Nova.ColourGamut.ColorGamutTriangle>
+                {
+                    batch("批次1", new[] { 0.68, 0.31, 0.17, 0.72, 0.14, 0.05 }), batch("批次2", new[] { 0.67, 0.32, 0.19, 0.70, 0.15, 0.06 })
+                };
+                WithPopUpsClosed(main, () => Click(Find<Control>(tool(), "btnComput")), form => form is frmBatchColorGamut);
+                string publicRedX = tool().PublicColourGamut.RX;
+                string[] batches = tool().MeasGamutList.Select(t => t.ZoneName).ToArray();
+                Assert.Equal(2, batches.Length);
+                WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "frmBatchColorGamut"), "vistaButton_ok")), form => form is frmBatchColorGamut);
+                Assert.True(File.Exists(file));
+                Assert.True(Field(main, "frmBatchColorGamut").IsDisposed);
+
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_PublicColorGamut")), form => form is frmBatchColorGamut);
+                Assert.Equal(batches, tool().MeasGamutList.Select(t => t.ZoneName));
+                Assert.Equal(double.Parse(publicRedX), double.Parse(tool().PublicColourGamut.RX), 6);
+            }
+            finally
+            {
+                if (Field(main, "frmBatchColorGamut") != null)
+                {
+                    Field(main, "frmBatchColorGamut").Dispose();
+                }
+                File.Delete(file);
+                if (madeFolder)
+                {
+                    Directory.Delete(Path.GetDirectoryName(file));
+                }
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
         /// A correction tried as the operator would, with no licence dongle: connecting the LED
         /// controller on the display-control screen is refused for want of the licence file, and
         /// the correction screen's start then stops, the controller having told no module size.
