@@ -220,6 +220,86 @@ namespace Tests
         }
 
         [Fact]
+        public void TheColorimeterConnectsFromItsPageAndAMeasurementIsShownAgainstTheColourShown()
+        {
+            string readings = TempFile("R 180 0.69 0.30\nG 412.5 0.172 0.712\n");
+            Environment.SetEnvironmentVariable("StandIn_Colorimeter_File", readings);
+            Environment.SetEnvironmentVariable("StandIn_LCT_Display", "width=8;height=4");
+            int cols = Form_Main.CurrentZone.PixelColCount, rows = Form_Main.CurrentZone.PixelRowCount;
+            try
+            {
+                using (Form_Main main = new Form_Main(false))
+                {
+                    Tab_Colorimeter page = Page<Tab_Colorimeter>(main, "_tabLightGun");
+                    ChoosePort(Field<ComboBox>(page, "comboBox_portNames"));
+                    Click(page, "button_connect_Click");
+                    Assert.Equal(Field<string>(page, "str_Connected"), Field<Label>(page, "label_state").Text);
+                    Assert.True(Form_Main.DeviceState.ColorGunConnect);
+
+                    // The screen shows the colour measured; its controller is connected from behind
+                    // the licence check.
+                    Assert.Equal(0, Form_Main.LCTCorrection.LCT3_Connect("127.0.0.1", 5200));
+                    Form_Main.IsCabSizeSetted = true;
+                    Form_Main.CurrentZone.PixelColCount = 8;
+                    Form_Main.CurrentZone.PixelRowCount = 4;
+                    Tab_ClearDifference clear = Page<Tab_ClearDifference>(main, "_tab_ClearDifference");
+                    DataGridViewRow green = Field<DataGridView>(clear, "dataGridView_chroma").Rows[1];
+                    MethodInfo measure = clear.GetType().GetMethod("MeasValue", BindingFlags.Instance | BindingFlags.NonPublic);
+                    bool measuring = false;
+                    Run(() => measuring = (bool)measure.Invoke(clear, new object[] { Nova.Correct.Base.LEDColorType.Green }), () => green.Cells["Column_Lum"].Value != null);
+
+                    Assert.True(measuring);
+                    Assert.Equal(new object[] { 412.5, 0.172, 0.712 }, new[] { green.Cells["Column_Lum"].Value, green.Cells["Column_Cx"].Value, green.Cells["Column_Cy"].Value });
+                    Assert.False(Field<bool>(clear, "_bLightGunMeasing"));
+                }
+            }
+            finally
+            {
+                Form_Main.LightgunManager.Disconnect();
+                Form_Main.IsCabSizeSetted = false;
+                Form_Main.CurrentZone.PixelColCount = cols;
+                Form_Main.CurrentZone.PixelRowCount = rows;
+                SharedController.Disconnect();
+                Environment.SetEnvironmentVariable("StandIn_Colorimeter_File", null);
+                Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
+                File.Delete(readings);
+            }
+        }
+
+        [Fact]
+        public void TheRigsPositionIsAcknowledgedAndItsConfirmationKeptByTheCorrectionPage()
+        {
+            string rig = TempFile("");
+            Environment.SetEnvironmentVariable("StandIn_PLC_File", rig);
+            // The main window makes the PLC once; this test's is made on its own rig file.
+            Form_Main.AutoDevice_PLC?.Disconnect();
+            Form_Main.AutoDevice_PLC = null;
+            try
+            {
+                using (Form_Main main = new Form_Main(false))
+                {
+                    Tab_Equipment page = Page<Tab_Equipment>(main, "_tab_Equipment");
+                    Assert.Equal(Field<string>(page, "str_Connected"), Field<Label>(page, "label_state").Text);
+
+                    // The correction page handles the rig's commands while it is shown.
+                    Tab_Correct correct = Page<Tab_Correct>(main, "_tabCorrect");
+                    Nova.Correct.AutoEquipmentMoudle.PLCStation plc = (Nova.Correct.AutoEquipmentMoudle.PLCStation)Form_Main.AutoDevice_PLC;
+                    Run(() => File.AppendAllText(rig, "CONFIRM\nPOSITION\n"), () => plc.SentCommands.Count > 0);
+
+                    Assert.Equal(new[] { Nova.Correct.AutoEquipmentMoudle.CmdResult.ACK }, plc.SentCommands.ToArray());
+                    Assert.Equal(new[] { Nova.Correct.AutoEquipmentMoudle.CmdResult.CONFIRM }, Field<List<Nova.Correct.AutoEquipmentMoudle.CmdResult>>(correct, "m_ProcedureStore").ToArray());
+                }
+            }
+            finally
+            {
+                Form_Main.AutoDevice_PLC?.Disconnect();
+                Form_Main.AutoDevice_PLC = null;
+                Environment.SetEnvironmentVariable("StandIn_PLC_File", null);
+                File.Delete(rig);
+            }
+        }
+
+        [Fact]
         public void ConnectingTheControllerOrTheCameraStopsAtTheLicenceCheck()
         {
             string db = Path.Combine(Path.GetTempPath(), "DevicesTests-" + Guid.NewGuid().ToString("N") + ".db");

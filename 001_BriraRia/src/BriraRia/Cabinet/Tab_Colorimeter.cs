@@ -44,7 +44,8 @@ namespace BriraRia.Cabinet
         }
 
         /// <summary>
-        /// true: shows the port of the colorimeter; false (the default): takes the chosen port over.
+        /// true: shows the port of the colorimeter; false (the default): takes the chosen port over and
+        /// opens the colorimeter on it.
         /// </summary>
         public void SetCurLightGunCfg(bool isLoadFromBindingsObject = false)
         {
@@ -57,6 +58,7 @@ namespace BriraRia.Cabinet
             else if (this.comboBox_portNames.Text != "")
             {
                 Form_Main.LightgunManager.ComName = this.comboBox_portNames.Text;
+                Form_Main.LightgunManager.Connect();
                 if (OriginalGunChangedEvent != null)
                 {
                     OriginalGunChangedEvent(this, EventArgs.Empty);

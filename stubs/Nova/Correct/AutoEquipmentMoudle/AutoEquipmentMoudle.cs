@@ -144,6 +144,15 @@ namespace Nova.Correct.AutoEquipmentMoudle
         private LineFeed _feed;
         private CmdResult _deviceCmd = CmdResult.None;
 
+        /// <summary>
+        /// The program opens no link to the rig itself: the station opens it when it is made, as a
+        /// PLC on the port it is configured for.
+        /// </summary>
+        public PLCStation()
+        {
+            Connect("COM1");
+        }
+
         public event PCLProcessHandler.ComDataReceivedHandler DataReceivedEvent;
 
         public bool IsConnection
