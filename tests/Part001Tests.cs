@@ -389,6 +389,34 @@ namespace Tests
         }
 
         /// <summary>
+        /// The module correction and the clearing of differences, started with no controller
+        /// (its connection is refused for want of the licence) and no cabinet corrected: each
+        /// stops at once with its own message.
+        /// </summary>
+        [Fact]
+        public void ModuleCorrectionAndClearingDifferences_StopBeforeTheControllerOrACorrection()
+        {
+            Form_Main main = ShowMainWindow();
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_ModuleCorrect")));
+                Control moduleCorrect = Field(main, "_tabModuleCorrect");
+                Assert.Contains("LCT没有连接", WithPopUpsClosed(main, () => Click(Find<Control>(moduleCorrect, "btn_startCorrect"))));
+                Assert.Contains("校正系数为空", WithPopUpsClosed(main, () => Click(Find<Control>(moduleCorrect, "btn_saveToDatabase"))));
+                Assert.Empty(Form_Main.LCTCorrection.Shown);
+
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetModify")));
+                Control clearDifference = Field(main, "_tab_ClearDifference");
+                Assert.Contains("请先完成一个箱体的校正", WithPopUpsClosed(main, () => Click(Find<Control>(clearDifference, "crystalButton_ClearDifference"))));
+                Assert.Contains("请先进行消除差异", WithPopUpsClosed(main, () => Click(Find<Control>(clearDifference, "crystalButton_Ok"))));
+            }
+            finally
+            {
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
         /// Tab_Net's module-area wizard on a 128 x 64 screen of 32 x 16 modules: the module size,
         /// then the screen divided into areas of whole modules and shown on the screen with their
         /// numbers, then the module picked in the chosen area; the captured area is that module with
