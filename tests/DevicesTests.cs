@@ -333,6 +333,75 @@ namespace Tests
         }
 
         [Fact]
+        public void ACabinetThatIsNotGoodPlaysTheWarningAsTheSoundSettingSays()
+        {
+            string db = Path.Combine(Path.GetTempPath(), "DevicesTests-" + Guid.NewGuid().ToString("N") + ".db");
+            string wav = Path.ChangeExtension(db, ".wav");
+            File.WriteAllText(wav, "warning");
+            using (Form_Main main = new Form_Main(false))
+            {
+                CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+                SoundPlayType soundPlayType = paras.SoundPlayType;
+                SysInfo sysData = Form_Main.SysData;
+                string protocol;
+                long cols, rows;
+                AccessDatabaseType type;
+                Nova.Correct.WindowsMediaPlayer.Sound.Sound sound = null;
+                try
+                {
+                    // The page is shown before the project opens, as at the program's start.
+                    Tab_Correct correct = Page<Tab_Correct>(main, "_tabCorrect");
+                    Assert.Equal(CabinetDBOperateResType.OperateOK, Form_Main.DBOperation.CreatDatabase(db, "<sqlite-password>", "hall", 1024, 768, 10, AccessDatabaseType.Cabinet));
+                    Form_Main.DBOperation.LoadDatabase(db, "<sqlite-password>", out protocol, out cols, out rows, out type);
+                    Form_Main.SysData = new SysInfo();
+                    sound = Field<Nova.Correct.WindowsMediaPlayer.Sound.Sound>(correct, "_soundPlayer");
+                    // The correction's manager holds the measured (standard) and target primaries.
+                    Nova.Correct.CorrectProcess.CabCorrectProcessManage manage = new Nova.Correct.CorrectProcess.CabCorrectProcessManage(null);
+                    SetField(correct, "_correctProcessManage", manage);
+                    Nova.Correct.Base.CIEValue red = new Nova.Correct.Base.CIEValue { x = 0.69, y = 0.30, z = 0.01, XYZ = 100 };
+                    Nova.Correct.Base.CIEValue green = new Nova.Correct.Base.CIEValue { x = 0.17, y = 0.72, z = 0.11, XYZ = 300 };
+                    Nova.Correct.Base.CIEValue blue = new Nova.Correct.Base.CIEValue { x = 0.14, y = 0.05, z = 0.81, XYZ = 200 };
+                    manage.ZoneCorrectInfo.RLedCIEStan = manage.ZoneCorrectInfo.RLedCIEAim = red;
+                    manage.ZoneCorrectInfo.GLedCIEStan = manage.ZoneCorrectInfo.GLedCIEAim = green;
+                    manage.ZoneCorrectInfo.BLedCIEStan = manage.ZoneCorrectInfo.BLedCIEAim = blue;
+                    Form_Main.SysData.WariningFilePath = wav;
+                    MethodInfo checkAndSave = typeof(Tab_Correct).GetMethod("CheckAndSaveCabinetState", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                    // A cabinet that reaches its targets is Good: no warning.
+                    paras.SoundPlayType = SoundPlayType.Once;
+                    checkAndSave.Invoke(correct, new object[] { "C1" });
+                    Assert.Empty(sound.Played);
+
+                    // A red target twice as bright as the red measured is out of reach.
+                    red.XYZ = 200;
+                    manage.ZoneCorrectInfo.RLedCIEAim = red;
+                    foreach (SoundPlayType play in new[] { SoundPlayType.Once, SoundPlayType.Continue, SoundPlayType.Close })
+                    {
+                        sound.Stop();
+                        sound.Played.Clear();
+                        sound.IsLoop = false;
+                        paras.SoundPlayType = play;
+                        checkAndSave.Invoke(correct, new object[] { "C1" });
+                        Assert.Equal(play == SoundPlayType.Close ? new string[0] : new[] { wav }, sound.Played.ToArray());
+                        Assert.Equal(play == SoundPlayType.Continue, sound.IsLoop);
+                    }
+                }
+                finally
+                {
+                    if (sound != null)
+                    {
+                        sound.Stop();
+                    }
+                    paras.SoundPlayType = soundPlayType;
+                    Form_Main.SysData = sysData;
+                    Form_Main.DBOperation.CloseDatabase();
+                    File.Delete(db);
+                    File.Delete(wav);
+                }
+            }
+        }
+
+        [Fact]
         public void TheToolButtonsStartEachOutsideToolWithItsArguments()
         {
             // Form_Main starts the tools from beside the program that runs it, here the tests'
