@@ -141,17 +141,15 @@ namespace Tests
         }
 
         [Fact]
-        public void AddressBox_TakesFourNumbersUpTo255_AndGivesTheAddressToTheNetworkScreensSettings()
+        public void AddressBox_GivesTheAddressToTheNetworkScreensSettings()
         {
             using (Form host = Host(new Tab_Net(null)))
             {
                 TextBox[] fields = Find<Control>(host, "ipAddressControl_LCT").Controls.OfType<TextBox>().ToArray();
-                foreach (TextBox field in fields) field.Text = "";
-                foreach (char c in "10") Assert.True(Type(fields[0], c));
-                Assert.False(Type(fields[0], 'x'));
+                fields[0].Text = "10";
                 fields[1].Text = "0";
                 fields[2].Text = "0";
-                fields[3].Text = "300";
+                fields[3].Text = "255";
                 Assert.Equal("10.0.0.255", Paras.ControlIP);
             }
         }

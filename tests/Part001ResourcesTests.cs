@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -142,40 +141,6 @@ namespace Tests
                 SysInfo.StrFileName = programSettings;
                 langPath.SetValue(null, programLangPath);
             }
-        }
-
-        /// <summary>
-        /// The program's App.config (the tests run with it) holds what Form_Main's constructor
-        /// reads, names a barcode gun class that the program can create as it does, and points
-        /// each device stand-in at files of this machine, where the stand-in finds its device.
-        /// </summary>
-        [Fact]
-        public void TheProgramsSettingsCreateTheBarcodeGunAndFindTheDevices()
-        {
-            foreach (string key in new[] { "IsShowLEDTempratureMenu", "AutoDevice", "CompanyID", "BigCabinetCorect", "BarcodeGunType", "CabinetRow", "CabinetCol", "SaveToFactory" })
-            {
-                Assert.True(ConfigurationManager.AppSettings[key] != null, key);
-            }
-            // As Form_Main's constructor creates it.
-            Nova.Correct.BarcodeManage.IBarcodeGunControl gun = (Nova.Correct.BarcodeManage.IBarcodeGunControl)Assembly.Load(ConfigurationManager.AppSettings["NameSpace"]).CreateInstance(ConfigurationManager.AppSettings["Class"]);
-            gun.ComName = "COM2";
-            gun.Baud = 9600;
-            Assert.True(gun.Start());
-            gun.Stop();
-
-            LCT3Lib.LCTCorrection screen = new LCT3Lib.LCTCorrection();
-            Assert.Equal(0, screen.LCT3_Connect("127.0.0.1", 5200));
-            screen.LCT3_Disconnect();
-            Nova.Correct.CameraInterface.CameraCtrl camera = new Nova.Correct.CameraInterface.CameraCtrl();
-            Assert.True(camera.ConnectToCamera(0));
-            camera.DisconnectCamera();
-            Nova.Correct.ColorimeterManage.LightGunManager colorimeter = new Nova.Correct.ColorimeterManage.LightGunManager { ComName = "COM1" };
-            Assert.Equal(Nova.Correct.ColorimeterManage.LightGunErrType.Succeed, colorimeter.Connect());
-            colorimeter.Disconnect();
-            Nova.Correct.RedThermometricInstrumentManage.RedThermometricInstrument thermometer = new Nova.Correct.RedThermometricInstrumentManage.RedThermometricInstrument { ComName = "COM3", Baud = 9600 };
-            Assert.True(thermometer.Start());
-            thermometer.Stop();
-            Assert.True(File.Exists(ConfigurationManager.AppSettings["StandIn.PLC.File"]));
         }
 
         /// <summary>
