@@ -209,8 +209,8 @@ namespace Nova.CabinetDatabaseManager
                 if (result == false)
                 {
                     // The error enum's name is shown only for a real error. A false result with
-                    // OK returns silently.
-                    if (errorTypeRef != EdgeXmlManager.EdgeManagerErrorType.OK)
+                    // NoError returns silently.
+                    if (errorTypeRef != EdgeXmlManager.EdgeManagerErrorType.NoError)
                     {
                         ShowMessage(errorTypeRef.ToString(), str_Tips);
                     }

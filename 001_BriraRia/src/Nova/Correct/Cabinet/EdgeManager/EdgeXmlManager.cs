@@ -14,6 +14,7 @@ namespace Nova.Correct.Cabinet.EdgeManager
         public enum EdgeManagerErrorType
         {
             OK,
+            NoError = OK,
             NameExisted,
             NameNotExisted,
             FileError
