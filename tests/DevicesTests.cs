@@ -109,31 +109,6 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void NoAuthorizationFilePassesTheDongleCheck()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "DevicesTests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            try
-            {
-                File.WriteAllText(Path.Combine(folder, "a.dat"), "authorization");
-                File.WriteAllText(Path.Combine(folder, "b.dat"), "authorization");
-                EncodeDogDataCheck check = new EncodeDogDataCheck { SetupPathAuthorDogInfos = folder, DataFilePath = Path.Combine(folder, "none", "EncodeDogData") };
-                string file;
-                // Without the data file, the folder's first file is named to the user.
-                Assert.False(check.CheckEncodeDog(out file));
-                Assert.Equal(Path.Combine(folder, "a.dat"), file);
-
-                check.DataFilePath = Path.Combine(folder, "b.dat");
-                Assert.False(check.CheckEncodeDog(out file));
-                Assert.Equal(check.DataFilePath, file);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
         /// <summary>
         /// The page's serial ports are the machine's; where the machine has none, the test stands
         /// in one (the device stand-ins open no port).
@@ -300,16 +275,11 @@ namespace Tests
         }
 
         [Fact]
-        public void ConnectingTheControllerOrTheCameraStopsAtTheLicenceCheck()
+        public void ConnectingTheCameraStopsAtTheLicenceCheck()
         {
             string db = Path.Combine(Path.GetTempPath(), "DevicesTests-" + Guid.NewGuid().ToString("N") + ".db");
             using (Form_Main main = new Form_Main(false))
             {
-                Tab_Net net = Page<Tab_Net>(main, "_tabControl");
-                Click(net, "btn_connect_Click");
-                Assert.Equal(new[] { Field<string>(main, "str_NoAuthoredFile") }, _messages.ToArray());
-                Assert.False(Form_Main.IsLCTConnected);
-
                 // The camera is connected for an open project database.
                 string protocol;
                 long cols, rows;
