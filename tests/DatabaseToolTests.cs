@@ -149,12 +149,16 @@ namespace Tests
                     }
                     else if (open.GetType().FullName.Contains("CommonDialog"))
                     {
-                        // A file dialog takes the name; a folder dialog keeps the folder that the
-                        // test chose before it opened.
+                        // A file dialog takes the name; a folder dialog takes it as its folder,
+                        // or keeps the folder that the test chose before it opened.
                         ComboBox name = open.Controls.OfType<ComboBox>().ElementAtOrDefault(1);
                         if (name != null)
                         {
                             name.Text = fileName;
+                        }
+                        else if (fileName != null)
+                        {
+                            Get<FolderBrowserDialog>(open, "owner").SelectedPath = fileName;
                         }
                         ((Button)open.AcceptButton).PerformClick();
                     }
@@ -361,6 +365,22 @@ namespace Tests
                     Directory.Delete(lan, true);
                 }
             }
+        }
+
+        [Fact]
+        public void AFolderListsEachOfItsDatabasesOnceWithItsOwnCabinets()
+        {
+            string folder = Path.Combine(_dir, "site");
+            Directory.CreateDirectory(folder);
+            string south = CreateProjectIn(folder, "south", "S1");
+            string hall = CreateProjectIn(folder, "hall", "H1", "H2");
+            FormMain form = Start("");
+            Click("ToolStripMenuItem_AddFolder_Click", DialogResult.OK, folder);
+            Dictionary<string, string[]> listed = Get<ListView>(form, "listView_DatabaseInfo").Items.Cast<ListViewItem>()
+                .Select(i => (CommonDataType.DBInfo)i.Tag).ToDictionary(i => i.path, i => i.cabinetsVSPath.Keys.OrderBy(k => k).ToArray());
+            Assert.Equal(new[] { hall, south }, listed.Keys.OrderBy(k => k).ToArray());
+            Assert.Equal(new[] { "H1", "H2" }, listed[hall]);
+            Assert.Equal(new[] { "S1" }, listed[south]);
         }
 
         [Fact]

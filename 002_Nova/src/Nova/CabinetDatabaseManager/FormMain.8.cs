@@ -627,7 +627,6 @@ namespace Nova.CabinetDatabaseManager
         {
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");
             List<CommonDataType.DBInfo> myDBInfo = new List<CommonDataType.DBInfo>();
-            CommonDataType.DBInfo info = new CommonDataType.DBInfo();
             // arraylist is reset before each scan because GetSubDir only ever appends.
             arraylist = new List<string>();
             List<string> AllPaths = GetSubDir(folderPath, true);
@@ -651,7 +650,7 @@ namespace Nova.CabinetDatabaseManager
                     }
                     if (!flag)
                     { 
-                        var resFlag = GetOneDBInfo(info, each, out var tinfo);
+                        var resFlag = GetOneDBInfo(new CommonDataType.DBInfo(), each, out var tinfo);
                         if (resFlag == CabinetDBOperateResType.SUCCESS) { myDBInfo.Add(tinfo); }
                         else { notCabinet.Add(each); }
                     }
@@ -672,7 +671,7 @@ namespace Nova.CabinetDatabaseManager
                 }
                 if (!flag)
                 {
-                        var resFlag = GetOneDBInfo(info, each, out var tinfo);
+                        var resFlag = GetOneDBInfo(new CommonDataType.DBInfo(), each, out var tinfo);
                         if (resFlag == CabinetDBOperateResType.SUCCESS) { myDBInfo.Add(tinfo); }
                         else { notCabinet.Add(each); }
                     }
@@ -708,7 +707,7 @@ namespace Nova.CabinetDatabaseManager
                     }
                     if (!subFlags)
                     {
-                            var resFlag = GetOneDBInfo(info, each, out var tinfo);
+                            var resFlag = GetOneDBInfo(new CommonDataType.DBInfo(), each, out var tinfo);
                             if (resFlag == CabinetDBOperateResType.SUCCESS) { myDBInfo.Add(tinfo); }
                             else { notCabinet.Add(each); }
                         }
