@@ -447,6 +447,22 @@ namespace Tests
                 return read;
             });
             Assert.Equal(2048 + 10, coefs[0]);
+            // A full merge: the measurements, curves and cabinet data come along.
+            Assert.True(Get<RadioButton>(form, "radioButton_MergeTotal").Checked);
+            Read(merged, db =>
+            {
+                CIE_XYZ red, green, blue;
+                CorrectModeType mode;
+                Assert.Equal(CabinetDBOperateResType.OK, db.ReadCabMeasValues("W2", out red, out green, out blue, out mode));
+                Assert.Equal(301, red.Lum);
+                Dictionary<string, CabinetPixelLum[]> measures;
+                Assert.Equal(CabinetDBOperateResType.OK, db.ReadCabMeasures(new[] { "W2" }, 4, 2, out measures));
+                double[] curve, g, b;
+                bool r1, g1, b1;
+                Assert.Equal(CabinetDBOperateResType.OK, db.GetCurve("W2", out curve, out g, out b, out r1, out g1, out b1));
+                Assert.Equal(100, curve[0]);
+                return 0;
+            });
         }
 
         [Fact]

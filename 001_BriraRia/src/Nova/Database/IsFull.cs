@@ -10,7 +10,7 @@ namespace Nova.Database
         Null = None,
         /// <summary>A complete database of a whole screen.</summary>
         Full = 1,
-        IsFull = Full, true_ = Full, All = Full, 整屏 = Full, FullFactoryTest = Full,
+        IsFull = Full, true_ = Full, All = Full, 整屏 = Full,
         /// <summary>Complete, shown as Full.</summary>
         Complete = 2,
         /// <summary>Coefficients only.</summary>
@@ -32,5 +32,7 @@ namespace Nova.Database
         /// <summary>Base data with coefficients.</summary>
         BaseData = 9,
         CoefBase = BaseData,
+        /// <summary>A full database of a factory test, merged by coefficients only.</summary>
+        FullFactoryTest = 10,
     }
 }
