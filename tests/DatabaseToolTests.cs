@@ -479,12 +479,21 @@ namespace Tests
             Click("button_DeleteCabinet_Click", DialogResult.Yes);
 
             Assert.Equal(Get<string>(form, "str_DeleteOK"), _messages.Last());
-            Assert.Equal(CabinetDBOperateResType.NoData, Read(db, d =>
+            Assert.Equal(new[] { CabinetDBOperateResType.NoData, CabinetDBOperateResType.NoData, CabinetDBOperateResType.NoData }, Read(db, d =>
             {
                 ushort[] coefs;
-                return d.GetCoefByCabinetName("C2", 4, 2, out coefs);
+                CIE_XYZ red, green, blue;
+                CorrectModeType mode;
+                Dictionary<string, CabinetPixelLum[]> measures;
+                return new[] { d.GetCoefByCabinetName("C2", 4, 2, out coefs), d.ReadCabMeasValues("C2", out red, out green, out blue, out mode), d.ReadCabMeasures(new[] { "C2" }, 4, 2, out measures) };
             }));
             Assert.Empty(Get<DataGridView>(form, "dataGridView_SearchResult").Rows);
+            Assert.Equal("1", Get<Label>(form, "label_CabTotalNum").Text);
+            Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.ToArray());
+
+            // Loaded again, the database holds C1 alone.
+            _form.Dispose();
+            form = Start(db);
             Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.ToArray());
         }
 

@@ -473,14 +473,13 @@ namespace Nova.Database
             });
         }
 
+        /// <summary>
+        /// Removes the cabinet from the file, as the database tool's delete and its merge (which
+        /// removes a clashing cabinet before it adds the other one) take it.
+        /// </summary>
         public CabinetDBOperateResType DeleteCabinetCoef(string cabinetName)
         {
-            return Write(delegate
-            {
-                Exec("DELETE FROM Coefficient WHERE CabinetName = ?", cabinetName);
-                Exec("UPDATE Cabinet SET CompleteRatio = ? WHERE CabinetName = ?", 0.0, cabinetName);
-                return CabinetDBOperateResType.Success;
-            });
+            return DeleteCabinetInfo(cabinetName);
         }
 
         public CabinetDBOperateResType ModifyCabinetName(string oldName, string newName)
