@@ -649,6 +649,22 @@ namespace Tests
             Assert.Equal((ushort)((2048 + 10) * 0.9), saved[0]);
             Assert.Equal(2048 + 10, saved[4]);
             Assert.Equal(2048 + 10 + 1, saved[9 + 8]);
+
+            // Green at 110% next starts from the red just saved.
+            _messages.Clear();
+            Get<RadioButton>(form, "radioButton_TotalGreen").Checked = true;
+            slider.Value = 30;
+            typeof(FormMain).GetMethod("trackBar1_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { slider, EventArgs.Empty });
+            Click("button_TotalSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            saved = Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C2", 4, 2, out read);
+                return read;
+            });
+            Assert.Equal((ushort)((2048 + 10) * 0.9), saved[0]);
+            Assert.Equal((ushort)((2048 + 10) * 1.1), saved[4]);
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace Nova.CabinetDatabaseManager
     {
         /// <summary>
         /// Writes one cabinet's edge-adjusted coefficients to its database, then mirrors them into
-        /// simCoefsDic and the simulation list and redraws.
+        /// simCoefsDic, the simulation list and the fine-tuned cabinet and redraws.
         /// </summary>
         private void TotalSave(object a)
         {
@@ -110,6 +110,11 @@ namespace Nova.CabinetDatabaseManager
                     simCabinetsList[j].Coef = updateEdge.Coef;
                     break;
                 }
+            }
+            // The next colour of this cabinet is scaled from what was saved here.
+            if (updateTotalInfo.CabinetName == updateName)
+            {
+                updateTotalInfo.Coef = updateEdge.Coef;
             }
             uC_Simulate1.Clear();
             uC_Simulate1.CopyCabinets(simCabinetsList);
