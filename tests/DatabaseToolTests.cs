@@ -675,14 +675,17 @@ namespace Tests
             ComboBox cabinet = Get<ComboBox>(form, "comboBox_LumCabinet");
             Assert.Equal(2, cabinet.Items.Count);
             Answer(() => cabinet.SelectedItem = "C2", DialogResult.OK);
+            // The histograms mark the cabinet's red, green and blue targets.
+            Assert.Equal(new double[] { 280, 560, 70 }, Get<double[]>(Get<UC_CabinetLumAnalysis>(form, "uC_CabinetLumAnalysis1"), "targetRGB"));
 
             string export = Path.Combine(_dir, "C2.xls");
             Click("button_LumExport_Click", DialogResult.OK, export);
             WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
-            // The red block first: the luminance measured at each LED (101, 102, ...), brought to
-            // the cabinet's average of 301.
+            // The red block first, 4 LEDs a row: the luminance measured at each LED (101, 102,
+            // ...), brought to the cabinet's average of 301.
             Assert.InRange(double.Parse(Cell(export, 0, 1, 0)), 101 * 301 / 112.5 * 0.95, 101 * 301 / 112.5 * 1.05);
-            Assert.True(double.Parse(Cell(export, 0, 1, 0)) < double.Parse(Cell(export, 0, 1, 1)));
+            Assert.True(double.Parse(Cell(export, 0, 1, 0)) < double.Parse(Cell(export, 0, 1, 3)));
+            Assert.True(double.Parse(Cell(export, 0, 1, 3)) < double.Parse(Cell(export, 0, 2, 0)));
         }
 
         [Fact]

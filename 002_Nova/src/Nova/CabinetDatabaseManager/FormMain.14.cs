@@ -397,7 +397,7 @@ namespace Nova.CabinetDatabaseManager
             ExportToExcel.ExportLumRGB lumRgb;
             int colCount;
             int rowCount;
-            CabinetDBOperateResType res = GetCabinetLumRGB(path, cabinetName, out lumRgb, out colCount, out rowCount);
+            CabinetDBOperateResType res = GetCabinetLumRGB(path, cabinetName, out lumRgb, out rowCount, out colCount);
 
             // The progress text is closed on this early return as well.
             if (res != CabinetDBOperateResType.Success)

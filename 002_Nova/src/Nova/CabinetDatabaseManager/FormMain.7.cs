@@ -446,7 +446,7 @@ namespace Nova.CabinetDatabaseManager
             //屏体校正目标亮度 [R, G, B]x
             double[] arrayAjustTargetLum = new double[3];
             Nova.Database.CIE_XYZ targetL, targetR, targetG, targetB;
-            ret = DBOper.ReadCabTargets(comboBox_LumCabinet.Text.Trim(), out targetL, out targetR, out targetG, out targetB, out correctMode);
+            ret = DBOper.ReadCabTargets(comboBox_LumCabinet.Text.Trim(), out targetR, out targetG, out targetB, out targetL, out correctMode);
             if (ret != Nova.Database.CabinetDBOperateResType.Successful)
             {
                 ShowMessage(str_GetLumFail, str_Tips);
