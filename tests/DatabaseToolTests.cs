@@ -321,6 +321,17 @@ namespace Tests
             Assert.True(Get<TabControl>(form, "tabControl_OperateInfo").TabPages[0].Enabled);
             Assert.Equal("2", Get<Label>(form, "label_CabTotalNum").Text);
             Assert.Empty(_messages);
+
+            // A project one of whose databases is gone is refused with the tool's own message.
+            _form.Dispose();
+            string project = Path.Combine(_dir, "hall.NCPro");
+            new Nova.Cabinet.ProjectManage.ProjectFile().CreateProjectFile(project, new Nova.Cabinet.ProjectManage.ProjectInfo
+            {
+                DataBasePath = _dir, LastDataBaseFile = db, DataBaseFiles = new[] { db, Path.Combine(_dir, "hall-2.db") }
+            });
+            form = Start(project, "en");
+            Assert.Equal(new[] { Get<string>(form, "str_NCProDelete") }, _messages);
+            Assert.Empty(Get<ListView>(form, "listView_DatabaseInfo").Items);
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace Nova.Database
         OverFlow = 8,
         /// <summary>Any other failure.</summary>
         Others = 9,
-        DB_READ_ERROR = Others, DatabaseReadFail = Others, projectError = Others, LicenseLostDisabled = Others,
+        DB_READ_ERROR = Others, DatabaseReadFail = Others, LicenseLostDisabled = Others,
         /// <summary>The cabinet's resolution is not valid.</summary>
         InvalidCabResolution = 10,
         CABCOLCOUNT_OR_CABROWCOUNT_ILLEGAL = InvalidCabResolution,
@@ -51,7 +51,8 @@ namespace Nova.Database
         IllegalDataBase = 13,
         /// <summary>A part of the database is missing.</summary>
         DataBaseElementLoss = 14,
-        /// <summary>The file does not exist.</summary>
+        /// <summary>The file does not exist (for a project, one of its databases).</summary>
         FileNotExisted = 15,
+        projectError = FileNotExisted,
     }
 }
