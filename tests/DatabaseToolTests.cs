@@ -423,6 +423,12 @@ namespace Tests
             WaitFor(() => Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Count == 2);
             Assert.Equal(new[] { "C1", "C2" }, Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Cast<object>().Select(o => o.ToString()).ToArray());
             Assert.NotNull(Get<PictureBox>(Get<UC_Simulate>(form, "uC_Simulate1"), "pictureBox_Simulate").Image);
+
+            // A database marked Coefs is not one of coefficients only (Coef): its tabs are filled too.
+            _form.Dispose();
+            string db = CreateProject("south", "S1", "S2");
+            Read(db, d => d.WriteScreenInfo("south", 2, 768, 1024, IsFull.Coefs));
+            SimulateAll(Start(db), 2);
         }
 
         [Fact]

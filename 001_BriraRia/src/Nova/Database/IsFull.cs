@@ -15,7 +15,7 @@ namespace Nova.Database
         Complete = 2,
         /// <summary>Coefficients only.</summary>
         Coef = 3,
-        CoefOnly = Coef, Coefs = Coef,
+        CoefOnly = Coef,
         /// <summary>Merged from several databases.</summary>
         Merge = 4,
         /// <summary>Incomplete.</summary>
@@ -34,5 +34,7 @@ namespace Nova.Database
         CoefBase = BaseData,
         /// <summary>A full database of a factory test, merged by coefficients only.</summary>
         FullFactoryTest = 10,
+        /// <summary>Taken as BaseData by the database tool's simulation, which passes Coef databases by.</summary>
+        Coefs = 11,
     }
 }
