@@ -428,10 +428,10 @@ namespace Nova.CabinetDatabaseManager
                                     //增加当前箱体
                                     double time;
                                     TargetAccesser.AddNewCabinetInfo(modifyName, AllCabs[i].Cols, AllCabs[i].Rows, DateTime.Now, str_CabinetMange, out time);
-                                    TargetAccesser.WriteCabCoefficients(modifyName, cabinetInfo.BegPixCol, cabinetInfo.BegPixRow, cabinetInfo.EndPixCol, cabinetInfo.EndPixRow, cabinetInfo.Coefficients);
-                                    // Cleared so that the loop below waits for the
-                                    // coefficient-write completion handler.
+                                    // Cleared before the write starts, so that the loop below waits
+                                    // for this write's completion handler.
                                     _isWriteOK = false;
+                                    TargetAccesser.WriteCabCoefficients(modifyName, cabinetInfo.BegPixCol, cabinetInfo.BegPixRow, cabinetInfo.EndPixCol, cabinetInfo.EndPixRow, cabinetInfo.Coefficients);
                                     while (!_isWriteOK)
                                     {
                                         Application.DoEvents();
