@@ -417,6 +417,26 @@ namespace Tests
         }
 
         /// <summary>
+        /// The navigation bar as the program starts: only the preparation group is unfolded, and
+        /// every group lies within the window.
+        /// </summary>
+        [Fact]
+        public void NavigationBar_StartsWithOnlyPreparationUnfoldedAndFitsTheWindow()
+        {
+            Form_Main main = ShowMainWindow();
+            try
+            {
+                Nova.Control.ToolBar.ToolBarContainer bar = ((Nova.Control.ToolBar.NavigateToolBar)Field(main, "navigateToolBar1")).toolBarContainer;
+                Assert.Equal(new[] { Field(main, "navigatePanel_correctPrepare") }, bar.PanelCollection.Where(p => !p.PanelFold));
+                Assert.All(bar.PanelCollection, p => Assert.InRange(p.Right, 1, bar.ClientSize.Width));
+            }
+            finally
+            {
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
         /// Tab_Net's module-area wizard on a 128 x 64 screen of 32 x 16 modules: the module size,
         /// then the screen divided into areas of whole modules and shown on the screen with their
         /// numbers, then the module picked in the chosen area; the captured area is that module with

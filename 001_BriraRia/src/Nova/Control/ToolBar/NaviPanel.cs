@@ -9,7 +9,7 @@ namespace Nova.Control.ToolBar
     /// <summary>
     /// A group of the navigation bar: a main button (Image above Text) at the left, in
     /// MainButtonRect, and, while the group is unfolded (PanelFold false), its child buttons in a
-    /// row to the right of it. A click on the main button folds or unfolds the group. The child
+    /// row to the right of it. A group starts folded; a click on the main button folds or unfolds it. The child
     /// buttons are those in childBtnCollection: a ChildButton added to Controls joins it, and
     /// adding or removing one there shows or takes away its button. Other controls (such as a
     /// status strip) keep their own docking.
@@ -23,7 +23,7 @@ namespace Nova.Control.ToolBar
         private Color _textColor = Color.Black;
         private Rectangle _backgroundPaintLimit = Rectangle.Empty;
         private Rectangle _mainButtonRect = Rectangle.Empty;
-        private bool _panelFold;
+        private bool _panelFold = true;
         private bool _isSelectPanel;
         private bool _isMouseInMain;
 
