@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -432,6 +433,53 @@ namespace Tests
             }
             finally
             {
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
+        /// The display-control screen's advanced window, opened once the controller has told the
+        /// screen's size: OK saves the cabinet tiling in the program's configuration file, and the
+        /// next start takes it from there.
+        /// </summary>
+        [Fact]
+        public void CabinetAdvanceSetting_SavesTheTilingForTheNextStart()
+        {
+            Form_Main main = ShowMainWindow();
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            int[] tiling = { paras.CabinetRow, paras.CabinetCol };
+            string file = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+            byte[] settings = File.ReadAllBytes(file);
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_cabninetCtrl")));
+                Control advanced = Find<Control>(Field(main, "_tabControl"), "crystalButton_CabinetAdvanceSetting");
+                // What the connect button does once the licence check has passed.
+                Assert.Equal(0, Form_Main.LCTCorrection.LCT3_Connect("127.0.0.1", 5200));
+                Assert.Equal(0, Form_Main.LCTCorrection.LCT3_GetDisplayCount());
+                for (int i = 0; i < 100 && !advanced.Enabled; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.True(advanced.Enabled);
+                WithPopUpsClosed(main, () => Click(advanced), form =>
+                {
+                    if (!(form is frmCabinetAdvanceSetting)) return false;
+                    Find<NumericUpDown>(form, "numericUpDown_CabinetRowsCount").Value = 3;
+                    Find<NumericUpDown>(form, "numericUpDown_CabinetColsCount").Value = 2;
+                    Click(Find<Control>(form, "btn_ok"));
+                    return true;
+                });
+                KeyValueConfigurationCollection saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+                Assert.Equal(new[] { "3", "2" }, new[] { saved["CabinetRow"].Value, saved["CabinetCol"].Value });
+            }
+            finally
+            {
+                File.WriteAllBytes(file, settings);
+                paras.CabinetRow = tiling[0];
+                paras.CabinetCol = tiling[1];
+                SharedController.Disconnect();
                 PutAway(main);
             }
         }

@@ -130,10 +130,12 @@ namespace BriraRia.Cabinet
             ((CabinetParasData)Form_Main.BindingParas.List[0]).CabinetCol = (int)numericUpDown_CabinetColsCount.Value;
             ((CabinetParasData)Form_Main.BindingParas.List[0]).CabinetRow = (int)numericUpDown_CabinetRowsCount.Value;
 
-            // The tiling counts, limited to 1–5 by the controls, are also written to AppSettings
-            // under CabinetRow and CabinetCol.
-            ConfigurationManager.AppSettings["CabinetRow"] = numericUpDown_CabinetRowsCount.Value.ToString();
-            ConfigurationManager.AppSettings["CabinetCol"] = numericUpDown_CabinetColsCount.Value.ToString();
+            // The tiling counts, limited to 1–5 by the controls, are also saved in the program's
+            // configuration file under CabinetRow and CabinetCol, which Form_Main reads at start.
+            System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings["CabinetRow"].Value = numericUpDown_CabinetRowsCount.Value.ToString();
+            config.AppSettings.Settings["CabinetCol"].Value = numericUpDown_CabinetColsCount.Value.ToString();
+            config.Save();
             this.Close();
         }
         #endregion
