@@ -105,6 +105,21 @@ namespace Tests
             WithPopUpsClosed(main, main.Dispose);
         }
 
+        /// <summary>
+        /// Closes the project a test opened, and the recheck list that it showed beside the main
+        /// window, then puts the main window away.
+        /// </summary>
+        private static void CloseProjectAndPutAway(Form_Main main)
+        {
+            Form_Main.FileBackup.StopBackupFile();
+            Form_Main.DBOperation.CloseDatabase();
+            if (Form_Main.frmRecorrect != null)
+            {
+                Form_Main.frmRecorrect.Dispose();
+            }
+            PutAway(main);
+        }
+
         private static Control Field(Form_Main main, string name)
         {
             return (Control)typeof(Form_Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(main);
@@ -216,14 +231,7 @@ namespace Tests
             finally
             {
                 Form_Main.SysData.StrDefaultPath = defaultPath;
-                Form_Main.FileBackup.StopBackupFile();
-                Form_Main.DBOperation.CloseDatabase();
-                // The recheck list that the open project showed beside the main window.
-                if (Form_Main.frmRecorrect != null)
-                {
-                    Form_Main.frmRecorrect.Dispose();
-                }
-                PutAway(main);
+                CloseProjectAndPutAway(main);
                 try { Directory.Delete(dir, true); } catch (IOException) { }
             }
         }
@@ -481,6 +489,74 @@ namespace Tests
                 paras.CabinetCol = tiling[1];
                 SharedController.Disconnect();
                 PutAway(main);
+            }
+        }
+
+        /// <summary>
+        /// The difference page's advanced settings, with a project open: what OK takes is saved in
+        /// the project when the operator leaves the page, and the project opened again by a
+        /// program that holds the defaults (a new start) shows it.
+        /// </summary>
+        [Fact]
+        public void ClearDifferenceSettings_AreShownAgainWhenTheProjectIsOpenedAgain()
+        {
+            Form_Main main = ShowMainWindow();
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            ClearDifferenceConfig config = paras.ClearDifferenceConfig;
+            string dir = Path.Combine(Path.GetTempPath(), "Part001Tests-" + Guid.NewGuid().ToString("N"));
+            string db = Path.Combine(dir, "Hall.db");
+            Directory.CreateDirectory(dir);
+            Assert.Equal(Nova.Database.CabinetDBOperateResType.OperateOK, Form_Main.DBOperation.CreatDatabase(db, Form_Main.SqlitePassword, "Hall", 64, 32, 4, Nova.Database.AccessDatabaseType.Cabinet));
+            Form_Main.DBOperation.CloseDatabase();
+            // The open button's file dialog (Mono's) takes the project's file; a question is answered yes.
+            Func<Form, bool> open = form =>
+            {
+                if (form is Nova.Windows.Forms.CustomMessageBox) form.DialogResult = DialogResult.Yes;
+                if (form.GetType().Name != "DialogForm") return form is Nova.Windows.Forms.CustomMessageBox;
+                object dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = db;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                return true;
+            };
+            Func<Form, NumericUpDown> times = form => Find<NumericUpDown>(form, "numericUpDown_times");
+            // Every main window's first page listens for the project's shared parameters; the
+            // program makes one, the tests many: only this window's page hears them.
+            typeof(PublicParamData).GetField("LoadPublicParamDataEvent", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form_Main.PublicParamData,
+                Delegate.CreateDelegate(typeof(LoadPublicParamDataEventHandler), Field(main, "_tabCreatDB"), "PublicParamData_LoadPublicParamDataEvent"));
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
+                WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCreatDB"), "btn_openDatabase")), open);
+                Assert.Equal(db, Form_Main.DbName);
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetModify")));
+                Control setting = Find<Control>(Field(main, "_tab_ClearDifference"), "childButton_HighSetting");
+                WithPopUpsClosed(main, () => Click(setting), form =>
+                {
+                    if (!(form is frm_ClearDifferenceConfig)) return false;
+                    times(form).Value = 4;
+                    Click(Find<Button>(form, "btn_ok"));
+                    return true;
+                });
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
+
+                paras.ClearDifferenceConfig = new ClearDifferenceConfig();
+                WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCreatDB"), "btn_openDatabase")), open);
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetModify")));
+                decimal shown = 0;
+                WithPopUpsClosed(main, () => Click(setting), form =>
+                {
+                    if (!(form is frm_ClearDifferenceConfig)) return false;
+                    shown = times(form).Value;
+                    form.Close();
+                    return true;
+                });
+                Assert.Equal(4, shown);
+            }
+            finally
+            {
+                paras.ClearDifferenceConfig = config;
+                CloseProjectAndPutAway(main);
+                try { Directory.Delete(dir, true); } catch (IOException) { }
             }
         }
 

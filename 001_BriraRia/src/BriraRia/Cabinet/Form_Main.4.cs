@@ -295,6 +295,9 @@ namespace BriraRia.Cabinet
             paraCopy.BAmendModuleDifference = NewObject.BAmendModuleDifference;
             paraCopy.AmendModuleCol = NewObject.AmendModuleCol;
             paraCopy.AmendMoudleRow = NewObject.AmendMoudleRow;
+            paraCopy.ResultDifferenceMatrix = NewObject.ResultDifferenceMatrix;
+            paraCopy.IsUseDifferenceCoef = NewObject.IsUseDifferenceCoef;
+            paraCopy.ClearDifferenceConfig = NewObject.ClearDifferenceConfig;
 
 
         }
