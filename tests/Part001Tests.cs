@@ -120,6 +120,40 @@ namespace Tests
             PutAway(main);
         }
 
+        /// <summary>
+        /// A new project database in the folder dir, to open with OpenProject. Every main window's
+        /// first page listens for the shared parameters that an opened project loads; the program
+        /// makes one main window, the tests many: only main's page is left to hear them.
+        /// </summary>
+        private static string NewProjectDatabase(Form_Main main, string dir)
+        {
+            string db = Path.Combine(dir, "Hall.db");
+            Directory.CreateDirectory(dir);
+            Assert.Equal(Nova.Database.CabinetDBOperateResType.OperateOK, Form_Main.DBOperation.CreatDatabase(db, Form_Main.SqlitePassword, "Hall", 64, 32, 4, Nova.Database.AccessDatabaseType.Cabinet));
+            Form_Main.DBOperation.CloseDatabase();
+            typeof(PublicParamData).GetField("LoadPublicParamDataEvent", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form_Main.PublicParamData,
+                Delegate.CreateDelegate(typeof(LoadPublicParamDataEventHandler), Field(main, "_tabCreatDB"), "PublicParamData_LoadPublicParamDataEvent"));
+            return db;
+        }
+
+        /// <summary>
+        /// Opens the project database db with the preparation page's open button: its file dialog
+        /// (Mono's) takes the file, and each question on the way is answered with its first button.
+        /// </summary>
+        private static void OpenProject(Form_Main main, string db)
+        {
+            WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCreatDB"), "btn_openDatabase")), form =>
+            {
+                if (form is Nova.Windows.Forms.CustomMessageBox) form.DialogResult = ((Button)form.AcceptButton).DialogResult;
+                if (form.GetType().Name != "DialogForm") return form is Nova.Windows.Forms.CustomMessageBox;
+                object dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = db;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                return true;
+            });
+            Assert.Equal(db, Form_Main.DbName);
+        }
+
         private static Control Field(Form_Main main, string name)
         {
             return (Control)typeof(Form_Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(main);
@@ -504,30 +538,12 @@ namespace Tests
             CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
             ClearDifferenceConfig config = paras.ClearDifferenceConfig;
             string dir = Path.Combine(Path.GetTempPath(), "Part001Tests-" + Guid.NewGuid().ToString("N"));
-            string db = Path.Combine(dir, "Hall.db");
-            Directory.CreateDirectory(dir);
-            Assert.Equal(Nova.Database.CabinetDBOperateResType.OperateOK, Form_Main.DBOperation.CreatDatabase(db, Form_Main.SqlitePassword, "Hall", 64, 32, 4, Nova.Database.AccessDatabaseType.Cabinet));
-            Form_Main.DBOperation.CloseDatabase();
-            // The open button's file dialog (Mono's) takes the project's file; a question is answered yes.
-            Func<Form, bool> open = form =>
-            {
-                if (form is Nova.Windows.Forms.CustomMessageBox) form.DialogResult = DialogResult.Yes;
-                if (form.GetType().Name != "DialogForm") return form is Nova.Windows.Forms.CustomMessageBox;
-                object dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = db;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
-                return true;
-            };
+            string db = NewProjectDatabase(main, dir);
             Func<Form, NumericUpDown> times = form => Find<NumericUpDown>(form, "numericUpDown_times");
-            // Every main window's first page listens for the project's shared parameters; the
-            // program makes one, the tests many: only this window's page hears them.
-            typeof(PublicParamData).GetField("LoadPublicParamDataEvent", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form_Main.PublicParamData,
-                Delegate.CreateDelegate(typeof(LoadPublicParamDataEventHandler), Field(main, "_tabCreatDB"), "PublicParamData_LoadPublicParamDataEvent"));
             try
             {
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
-                WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCreatDB"), "btn_openDatabase")), open);
-                Assert.Equal(db, Form_Main.DbName);
+                OpenProject(main, db);
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetModify")));
                 Control setting = Find<Control>(Field(main, "_tab_ClearDifference"), "childButton_HighSetting");
                 WithPopUpsClosed(main, () => Click(setting), form =>
@@ -540,7 +556,7 @@ namespace Tests
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
 
                 paras.ClearDifferenceConfig = new ClearDifferenceConfig();
-                WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCreatDB"), "btn_openDatabase")), open);
+                OpenProject(main, db);
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetModify")));
                 decimal shown = 0;
                 WithPopUpsClosed(main, () => Click(setting), form =>
@@ -555,6 +571,54 @@ namespace Tests
             finally
             {
                 paras.ClearDifferenceConfig = config;
+                CloseProjectAndPutAway(main);
+                try { Directory.Delete(dir, true); } catch (IOException) { }
+            }
+        }
+
+        /// <summary>
+        /// The thresholds window, typed open on the main window with a project open: it shows the
+        /// project's thresholds, and OK after one of them is changed stores that one and keeps the
+        /// others.
+        /// </summary>
+        [Fact]
+        public void Thresholds_ShowTheProjectsAndOKKeepsThoseNotChanged()
+        {
+            Form_Main main = ShowMainWindow();
+            string dir = Path.Combine(Path.GetTempPath(), "Part001Tests-" + Guid.NewGuid().ToString("N"));
+            string db = NewProjectDatabase(main, dir);
+            string[] boxes = { "textBox_ModMin", "textBox_ModMax", "textBox_AskewMin", "textBox_AskewMax", "textBox_NMSEMin", "textBox_NmseMax", "textBox_EdgeMin", "textBox_EdgeMax" };
+            string[] shown = null;
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
+                OpenProject(main, db);
+                WithPopUpsClosed(main, () =>
+                {
+                    foreach (char c in "briraria")
+                    {
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { new KeyPressEventArgs(c) });
+                    }
+                }, form =>
+                {
+                    if (form is Nova.Windows.Forms.CustomMessageBox) form.DialogResult = ((Button)form.AcceptButton).DialogResult;
+                    if (!(form is frmCorrectParams)) return form is Nova.Windows.Forms.CustomMessageBox;
+                    if (shown == null)
+                    {
+                        shown = boxes.Select(b => Find<TextBox>(form, b).Text).ToArray();
+                        Find<TextBox>(form, "textBox_ModMax").Text = "1.3";
+                        form.BeginInvoke((Action)(() => Click(Find<Control>(form, "btn_OK"))));
+                    }
+                    return true;
+                });
+                Assert.Equal(new[] { "0.8", "1.2", "0.9", "1.1", "0", "0.1", "0.8", "1.2" }, shown);
+                System.Collections.Generic.Dictionary<string, string> stored;
+                Form_Main.DBOperation.ReadConfig(out stored);
+                Assert.Equal(new[] { "0.8", "1.3", "0.9", "1.1", "0", "0.1", "0.8", "1.2" },
+                    new[] { "AthresholdMin", "AthresholdMax", "BthresholdMin", "BthresholdMax", "NMSELower", "NMSEHigh", "EdgeMin", "EdgeMax" }.Select(k => stored[k]));
+            }
+            finally
+            {
                 CloseProjectAndPutAway(main);
                 try { Directory.Delete(dir, true); } catch (IOException) { }
             }

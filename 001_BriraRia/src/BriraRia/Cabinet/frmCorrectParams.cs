@@ -94,7 +94,8 @@ namespace BriraRia.Cabinet
         }
 
         /// <summary>
-        /// Loads the window's texts and messages from the language file.
+        /// Loads the window's texts and messages from the language file, and shows the stored
+        /// thresholds under the keys that OK writes.
         /// </summary>
         private void frmCorrectParams_Load(object sender, EventArgs e)
         {
@@ -102,6 +103,14 @@ namespace BriraRia.Cabinet
             System.Collections.Hashtable infoTable;
             Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmCorrectParams_String", out infoTable);
             RefreshText(infoTable);
+            this.textBox_ModMin.Text = _configDic["AthresholdMin"];
+            this.textBox_ModMax.Text = _configDic["AthresholdMax"];
+            this.textBox_AskewMin.Text = _configDic["BthresholdMin"];
+            this.textBox_AskewMax.Text = _configDic["BthresholdMax"];
+            this.textBox_NMSEMin.Text = _configDic["NMSELower"];
+            this.textBox_NmseMax.Text = _configDic["NMSEHigh"];
+            this.textBox_EdgeMin.Text = _configDic["EdgeMin"];
+            this.textBox_EdgeMax.Text = _configDic["EdgeMax"];
         }
     }
 }
