@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -102,6 +103,55 @@ namespace Tests
             main.Hide();
             main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "Form_main_FormClosing");
             WithPopUpsClosed(main, main.Dispose);
+        }
+
+        /// <summary>
+        /// Closes the project a test opened, and the recheck list that it showed beside the main
+        /// window, then puts the main window away.
+        /// </summary>
+        private static void CloseProjectAndPutAway(Form_Main main)
+        {
+            Form_Main.FileBackup.StopBackupFile();
+            Form_Main.DBOperation.CloseDatabase();
+            if (Form_Main.frmRecorrect != null)
+            {
+                Form_Main.frmRecorrect.Dispose();
+            }
+            PutAway(main);
+        }
+
+        /// <summary>
+        /// A new project database in the folder dir, to open with OpenProject. Every main window's
+        /// first page listens for the shared parameters that an opened project loads; the program
+        /// makes one main window, the tests many: only main's page is left to hear them.
+        /// </summary>
+        private static string NewProjectDatabase(Form_Main main, string dir)
+        {
+            string db = Path.Combine(dir, "Hall.db");
+            Directory.CreateDirectory(dir);
+            Assert.Equal(Nova.Database.CabinetDBOperateResType.OperateOK, Form_Main.DBOperation.CreatDatabase(db, Form_Main.SqlitePassword, "Hall", 64, 32, 4, Nova.Database.AccessDatabaseType.Cabinet));
+            Form_Main.DBOperation.CloseDatabase();
+            typeof(PublicParamData).GetField("LoadPublicParamDataEvent", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form_Main.PublicParamData,
+                Delegate.CreateDelegate(typeof(LoadPublicParamDataEventHandler), Field(main, "_tabCreatDB"), "PublicParamData_LoadPublicParamDataEvent"));
+            return db;
+        }
+
+        /// <summary>
+        /// Opens the project database db with the preparation page's open button: its file dialog
+        /// (Mono's) takes the file, and each question on the way is answered with its first button.
+        /// </summary>
+        private static void OpenProject(Form_Main main, string db)
+        {
+            WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCreatDB"), "btn_openDatabase")), form =>
+            {
+                if (form is Nova.Windows.Forms.CustomMessageBox) form.DialogResult = ((Button)form.AcceptButton).DialogResult;
+                if (form.GetType().Name != "DialogForm") return form is Nova.Windows.Forms.CustomMessageBox;
+                object dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = db;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                return true;
+            });
+            Assert.Equal(db, Form_Main.DbName);
         }
 
         private static Control Field(Form_Main main, string name)
@@ -215,14 +265,7 @@ namespace Tests
             finally
             {
                 Form_Main.SysData.StrDefaultPath = defaultPath;
-                Form_Main.FileBackup.StopBackupFile();
-                Form_Main.DBOperation.CloseDatabase();
-                // The recheck list that the open project showed beside the main window.
-                if (Form_Main.frmRecorrect != null)
-                {
-                    Form_Main.frmRecorrect.Dispose();
-                }
-                PutAway(main);
+                CloseProjectAndPutAway(main);
                 try { Directory.Delete(dir, true); } catch (IOException) { }
             }
         }
@@ -413,6 +456,171 @@ namespace Tests
             finally
             {
                 PutAway(main);
+            }
+        }
+
+        /// <summary>
+        /// The navigation bar as the program starts: only the preparation group is unfolded, and
+        /// every group lies within the window.
+        /// </summary>
+        [Fact]
+        public void NavigationBar_StartsWithOnlyPreparationUnfoldedAndFitsTheWindow()
+        {
+            Form_Main main = ShowMainWindow();
+            try
+            {
+                Nova.Control.ToolBar.ToolBarContainer bar = ((Nova.Control.ToolBar.NavigateToolBar)Field(main, "navigateToolBar1")).toolBarContainer;
+                Assert.Equal(new[] { Field(main, "navigatePanel_correctPrepare") }, bar.PanelCollection.Where(p => !p.PanelFold));
+                Assert.All(bar.PanelCollection, p => Assert.InRange(p.Right, 1, bar.ClientSize.Width));
+            }
+            finally
+            {
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
+        /// The display-control screen's advanced window, opened once the controller has told the
+        /// screen's size: OK saves the cabinet tiling in the program's configuration file, and the
+        /// next start takes it from there.
+        /// </summary>
+        [Fact]
+        public void CabinetAdvanceSetting_SavesTheTilingForTheNextStart()
+        {
+            Form_Main main = ShowMainWindow();
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            int[] tiling = { paras.CabinetRow, paras.CabinetCol };
+            string file = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+            byte[] settings = File.ReadAllBytes(file);
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_cabninetCtrl")));
+                Control advanced = Find<Control>(Field(main, "_tabControl"), "crystalButton_CabinetAdvanceSetting");
+                // What the connect button does once the licence check has passed.
+                Assert.Equal(0, Form_Main.LCTCorrection.LCT3_Connect("127.0.0.1", 5200));
+                Assert.Equal(0, Form_Main.LCTCorrection.LCT3_GetDisplayCount());
+                for (int i = 0; i < 100 && !advanced.Enabled; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.True(advanced.Enabled);
+                WithPopUpsClosed(main, () => Click(advanced), form =>
+                {
+                    if (!(form is frmCabinetAdvanceSetting)) return false;
+                    Find<NumericUpDown>(form, "numericUpDown_CabinetRowsCount").Value = 3;
+                    Find<NumericUpDown>(form, "numericUpDown_CabinetColsCount").Value = 2;
+                    Click(Find<Control>(form, "btn_ok"));
+                    return true;
+                });
+                KeyValueConfigurationCollection saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+                Assert.Equal(new[] { "3", "2" }, new[] { saved["CabinetRow"].Value, saved["CabinetCol"].Value });
+            }
+            finally
+            {
+                File.WriteAllBytes(file, settings);
+                paras.CabinetRow = tiling[0];
+                paras.CabinetCol = tiling[1];
+                SharedController.Disconnect();
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
+        /// The difference page's advanced settings, with a project open: what OK takes is saved in
+        /// the project when the operator leaves the page, and the project opened again by a
+        /// program that holds the defaults (a new start) shows it.
+        /// </summary>
+        [Fact]
+        public void ClearDifferenceSettings_AreShownAgainWhenTheProjectIsOpenedAgain()
+        {
+            Form_Main main = ShowMainWindow();
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            ClearDifferenceConfig config = paras.ClearDifferenceConfig;
+            string dir = Path.Combine(Path.GetTempPath(), "Part001Tests-" + Guid.NewGuid().ToString("N"));
+            string db = NewProjectDatabase(main, dir);
+            Func<Form, NumericUpDown> times = form => Find<NumericUpDown>(form, "numericUpDown_times");
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
+                OpenProject(main, db);
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetModify")));
+                Control setting = Find<Control>(Field(main, "_tab_ClearDifference"), "childButton_HighSetting");
+                WithPopUpsClosed(main, () => Click(setting), form =>
+                {
+                    if (!(form is frm_ClearDifferenceConfig)) return false;
+                    times(form).Value = 4;
+                    Click(Find<Button>(form, "btn_ok"));
+                    return true;
+                });
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
+
+                paras.ClearDifferenceConfig = new ClearDifferenceConfig();
+                OpenProject(main, db);
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetModify")));
+                decimal shown = 0;
+                WithPopUpsClosed(main, () => Click(setting), form =>
+                {
+                    if (!(form is frm_ClearDifferenceConfig)) return false;
+                    shown = times(form).Value;
+                    form.Close();
+                    return true;
+                });
+                Assert.Equal(4, shown);
+            }
+            finally
+            {
+                paras.ClearDifferenceConfig = config;
+                CloseProjectAndPutAway(main);
+                try { Directory.Delete(dir, true); } catch (IOException) { }
+            }
+        }
+
+        /// <summary>
+        /// The thresholds window, typed open on the main window with a project open: it shows the
+        /// project's thresholds, and OK after one of them is changed stores that one and keeps the
+        /// others.
+        /// </summary>
+        [Fact]
+        public void Thresholds_ShowTheProjectsAndOKKeepsThoseNotChanged()
+        {
+            Form_Main main = ShowMainWindow();
+            string dir = Path.Combine(Path.GetTempPath(), "Part001Tests-" + Guid.NewGuid().ToString("N"));
+            string db = NewProjectDatabase(main, dir);
+            string[] boxes = { "textBox_ModMin", "textBox_ModMax", "textBox_AskewMin", "textBox_AskewMax", "textBox_NMSEMin", "textBox_NmseMax", "textBox_EdgeMin", "textBox_EdgeMax" };
+            string[] shown = null;
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_creatDB")));
+                OpenProject(main, db);
+                WithPopUpsClosed(main, () =>
+                {
+                    foreach (char c in "briraria")
+                    {
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { new KeyPressEventArgs(c) });
+                    }
+                }, form =>
+                {
+                    if (form is Nova.Windows.Forms.CustomMessageBox) form.DialogResult = ((Button)form.AcceptButton).DialogResult;
+                    if (!(form is frmCorrectParams)) return form is Nova.Windows.Forms.CustomMessageBox;
+                    if (shown == null)
+                    {
+                        shown = boxes.Select(b => Find<TextBox>(form, b).Text).ToArray();
+                        Find<TextBox>(form, "textBox_ModMax").Text = "1.3";
+                        form.BeginInvoke((Action)(() => Click(Find<Control>(form, "btn_OK"))));
+                    }
+                    return true;
+                });
+                Assert.Equal(new[] { "0.8", "1.2", "0.9", "1.1", "0", "0.1", "0.8", "1.2" }, shown);
+                System.Collections.Generic.Dictionary<string, string> stored;
+                Form_Main.DBOperation.ReadConfig(out stored);
+                Assert.Equal(new[] { "0.8", "1.3", "0.9", "1.1", "0", "0.1", "0.8", "1.2" },
+                    new[] { "AthresholdMin", "AthresholdMax", "BthresholdMin", "BthresholdMax", "NMSELower", "NMSEHigh", "EdgeMin", "EdgeMax" }.Select(k => stored[k]));
+            }
+            finally
+            {
+                CloseProjectAndPutAway(main);
+                try { Directory.Delete(dir, true); } catch (IOException) { }
             }
         }
 
