@@ -1,8 +1,11 @@
+using System;
+
 namespace Nova.Database
 {
     /// <summary>
     /// The camera's measurement of one pixel: luminance and chromaticity of its three LEDs.
     /// </summary>
+    [Serializable]
     public struct CabinetPixelLum
     {
         public double RLum;
