@@ -5,7 +5,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Xml;
 
 namespace Nova.LCT.CorrectionProtocol
 {
@@ -79,8 +81,8 @@ namespace Nova.LCT.CorrectionProtocol
     public class GammaInfoFactory
     {
         /// <summary>
-        /// The configuration files are the controller maker's format, which the stand-in can't
-        /// read: it says so, as a parse failure would.
+        /// The file is XML with the root ScanBoardProperty, holding GammaValue and the Base64
+        /// RedGammaTable (as Tab_Net writes them); a file that doesn't hold them is refused.
         /// </summary>
         public GammaInfo GetGammaInfo(string configFile)
         {
@@ -88,7 +90,19 @@ namespace Nova.LCT.CorrectionProtocol
             {
                 throw new FileNotFoundException("Receiving-card configuration file not found.", configFile);
             }
-            throw new InvalidDataException("The stand-in controller library can't read the gamma curve of " + configFile + ".");
+            XmlDocument document = new XmlDocument();
+            document.Load(configFile);
+            XmlNode value = document.DocumentElement.Name == "ScanBoardProperty" ? document.DocumentElement.SelectSingleNode("//GammaValue") : null;
+            XmlNode table = value == null ? null : document.DocumentElement.SelectSingleNode("//RedGammaTable");
+            if (table == null)
+            {
+                throw new InvalidDataException("No gamma curve in " + configFile + ".");
+            }
+            return new GammaInfo
+            {
+                GammaValue = float.Parse(value.InnerText, CultureInfo.InvariantCulture),
+                GammaTable = Convert.FromBase64String(table.InnerText)
+            };
         }
     }
 
