@@ -2325,8 +2325,10 @@ namespace BriraRia.Cabinet
                     Av = ((CabinetParasData)Form_Main.BindingParas[0]).CameraSaturationBaseInfos[LEDColorType.BlueLed].Aperture,
                     Iso = ((CabinetParasData)Form_Main.BindingParas[0]).CameraSaturationBaseInfos[LEDColorType.BlueLed].Iso,
                 };
-                // Snapshot first, then the lens focus setting; a nonzero result is reported.
+                // Snapshot first, then the lens focus setting on the connected camera; a nonzero
+                // result is reported.
                 this.BackUpCameraParas();
+                Form_Main.CorrectManager.ICameraController = Form_Main.CameraController;
                 uint result = (uint)Form_Main.CorrectManager.SetLensFocusCorrect(35);
                 if (result != 0)
                 {
