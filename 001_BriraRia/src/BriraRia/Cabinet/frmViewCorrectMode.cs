@@ -421,8 +421,8 @@ namespace BriraRia.Cabinet
         private void SetTargetToControl(bool isRestoreTarget)
         {
             // Loads the measured and target values into the control and the chart. With
-            // isRestoreTarget, the target comes from _ledCIE and is also written back to the
-            // parameters by ResetTargetValue. Otherwise it comes from the parameter aim values.
+            // isRestoreTarget, the target comes from _ledCIE (the targets the window opened with)
+            // and is also written back to the parameters by ResetTargetValue. Otherwise it comes from the parameter aim values.
             TargetGamutInfo orgInfo = GetOrgInfo();
             TargetGamutInfo targetInfo = GetTargetInfo(isRestoreTarget);
             ucAdjustmentTargetAndMode.MeasureGamutInfo = orgInfo;
@@ -933,8 +933,8 @@ namespace BriraRia.Cabinet
 
         /// <summary>
         /// Closing without Apply compares the aim values with the control. If they differ, the
-        /// operator may keep the form open (Cancel) or discard. Discarding restores the measured
-        /// values from _ledCIE to both the core and the parameters.
+        /// operator may keep the form open (Cancel) or discard. Discarding restores the targets the
+        /// window opened with (_ledCIE) to both the core and the parameters.
         /// </summary>
         private void frmViewCorrectMode_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1704,7 +1704,7 @@ namespace BriraRia.Cabinet
         /// </summary>
         private void ResetTarget()
         {
-            // Restores the measured values from _ledCIE as the core's targets, using the same
+            // Restores the opening targets from _ledCIE as the core's targets, using the same
             // conversion as SetNewTarget. The parameter aim values are reset even when there is no
             // core manager.
             if (_correctProcessManage != null)
@@ -2190,6 +2190,23 @@ namespace BriraRia.Cabinet
             Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmViewCorrectMode_String", out _infoTable);
             RelaodLangMsg();
             SetColorGamut();
+            // Restoring goes back to the targets the window opened with; the editor shows them
+            // beside the measured values.
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            foreach (LEDColorType color in paras.LedCIEAim.Keys)
+            {
+                _ledCIE[color] = paras.LedCIEAim[color].CopyMonoChrama();
+            }
+            foreach (LEDColorType color in paras.TargetLumRatio.Keys)
+            {
+                _targetLumRatio[color] = paras.TargetLumRatio[color];
+            }
+            foreach (LEDColorType color in paras.TargetColorRatio.Keys)
+            {
+                _targetColorRatio[color] = paras.TargetColorRatio[color];
+            }
+            _correctTargetMode = paras.CorrectTargetMode;
+            SetTargetToControl(false);
             // The controller answers the quick-view files by this event; CancelEvent detaches it.
             if (Form_Main.LCTCorrection != null)
             {
