@@ -38,6 +38,8 @@ namespace Nova.Correct.CorrectProcess
         private Thread _worker;
         private volatile bool _isCancel;
         private volatile bool _isStopDispatch;
+        /// <summary>Where the run was started (the page's thread), or null.</summary>
+        private SynchronizationContext _startContext;
         private readonly double[][] _ledBrightness = new double[3][];
         /// <summary>Per-LED chromaticity per colour, from the X and Z filter images (null without them).</summary>
         private readonly double[][] _ledCx = new double[3][];
@@ -155,6 +157,7 @@ namespace Nova.Correct.CorrectProcess
                 _isCancel = false;
                 _isStopDispatch = false;
                 _isPause = false;
+                _startContext = SynchronizationContext.Current;
                 _worker = new Thread(Dispatch) { IsBackground = true, Name = "CorrectProcess" };
                 _worker.Start();
             }
@@ -214,6 +217,7 @@ namespace Nova.Correct.CorrectProcess
 
         private void Dispatch()
         {
+            int ran = 0;
             while (!_isCancel && !_isStopDispatch)
             {
                 StepsType step;
@@ -227,9 +231,16 @@ namespace Nova.Correct.CorrectProcess
                     _steps.RemoveAt(0);
                 }
                 bool ok = true;
-                foreach (StepsType part in Expand(step))
+                List<StepsType> parts = Expand(step);
+                for (int i = 0; i < parts.Count; i++)
                 {
-                    if (_isCancel || !(ok = RunStep(part)))
+                    bool isRunEnd;
+                    lock (_lock)
+                    {
+                        isRunEnd = ran > 0 && i == parts.Count - 1 && _steps.Count == 0;
+                    }
+                    ran++;
+                    if (_isCancel || !(ok = RunStep(parts[i], isRunEnd)))
                     {
                         break;
                     }
@@ -279,8 +290,14 @@ namespace Nova.Correct.CorrectProcess
             return parts;
         }
 
-        /// <summary>Runs one step between its start and end events; false when it failed.</summary>
-        private bool RunStep(StepsType step)
+        /// <summary>
+        /// Runs one step between its start and end events; false when it failed. The last step of a
+        /// run of several ends twice when it ends well, as the correction page expects: on one end
+        /// it tells the rig the cabinet's result and starts the next cabinet, on the other it clears
+        /// that report's marker. The second is handed to the thread that started the run before the
+        /// first is told, so both reach the page before the next cabinet's start does.
+        /// </summary>
+        private bool RunStep(StepsType step, bool isRunEnd)
         {
             OnStartStep(step);
             object sender = this;
@@ -301,7 +318,19 @@ namespace Nova.Correct.CorrectProcess
             CurrentStepEndEventHandler handler = CurrentEndStepEvent;
             if (handler != null)
             {
-                handler(sender, new CurrentStepEndEventArgs(step, (uint)err));
+                CurrentStepEndEventArgs end = new CurrentStepEndEventArgs(step, (uint)err);
+                object endSender = sender;
+                bool again = isRunEnd && err == StepsErrType.None && !_isCancel;
+                if (again && _startContext != null)
+                {
+                    _startContext.Post(state => handler(endSender, end), null);
+                    again = false;
+                }
+                handler(sender, end);
+                if (again)
+                {
+                    handler(sender, end);
+                }
             }
             return err == StepsErrType.None;
         }
