@@ -90,7 +90,7 @@ namespace Nova.Windows.Forms
             Size buttonsSize = buttonPanel.GetPreferredSize(Size.Empty);
             int top = 16 + Math.Max(32, textSize.Height) + 16;
             int width = Math.Max(60 + textSize.Width + 16, buttonsSize.Width + 24);
-            buttonPanel.Location = new Point(width - buttonsSize.Width - 12, top);
+            buttonPanel.Bounds = new Rectangle(width - buttonsSize.Width - 12, top, buttonsSize.Width, buttonsSize.Height);
             ClientSize = new Size(width, top + buttonsSize.Height + 12);
         }
 
