@@ -363,14 +363,30 @@ namespace BriraRia.Cabinet
     }
 
     /// <summary>
-    /// Loads the language file Lang\Form_Main.{language}.resources: the window's texts, its message
-    /// table, and the texts of the pages that reload their own.
+    /// Loads the language file Lang\Form_Main.{language}.resources: the window's texts, each page's
+    /// texts from its own section, the previous/next bar's, its message table, and the messages of
+    /// the pages that reload their own.
     /// </summary>
     private void UpdateLang(string language)
     {
       LangResFile = SysInfo.LangPath + "Form_Main." + language + ".resources";
       Nova.Windows.Forms.CustomMessageBox.LangFileName = LangResFile;
       MultiLanguageUtils.UpdateLanguage(LangResFile, this);
+      foreach (System.Windows.Forms.Control page in panel_container.Controls)
+      {
+        MultiLanguageUtils.UpdateLanguage(LangResFile, page);
+      }
+      // The previous/next bar is named cainetPreOrNext here; its texts are under its class's section.
+      System.Collections.Hashtable bar;
+      MultiLanguageUtils.ReadLanguageResource(LangResFile, "CainetPreOrNextUserControl", out bar);
+      if (bar.Contains("btn_pre"))
+      {
+        cainetPreOrNext.PreBottonText = (string)bar["btn_pre"];
+      }
+      if (bar.Contains("btn_next"))
+      {
+        cainetPreOrNext.NextBottonText = (string)bar["btn_next"];
+      }
       MultiLanguageUtils.ReadLanguageResource(LangResFile, "Form_Main_String", out _infoTable);
       _tab_Authorization.RelaodLangMsg();
       _tabCamera.RelaodLangMsg();
