@@ -836,6 +836,10 @@ namespace BriraRia.Cabinet
         /// </summary>
         private void cbAbout_Click(object sender, EventArgs e)
         {
+            if (_infoTable != null && _infoTable.Contains("str_TitleInfo".ToLower()))
+            {
+                str_TitleInfo = (string)_infoTable["str_TitleInfo".ToLower()];
+            }
             CustomMessageBox.ShowTopMostCustomMessageBox(this, _strNameVersion, str_TitleInfo, MessageBoxButtons.OK, MessageBoxIconType.Info);
         }
 
