@@ -7,7 +7,8 @@ namespace Nova.CabinetDatabaseManager
     /// <summary>
     /// The blue correction ratios of the tool (X and Y, 0 to 1 in steps of 0.01). _blueCx and
     /// _blueCy give the ratios shown when it opens; OK hands the chosen ones to setTextValueEvent
-    /// (X first, then Y), Cancel hands on nothing.
+    /// (X first, then Y), Cancel hands on nothing. Its texts are the frmBLueAmendment section of the
+    /// tool's language file.
     /// </summary>
     public class frmBLueAmendment : Form
     {
@@ -52,6 +53,7 @@ namespace Nova.CabinetDatabaseManager
 
         private void frmBLueAmendment_Load(object sender, EventArgs e)
         {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(FormMain.LanFileName, this);
             // The sliders hold whole hundredths; the labels keep the exact ratios, so OK on an
             // untouched slider hands them back unchanged.
             trackBar_XRatio.Value = Math.Max(0, Math.Min(100, (int)(_blueCx * 100)));
