@@ -18,13 +18,13 @@ namespace Tests
     /// </summary>
     public class DatabaseToolTests : IDisposable
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "DatabaseToolTests-" + Guid.NewGuid().ToString("N"));
-        private readonly List<string> _messages = new List<string>();
+        internal readonly string _dir = Path.Combine(Path.GetTempPath(), "DatabaseToolTests-" + Guid.NewGuid().ToString("N"));
+        internal readonly List<string> _messages = new List<string>();
         /// <summary>
         /// What the user does in a dialog of the tool, by the dialog's class name; the dialogs
         /// without an entry are closed.
         /// </summary>
-        private readonly Dictionary<string, Action<Form>> _dialogs = new Dictionary<string, Action<Form>>();
+        internal readonly Dictionary<string, Action<Form>> _dialogs = new Dictionary<string, Action<Form>>();
         private readonly HashSet<Form> _handled = new HashSet<Form>();
         private FormMain _form;
 
@@ -50,7 +50,7 @@ namespace Tests
         /// folder, whose Lum and Area folders hold the camera's response of every LED to each lit
         /// colour and each LED's light area.
         /// </summary>
-        private string CreateProject(string name, params string[] cabinets)
+        internal string CreateProject(string name, params string[] cabinets)
         {
             return CreateProjectIn(_dir, name, cabinets);
         }
@@ -111,7 +111,7 @@ namespace Tests
         /// that runs the tests; where a test has not put them there, the language is left empty
         /// and the window keeps its designer's (Chinese) texts.
         /// </summary>
-        private FormMain Start(string path, string language = "")
+        internal FormMain Start(string path, string language = "")
         {
             // The loaded databases are static (one FormMain to a process): each test starts empty.
             foreach (string list in new[] { "dBInfo", "subFilePaths", "TempList", "arraylist", "searchResultOK" })
@@ -204,7 +204,7 @@ namespace Tests
         /// <summary>
         /// Lets the form work (its jobs run on worker threads) until done holds.
         /// </summary>
-        private void WaitFor(Func<bool> done)
+        internal void WaitFor(Func<bool> done)
         {
             Answer(() =>
             {
@@ -217,12 +217,12 @@ namespace Tests
             Assert.True(done(), string.Join(" / ", _messages));
         }
 
-        private static T Get<T>(object form, string name)
+        internal static T Get<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
-        private void Click(string handler, DialogResult answer = DialogResult.Yes, string fileName = null)
+        internal void Click(string handler, DialogResult answer = DialogResult.Yes, string fileName = null)
         {
             Click(_form, handler, answer, fileName);
         }
@@ -278,7 +278,7 @@ namespace Tests
         /// Opens a tab of the coefficient adjustment (0 simulation, 1 luminance and chromaticity,
         /// 2 curve, 3 edge, 4 fine-tuning) after simulating every cabinet.
         /// </summary>
-        private void OpenAdjustment(FormMain form, int cabinets, int tab)
+        internal void OpenAdjustment(FormMain form, int cabinets, int tab)
         {
             SimulateAll(form, cabinets);
             Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_RecomputeCoef");
@@ -294,7 +294,7 @@ namespace Tests
         /// <summary>
         /// The text of a cell of an exported workbook.
         /// </summary>
-        private static string Cell(string workbook, int sheet, int row, int column)
+        internal static string Cell(string workbook, int sheet, int row, int column)
         {
             using (FileStream stream = File.OpenRead(workbook))
             {
@@ -317,50 +317,6 @@ namespace Tests
             Assert.True(Get<TabControl>(form, "tabControl_OperateInfo").TabPages[0].Enabled);
             Assert.Equal("2", Get<Label>(form, "label_CabTotalNum").Text);
             Assert.Empty(_messages);
-        }
-
-        [Fact]
-        public void TheLanguageMenuSwitchesEveryTextOfTheWindow()
-        {
-            // The tool reads its language files from lan beside the program that runs it (here
-            // the test host): they are put there for the test if they are not.
-            string lan = Path.Combine(Application.StartupPath, "lan");
-            bool made = !Directory.Exists(lan);
-            Directory.CreateDirectory(lan);
-            List<string> copied = new List<string>();
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lan")))
-            {
-                string target = Path.Combine(lan, Path.GetFileName(file));
-                if (!File.Exists(target))
-                {
-                    File.Copy(file, target);
-                    copied.Add(target);
-                }
-            }
-            try
-            {
-                FormMain form = Start(CreateProject("hall", "C1"), "en");
-                Assert.Equal("Cabinet Database Manager V1.1", form.Text.Trim());
-                Assert.Equal("Simulate", Get<Control>(form, "button_Simulate").Text);
-                Assert.Equal("Color", Get<DataGridView>(form, "dataGridView_EdgeAdjust").Columns["Color1"].HeaderText);
-                Assert.Equal("Tips", Get<string>(form, "str_Tips"));
-
-                Click("ToolStripMenuItem_KoKR_Click");
-                Assert.Equal("시뮬레이션", Get<Control>(form, "button_Simulate").Text);
-                Assert.Equal("ko-KR", FormMain.LanType);
-                Click("ToolStripMenuItem_Ch_Click");
-                Assert.Equal("仿真", Get<Control>(form, "button_Simulate").Text);
-                Assert.Equal("提示", Get<string>(form, "str_Tips"));
-                Assert.False(FormMain._isEnglish);
-            }
-            finally
-            {
-                copied.ForEach(File.Delete);
-                if (made)
-                {
-                    Directory.Delete(lan, true);
-                }
-            }
         }
 
         [Fact]

@@ -21,7 +21,7 @@ namespace Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        private static void Click(Control control)
+        internal static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
             Application.DoEvents();
@@ -31,7 +31,7 @@ namespace Tests
         /// Closes every window but main that comes up (message boxes, modal dialogs) while action
         /// runs, and gives their titles and texts.
         /// </summary>
-        private static string WithPopUpsClosed(Form main, Action action, Func<Form, bool> answer = null)
+        internal static string WithPopUpsClosed(Form main, Action action, Func<Form, bool> answer = null)
         {
             string seen = "";
             using (Timer closer = new Timer { Interval = 300 })
@@ -80,7 +80,7 @@ namespace Tests
         /// hosts share their name: it waits for other test hosts to end first. Closing it ends the
         /// process too (Environment.Exit), so the tests put it away with PutAway.
         /// </summary>
-        private static Form_Main ShowMainWindow()
+        internal static Form_Main ShowMainWindow()
         {
             Form_Main main = new Form_Main(false);
             string name = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
@@ -97,14 +97,14 @@ namespace Tests
         /// <summary>
         /// Puts the main window away with its timers, without the close that ends the process.
         /// </summary>
-        private static void PutAway(Form_Main main)
+        internal static void PutAway(Form_Main main)
         {
             main.Hide();
             main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "Form_main_FormClosing");
             WithPopUpsClosed(main, main.Dispose);
         }
 
-        private static Control Field(Form_Main main, string name)
+        internal static Control Field(Form_Main main, string name)
         {
             return (Control)typeof(Form_Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(main);
         }
