@@ -149,12 +149,16 @@ namespace Tests
                     }
                     else if (open.GetType().FullName.Contains("CommonDialog"))
                     {
-                        // A file dialog takes the name; a folder dialog keeps the folder that the
-                        // test chose before it opened.
+                        // A file dialog takes the name; a folder dialog takes it as its folder,
+                        // or keeps the folder that the test chose before it opened.
                         ComboBox name = open.Controls.OfType<ComboBox>().ElementAtOrDefault(1);
                         if (name != null)
                         {
                             name.Text = fileName;
+                        }
+                        else if (fileName != null)
+                        {
+                            Get<FolderBrowserDialog>(open, "owner").SelectedPath = fileName;
                         }
                         ((Button)open.AcceptButton).PerformClick();
                     }
@@ -317,6 +321,33 @@ namespace Tests
             Assert.True(Get<TabControl>(form, "tabControl_OperateInfo").TabPages[0].Enabled);
             Assert.Equal("2", Get<Label>(form, "label_CabTotalNum").Text);
             Assert.Empty(_messages);
+
+            // A project one of whose databases is gone is refused with the tool's own message.
+            _form.Dispose();
+            string project = Path.Combine(_dir, "hall.NCPro");
+            new Nova.Cabinet.ProjectManage.ProjectFile().CreateProjectFile(project, new Nova.Cabinet.ProjectManage.ProjectInfo
+            {
+                DataBasePath = _dir, LastDataBaseFile = db, DataBaseFiles = new[] { db, Path.Combine(_dir, "hall-2.db") }
+            });
+            form = Start(project, "en");
+            Assert.Equal(new[] { Get<string>(form, "str_NCProDelete") }, _messages);
+            Assert.Empty(Get<ListView>(form, "listView_DatabaseInfo").Items);
+        }
+
+        [Fact]
+        public void AFolderListsEachOfItsDatabasesOnceWithItsOwnCabinets()
+        {
+            string folder = Path.Combine(_dir, "site");
+            Directory.CreateDirectory(folder);
+            string south = CreateProjectIn(folder, "south", "S1");
+            string hall = CreateProjectIn(folder, "hall", "H1", "H2");
+            FormMain form = Start("");
+            Click("ToolStripMenuItem_AddFolder_Click", DialogResult.OK, folder);
+            Dictionary<string, string[]> listed = Get<ListView>(form, "listView_DatabaseInfo").Items.Cast<ListViewItem>()
+                .Select(i => (CommonDataType.DBInfo)i.Tag).ToDictionary(i => i.path, i => i.cabinetsVSPath.Keys.OrderBy(k => k).ToArray());
+            Assert.Equal(new[] { hall, south }, listed.Keys.OrderBy(k => k).ToArray());
+            Assert.Equal(new[] { "H1", "H2" }, listed[hall]);
+            Assert.Equal(new[] { "S1" }, listed[south]);
         }
 
         [Fact]
@@ -348,6 +379,12 @@ namespace Tests
             WaitFor(() => Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Count == 2);
             Assert.Equal(new[] { "C1", "C2" }, Get<ComboBox>(form, "comboBox_CurveCabinet").Items.Cast<object>().Select(o => o.ToString()).ToArray());
             Assert.NotNull(Get<PictureBox>(Get<UC_Simulate>(form, "uC_Simulate1"), "pictureBox_Simulate").Image);
+
+            // A database marked Coefs is not one of coefficients only (Coef): its tabs are filled too.
+            _form.Dispose();
+            string db = CreateProject("south", "S1", "S2");
+            Read(db, d => d.WriteScreenInfo("south", 2, 768, 1024, IsFull.Coefs));
+            SimulateAll(Start(db), 2);
         }
 
         [Fact]
@@ -383,6 +420,22 @@ namespace Tests
                 return read;
             });
             Assert.Equal(2048 + 10, coefs[0]);
+            // A full merge: the measurements, curves and cabinet data come along.
+            Assert.True(Get<RadioButton>(form, "radioButton_MergeTotal").Checked);
+            Read(merged, db =>
+            {
+                CIE_XYZ red, green, blue;
+                CorrectModeType mode;
+                Assert.Equal(CabinetDBOperateResType.OK, db.ReadCabMeasValues("W2", out red, out green, out blue, out mode));
+                Assert.Equal(301, red.Lum);
+                Dictionary<string, CabinetPixelLum[]> measures;
+                Assert.Equal(CabinetDBOperateResType.OK, db.ReadCabMeasures(new[] { "W2" }, 4, 2, out measures));
+                double[] curve, g, b;
+                bool r1, g1, b1;
+                Assert.Equal(CabinetDBOperateResType.OK, db.GetCurve("W2", out curve, out g, out b, out r1, out g1, out b1));
+                Assert.Equal(100, curve[0]);
+                return 0;
+            });
         }
 
         [Fact]
@@ -399,12 +452,21 @@ namespace Tests
             Click("button_DeleteCabinet_Click", DialogResult.Yes);
 
             Assert.Equal(Get<string>(form, "str_DeleteOK"), _messages.Last());
-            Assert.Equal(CabinetDBOperateResType.NoData, Read(db, d =>
+            Assert.Equal(new[] { CabinetDBOperateResType.NoData, CabinetDBOperateResType.NoData, CabinetDBOperateResType.NoData }, Read(db, d =>
             {
                 ushort[] coefs;
-                return d.GetCoefByCabinetName("C2", 4, 2, out coefs);
+                CIE_XYZ red, green, blue;
+                CorrectModeType mode;
+                Dictionary<string, CabinetPixelLum[]> measures;
+                return new[] { d.GetCoefByCabinetName("C2", 4, 2, out coefs), d.ReadCabMeasValues("C2", out red, out green, out blue, out mode), d.ReadCabMeasures(new[] { "C2" }, 4, 2, out measures) };
             }));
             Assert.Empty(Get<DataGridView>(form, "dataGridView_SearchResult").Rows);
+            Assert.Equal("1", Get<Label>(form, "label_CabTotalNum").Text);
+            Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.ToArray());
+
+            // Loaded again, the database holds C1 alone.
+            _form.Dispose();
+            form = Start(db);
             Assert.Equal(new[] { "C1" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.ToArray());
         }
 
@@ -560,6 +622,22 @@ namespace Tests
             Assert.Equal((ushort)((2048 + 10) * 0.9), saved[0]);
             Assert.Equal(2048 + 10, saved[4]);
             Assert.Equal(2048 + 10 + 1, saved[9 + 8]);
+
+            // Green at 110% next starts from the red just saved.
+            _messages.Clear();
+            Get<RadioButton>(form, "radioButton_TotalGreen").Checked = true;
+            slider.Value = 30;
+            typeof(FormMain).GetMethod("trackBar1_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { slider, EventArgs.Empty });
+            Click("button_TotalSave_Click", DialogResult.Yes);
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
+            saved = Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName("C2", 4, 2, out read);
+                return read;
+            });
+            Assert.Equal((ushort)((2048 + 10) * 0.9), saved[0]);
+            Assert.Equal((ushort)((2048 + 10) * 1.1), saved[4]);
         }
 
         [Fact]
@@ -570,14 +648,17 @@ namespace Tests
             ComboBox cabinet = Get<ComboBox>(form, "comboBox_LumCabinet");
             Assert.Equal(2, cabinet.Items.Count);
             Answer(() => cabinet.SelectedItem = "C2", DialogResult.OK);
+            // The histograms mark the cabinet's red, green and blue targets.
+            Assert.Equal(new double[] { 280, 560, 70 }, Get<double[]>(Get<UC_CabinetLumAnalysis>(form, "uC_CabinetLumAnalysis1"), "targetRGB"));
 
             string export = Path.Combine(_dir, "C2.xls");
             Click("button_LumExport_Click", DialogResult.OK, export);
             WaitFor(() => _messages.Contains(Get<string>(form, "str_ExportOK")));
-            // The red block first: the luminance measured at each LED (101, 102, ...), brought to
-            // the cabinet's average of 301.
+            // The red block first, 4 LEDs a row: the luminance measured at each LED (101, 102,
+            // ...), brought to the cabinet's average of 301.
             Assert.InRange(double.Parse(Cell(export, 0, 1, 0)), 101 * 301 / 112.5 * 0.95, 101 * 301 / 112.5 * 1.05);
-            Assert.True(double.Parse(Cell(export, 0, 1, 0)) < double.Parse(Cell(export, 0, 1, 1)));
+            Assert.True(double.Parse(Cell(export, 0, 1, 0)) < double.Parse(Cell(export, 0, 1, 3)));
+            Assert.True(double.Parse(Cell(export, 0, 1, 3)) < double.Parse(Cell(export, 0, 2, 0)));
         }
 
         [Fact]

@@ -10,12 +10,12 @@ namespace Nova.Database
         Null = None,
         /// <summary>A complete database of a whole screen.</summary>
         Full = 1,
-        IsFull = Full, true_ = Full, All = Full, 整屏 = Full, FullFactoryTest = Full,
+        IsFull = Full, true_ = Full, All = Full, 整屏 = Full,
         /// <summary>Complete, shown as Full.</summary>
         Complete = 2,
         /// <summary>Coefficients only.</summary>
         Coef = 3,
-        CoefOnly = Coef, Coefs = Coef,
+        CoefOnly = Coef,
         /// <summary>Merged from several databases.</summary>
         Merge = 4,
         /// <summary>Incomplete.</summary>
@@ -32,5 +32,9 @@ namespace Nova.Database
         /// <summary>Base data with coefficients.</summary>
         BaseData = 9,
         CoefBase = BaseData,
+        /// <summary>A full database of a factory test, merged by coefficients only.</summary>
+        FullFactoryTest = 10,
+        /// <summary>Taken as BaseData by the database tool's simulation, which passes Coef databases by.</summary>
+        Coefs = 11,
     }
 }
