@@ -778,6 +778,12 @@ namespace Nova.Correct.CorrectProcess
             return c == 0 ? ZoneCorrectInfo.RLedCIEAim : c == 1 ? ZoneCorrectInfo.GLedCIEAim : ZoneCorrectInfo.BLedCIEAim;
         }
 
+        /// <summary>A colour as the database keeps it: luminance (Y) and chromaticity.</summary>
+        private static CIE_XYZ ToCie(CIEValue value)
+        {
+            return new CIE_XYZ(value.XYZ * value.y, value.x, value.y);
+        }
+
         private void OnProcessStep(ProcessStep step, int c, ScreenViewInfo view, string index, FilterWheelType filter)
         {
             ProcessStepInfoHandler handler = ProcessStepInfoEvent;
@@ -992,9 +998,10 @@ namespace Nova.Correct.CorrectProcess
         }
 
         /// <summary>
-        /// Writes the cabinet's coefficients, mean luminance, module luminance and edge ratios to
-        /// the project's database (and to the single-cabinet database when it is kept); the end
-        /// event carries the database's write result as its sender.
+        /// Writes the cabinet's coefficients, mean luminance, measured and target colours, module
+        /// luminance and edge ratios to the project's database (and to the single-cabinet
+        /// database when it is kept); the end event carries the database's write result as its
+        /// sender.
         /// </summary>
         private StepsErrType SaveToDatabase(ref object sender)
         {
@@ -1033,6 +1040,16 @@ namespace Nova.Correct.CorrectProcess
                 return StepsErrType.DatabaseFailed;
             }
             CabinetScreenAccessor.WriteCabinetAvgLum(zone.AreaID, ZoneCorrectInfo.CabinetAvgLum, "0");
+            CabinetScreenAccessor.WriteCabMeasValues(zone.AreaID, ToCie(Stan(0)), ToCie(Stan(1)), ToCie(Stan(2)), ZoneCorrectInfo.CorrectModeType);
+            CabinetScreenAccessor.WriteCabTargets(zone.AreaID, ToCie(Aim(0)), ToCie(Aim(1)), ToCie(Aim(2)), ToCie(ZoneCorrectInfo.WLedCIEAim), ZoneCorrectInfo.CorrectModeType);
+            for (int c = 0; c < 3; c++)
+            {
+                uint[] modLum;
+                if (ZoneCorrectInfo.CabinetModAvgLum.TryGetValue(ColorNames[c], out modLum))
+                {
+                    CabinetScreenAccessor.WriteCabModLum(zone.AreaID, (LedColorType)c, Math.Max(1, LedCols / Math.Max(1, Zone.PixelColInMod)), Math.Max(1, LedRows / Math.Max(1, Zone.PixelRowInMod)), modLum);
+                }
+            }
             EdgeCoeValueEx red, green, blue;
             if (ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("red", out red) && ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("green", out green)
                 && ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("blue", out blue))
