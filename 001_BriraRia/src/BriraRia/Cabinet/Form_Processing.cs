@@ -23,6 +23,8 @@ namespace BriraRia.Cabinet
         private volatile bool _isCloseAsked;
         private volatile bool _isHideAsked;
         private bool _isGone;
+        private bool _isInDialog;
+        private bool _isDisposeAsked;
 
         private bool _isShowCancelButton = true;
         private bool _isEnglish = false;
@@ -138,14 +140,41 @@ namespace BriraRia.Cabinet
             }
             PlaceOver(parentForm);
             timer_process.Start();
-            if (parentForm != null && !parentForm.IsDisposed)
+            _isInDialog = true;
+            try
             {
-                ShowDialog(parentForm);
+                if (parentForm != null && !parentForm.IsDisposed)
+                {
+                    ShowDialog(parentForm);
+                }
+                else
+                {
+                    ShowDialog();
+                }
             }
-            else
+            finally
             {
-                ShowDialog();
+                _isInDialog = false;
             }
+            if (_isDisposeAsked)
+            {
+                Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Disposed while it is shown modal, the window is disposed once its ShowDialog has
+        /// returned: Mono's modal loop waits for ever on a window whose handle went before the loop
+        /// saw it close (it is closed, and the loop shown over it has not ended yet).
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _isInDialog)
+            {
+                _isDisposeAsked = true;
+                return;
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
