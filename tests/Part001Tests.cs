@@ -17,7 +17,7 @@ namespace Tests
     /// </summary>
     public class Part001Tests
     {
-        private static T Find<T>(Control parent, string name) where T : Control
+        internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
         }
@@ -109,7 +109,7 @@ namespace Tests
         /// Closes the project a test opened, and the recheck list that it showed beside the main
         /// window, then puts the main window away.
         /// </summary>
-        private static void CloseProjectAndPutAway(Form_Main main)
+        internal static void CloseProjectAndPutAway(Form_Main main)
         {
             Form_Main.FileBackup.StopBackupFile();
             Form_Main.DBOperation.CloseDatabase();
@@ -125,7 +125,7 @@ namespace Tests
         /// first page listens for the shared parameters that an opened project loads; the program
         /// makes one main window, the tests many: only main's page is left to hear them.
         /// </summary>
-        private static string NewProjectDatabase(Form_Main main, string dir)
+        internal static string NewProjectDatabase(Form_Main main, string dir)
         {
             string db = Path.Combine(dir, "Hall.db");
             Directory.CreateDirectory(dir);
@@ -140,7 +140,7 @@ namespace Tests
         /// Opens the project database db with the preparation page's open button: its file dialog
         /// (Mono's) takes the file, and each question on the way is answered with its first button.
         /// </summary>
-        private static void OpenProject(Form_Main main, string db)
+        internal static void OpenProject(Form_Main main, string db)
         {
             WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCreatDB"), "btn_openDatabase")), form =>
             {
