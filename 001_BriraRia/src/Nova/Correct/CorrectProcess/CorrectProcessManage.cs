@@ -998,10 +998,10 @@ namespace Nova.Correct.CorrectProcess
         }
 
         /// <summary>
-        /// Writes the cabinet's coefficients, mean luminance, measured and target colours, module
-        /// luminance and edge ratios to the project's database (and to the single-cabinet
-        /// database when it is kept); the end event carries the database's write result as its
-        /// sender.
+        /// Writes the cabinet's coefficients, mean luminance, each LED's measured luminance, the
+        /// measured and target colours, module luminance and edge ratios to the project's
+        /// database (and to the single-cabinet database when it is kept); the end event carries
+        /// the database's write result as its sender.
         /// </summary>
         private StepsErrType SaveToDatabase(ref object sender)
         {
@@ -1040,6 +1040,17 @@ namespace Nova.Correct.CorrectProcess
                 return StepsErrType.DatabaseFailed;
             }
             CabinetScreenAccessor.WriteCabinetAvgLum(zone.AreaID, ZoneCorrectInfo.CabinetAvgLum, "0");
+            if (ZoneCorrectInfo.RgLum != null && ZoneCorrectInfo.GLum != null && ZoneCorrectInfo.BgLum != null)
+            {
+                CIE_XYZ[] measures = new CIE_XYZ[LedCols * LedRows * 3];
+                for (int i = 0; i < LedCols * LedRows; i++)
+                {
+                    measures[i * 3].Lum = ZoneCorrectInfo.RgLum[i];
+                    measures[i * 3 + 1].Lum = ZoneCorrectInfo.GLum[i];
+                    measures[i * 3 + 2].Lum = ZoneCorrectInfo.BgLum[i];
+                }
+                CabinetScreenAccessor.WriteCabMeasures(zone.AreaID, Zone.StructBorder.Left, Zone.StructBorder.Top, Zone.StructBorder.Left + LedCols - 1, Zone.StructBorder.Top + LedRows - 1, measures);
+            }
             CabinetScreenAccessor.WriteCabMeasValues(zone.AreaID, ToCie(Stan(0)), ToCie(Stan(1)), ToCie(Stan(2)), ZoneCorrectInfo.CorrectModeType);
             CabinetScreenAccessor.WriteCabTargets(zone.AreaID, ToCie(Aim(0)), ToCie(Aim(1)), ToCie(Aim(2)), ToCie(ZoneCorrectInfo.WLedCIEAim), ZoneCorrectInfo.CorrectModeType);
             for (int c = 0; c < 3; c++)
