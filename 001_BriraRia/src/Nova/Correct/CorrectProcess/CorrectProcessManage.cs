@@ -41,6 +41,8 @@ namespace Nova.Correct.CorrectProcess
         /// <summary>Where the run was started (the page's thread), or null.</summary>
         private SynchronizationContext _startContext;
         private readonly double[][] _ledBrightness = new double[3][];
+        /// <summary>Each LED's light area per colour (camera pixels), the weights of its curve.</summary>
+        private readonly double[][] _ledArea = new double[3][];
         /// <summary>Per-LED chromaticity per colour, from the X and Z filter images (null without them).</summary>
         private readonly double[][] _ledCx = new double[3][];
         private readonly double[][] _ledCy = new double[3][];
@@ -493,6 +495,7 @@ namespace Nova.Correct.CorrectProcess
                 filtered[(int)filter] = leds;
             }
             _ledBrightness[c] = filtered[(int)FilterWheelType.Y];
+            _ledArea[c] = area;
             if (!IsUseDigitalCamera)
             {
                 switch (c)
@@ -998,9 +1001,9 @@ namespace Nova.Correct.CorrectProcess
         }
 
         /// <summary>
-        /// Writes the cabinet's coefficients, mean luminance, each LED's measured luminance, the
-        /// measured and target colours, module luminance and edge ratios to the project's
-        /// database (and to the single-cabinet database when it is kept); the end event carries
+        /// Writes the cabinet's coefficients, mean luminance, each LED's measured luminance and
+        /// light area, the luminance curves, the measured and target colours, module luminance and
+        /// edge ratios to the project's database (and to the single-cabinet database when it is kept); the end event carries
         /// the database's write result as its sender.
         /// </summary>
         private StepsErrType SaveToDatabase(ref object sender)
@@ -1050,6 +1053,11 @@ namespace Nova.Correct.CorrectProcess
                     measures[i * 3 + 2].Lum = ZoneCorrectInfo.BgLum[i];
                 }
                 CabinetScreenAccessor.WriteCabMeasures(zone.AreaID, Zone.StructBorder.Left, Zone.StructBorder.Top, Zone.StructBorder.Left + LedCols - 1, Zone.StructBorder.Top + LedRows - 1, measures);
+            }
+            if (_ledArea[0] != null && _ledArea[1] != null && _ledArea[2] != null)
+            {
+                CabinetScreenAccessor.WriteCabinetAreaInfo(zone.AreaID, new CabinetAreaInfo { CabinetName = zone.AreaID, CabinetRedArea = _ledArea[0], CabinetGreenArea = _ledArea[1], CabinetBlueArea = _ledArea[2] });
+                CabinetScreenAccessor.WriteCabinetCurveCoef(zone.AreaID, new CabinetCurveInfo { RedCurve = ZoneCorrectInfo.RedCurveCoef, GreenCurve = ZoneCorrectInfo.GreenCurveCoef, BlueCurve = ZoneCorrectInfo.BlueCurveCoef });
             }
             CabinetScreenAccessor.WriteCabMeasValues(zone.AreaID, ToCie(Stan(0)), ToCie(Stan(1)), ToCie(Stan(2)), ZoneCorrectInfo.CorrectModeType);
             CabinetScreenAccessor.WriteCabTargets(zone.AreaID, ToCie(Aim(0)), ToCie(Aim(1)), ToCie(Aim(2)), ToCie(ZoneCorrectInfo.WLedCIEAim), ZoneCorrectInfo.CorrectModeType);
