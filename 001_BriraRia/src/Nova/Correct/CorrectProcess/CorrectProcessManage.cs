@@ -41,6 +41,8 @@ namespace Nova.Correct.CorrectProcess
         /// <summary>Where the run was started (the page's thread), or null.</summary>
         private SynchronizationContext _startContext;
         private readonly double[][] _ledBrightness = new double[3][];
+        /// <summary>Each LED's light area per colour (camera pixels), the weights of its curve.</summary>
+        private readonly double[][] _ledArea = new double[3][];
         /// <summary>Per-LED chromaticity per colour, from the X and Z filter images (null without them).</summary>
         private readonly double[][] _ledCx = new double[3][];
         private readonly double[][] _ledCy = new double[3][];
@@ -493,6 +495,7 @@ namespace Nova.Correct.CorrectProcess
                 filtered[(int)filter] = leds;
             }
             _ledBrightness[c] = filtered[(int)FilterWheelType.Y];
+            _ledArea[c] = area;
             if (!IsUseDigitalCamera)
             {
                 switch (c)
@@ -778,6 +781,12 @@ namespace Nova.Correct.CorrectProcess
             return c == 0 ? ZoneCorrectInfo.RLedCIEAim : c == 1 ? ZoneCorrectInfo.GLedCIEAim : ZoneCorrectInfo.BLedCIEAim;
         }
 
+        /// <summary>A colour as the database keeps it: luminance (Y) and chromaticity.</summary>
+        private static CIE_XYZ ToCie(CIEValue value)
+        {
+            return new CIE_XYZ(value.XYZ * value.y, value.x, value.y);
+        }
+
         private void OnProcessStep(ProcessStep step, int c, ScreenViewInfo view, string index, FilterWheelType filter)
         {
             ProcessStepInfoHandler handler = ProcessStepInfoEvent;
@@ -992,9 +1001,10 @@ namespace Nova.Correct.CorrectProcess
         }
 
         /// <summary>
-        /// Writes the cabinet's coefficients, mean luminance, module luminance and edge ratios to
-        /// the project's database (and to the single-cabinet database when it is kept); the end
-        /// event carries the database's write result as its sender.
+        /// Writes the cabinet's coefficients, mean luminance, each LED's measured luminance and
+        /// light area, the luminance curves, the measured and target colours, module luminance and
+        /// edge ratios to the project's database (and to the single-cabinet database when it is kept); the end event carries
+        /// the database's write result as its sender.
         /// </summary>
         private StepsErrType SaveToDatabase(ref object sender)
         {
@@ -1033,6 +1043,32 @@ namespace Nova.Correct.CorrectProcess
                 return StepsErrType.DatabaseFailed;
             }
             CabinetScreenAccessor.WriteCabinetAvgLum(zone.AreaID, ZoneCorrectInfo.CabinetAvgLum, "0");
+            if (ZoneCorrectInfo.RgLum != null && ZoneCorrectInfo.GLum != null && ZoneCorrectInfo.BgLum != null)
+            {
+                CIE_XYZ[] measures = new CIE_XYZ[LedCols * LedRows * 3];
+                for (int i = 0; i < LedCols * LedRows; i++)
+                {
+                    measures[i * 3].Lum = ZoneCorrectInfo.RgLum[i];
+                    measures[i * 3 + 1].Lum = ZoneCorrectInfo.GLum[i];
+                    measures[i * 3 + 2].Lum = ZoneCorrectInfo.BgLum[i];
+                }
+                CabinetScreenAccessor.WriteCabMeasures(zone.AreaID, Zone.StructBorder.Left, Zone.StructBorder.Top, Zone.StructBorder.Left + LedCols - 1, Zone.StructBorder.Top + LedRows - 1, measures);
+            }
+            if (_ledArea[0] != null && _ledArea[1] != null && _ledArea[2] != null)
+            {
+                CabinetScreenAccessor.WriteCabinetAreaInfo(zone.AreaID, new CabinetAreaInfo { CabinetName = zone.AreaID, CabinetRedArea = _ledArea[0], CabinetGreenArea = _ledArea[1], CabinetBlueArea = _ledArea[2] });
+                CabinetScreenAccessor.WriteCabinetCurveCoef(zone.AreaID, new CabinetCurveInfo { RedCurve = ZoneCorrectInfo.RedCurveCoef, GreenCurve = ZoneCorrectInfo.GreenCurveCoef, BlueCurve = ZoneCorrectInfo.BlueCurveCoef });
+            }
+            CabinetScreenAccessor.WriteCabMeasValues(zone.AreaID, ToCie(Stan(0)), ToCie(Stan(1)), ToCie(Stan(2)), ZoneCorrectInfo.CorrectModeType);
+            CabinetScreenAccessor.WriteCabTargets(zone.AreaID, ToCie(Aim(0)), ToCie(Aim(1)), ToCie(Aim(2)), ToCie(ZoneCorrectInfo.WLedCIEAim), ZoneCorrectInfo.CorrectModeType);
+            for (int c = 0; c < 3; c++)
+            {
+                uint[] modLum;
+                if (ZoneCorrectInfo.CabinetModAvgLum.TryGetValue(ColorNames[c], out modLum))
+                {
+                    CabinetScreenAccessor.WriteCabModLum(zone.AreaID, (LedColorType)c, Math.Max(1, LedCols / Math.Max(1, Zone.PixelColInMod)), Math.Max(1, LedRows / Math.Max(1, Zone.PixelRowInMod)), modLum);
+                }
+            }
             EdgeCoeValueEx red, green, blue;
             if (ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("red", out red) && ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("green", out green)
                 && ZoneCorrectInfo.ResultEdgeCoefDic.TryGetValue("blue", out blue))
