@@ -83,6 +83,9 @@ namespace Tests
         /// </summary>
         internal static Form_Main ShowMainWindow()
         {
+            // Every page reads the parameters of the first main window made (BindingParas.List[0]);
+            // the program makes one, the tests many: each test's window starts with its own.
+            Form_Main.BindingParas.Clear();
             Form_Main main = new Form_Main(false);
             string name = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
             int i = 0;
@@ -420,10 +423,11 @@ namespace Tests
                 Assert.False(Form_Main.LCTCorrection.IsConnect);
 
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_correct")));
+                int shownBefore = Form_Main.LCTCorrection.Shown.Count;
                 string starting = WithPopUpsClosed(main, () => Click(Find<Control>(Field(main, "_tabCorrect"), "btn_startCorrect")));
                 // The module size the controller reports is missing, so the start stops at once.
                 Assert.Contains("灯板信息错误", starting);
-                Assert.Empty(Form_Main.LCTCorrection.Shown);
+                Assert.Equal(shownBefore, Form_Main.LCTCorrection.Shown.Count);
             }
             finally
             {
@@ -444,9 +448,10 @@ namespace Tests
             {
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_ModuleCorrect")));
                 Control moduleCorrect = Field(main, "_tabModuleCorrect");
+                int shownBefore = Form_Main.LCTCorrection.Shown.Count;
                 Assert.Contains("LCT没有连接", WithPopUpsClosed(main, () => Click(Find<Control>(moduleCorrect, "btn_startCorrect"))));
                 Assert.Contains("校正系数为空", WithPopUpsClosed(main, () => Click(Find<Control>(moduleCorrect, "btn_saveToDatabase"))));
-                Assert.Empty(Form_Main.LCTCorrection.Shown);
+                Assert.Equal(shownBefore, Form_Main.LCTCorrection.Shown.Count);
 
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_TargetModify")));
                 Control clearDifference = Field(main, "_tab_ClearDifference");
