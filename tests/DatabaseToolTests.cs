@@ -544,6 +544,9 @@ namespace Tests
         public void TheScreensEdgeFactorsAreGeneratedExportedSimulatedSavedAndSwappedPerCabinet()
         {
             string db = CreateProject("hall", "C1", "C2");
+            // C2 as an older database holds it: without edge factors of its own.
+            Read(db, d => typeof(CabinetDatabaseAccessor).GetMethod("Exec", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(d, new object[] { "DELETE FROM CabinetData WHERE CabinetName = ? AND DataName = ?", new object[] { "C2", "Edge" } }));
             FormMain form = Start(db);
             OpenAdjustment(form, 2, 3);
             Assert.Equal(new[] { "1.030000", "0.970000", "1.010000", "0.990000" }, EdgeGridRow(form, 0));
@@ -583,6 +586,17 @@ namespace Tests
                 return r;
             });
             Assert.Equal(generated, new[] { saved.CoeTop1, saved.CoeBottom1, saved.CoeLeft1, saved.CoeRight1 }.Select(v => v.ToString("f6")).ToArray());
+            // Each cabinet's top-row red (its second LED's) moves by the saved factor over the
+            // cabinet's own stored one: 1.01 for C1, and 1 for C2, which had none.
+            double top = double.Parse(generated[0]);
+            ushort[][] coefs = new[] { "C1", "C2" }.Select(c => Read(db, d =>
+            {
+                ushort[] read;
+                d.GetCoefByCabinetName(c, 4, 2, out read);
+                return read;
+            })).ToArray();
+            Assert.InRange(coefs[0][9], 2049 * top / 1.01 - 1.001, 2049 * top / 1.01 + 0.001);
+            Assert.InRange(coefs[1][9], 2059 * top - 1.001, 2059 * top + 0.001);
 
             // A cabinet's own factors, swapped with the public ones.
             Get<RadioButton>(form, "radioButton_EdgeSelf").Checked = true;

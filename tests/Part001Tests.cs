@@ -487,10 +487,11 @@ namespace Tests
         /// <summary>
         /// The display-control screen's advanced window, opened once the controller has told the
         /// screen's size: OK saves the cabinet tiling in the program's configuration file, and the
-        /// next start takes it from there.
+        /// next start takes it from there; opened again, the window shows the unit size and tiling
+        /// OK took, and OK after changing only the tiling keeps the unit size.
         /// </summary>
         [Fact]
-        public void CabinetAdvanceSetting_SavesTheTilingForTheNextStart()
+        public void CabinetAdvanceSetting_SavesTheTilingForTheNextStartAndShowsItAgain()
         {
             Form_Main main = ShowMainWindow();
             CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
@@ -510,16 +511,26 @@ namespace Tests
                     Application.DoEvents();
                 }
                 Assert.True(advanced.Enabled);
-                WithPopUpsClosed(main, () => Click(advanced), form =>
+                string[] boxes = { "numericUpDownWithoutNull_UnitCol", "numericUpDownWithoutNull_UnitRow", "numericUpDown_CabinetColsCount", "numericUpDown_CabinetRowsCount" };
+                decimal[] shown = null;
+                // Sets the boxes given (null leaves a box as the window shows it) and presses OK.
+                Action<decimal?[]> setAndOk = values => WithPopUpsClosed(main, () => Click(advanced), form =>
                 {
                     if (!(form is frmCabinetAdvanceSetting)) return false;
-                    Find<NumericUpDown>(form, "numericUpDown_CabinetRowsCount").Value = 3;
-                    Find<NumericUpDown>(form, "numericUpDown_CabinetColsCount").Value = 2;
+                    shown = boxes.Select(b => Find<NumericUpDown>(form, b).Value).ToArray();
+                    for (int i = 0; i < boxes.Length; i++)
+                    {
+                        if (values[i] != null) Find<NumericUpDown>(form, boxes[i]).Value = values[i].Value;
+                    }
                     Click(Find<Control>(form, "btn_ok"));
                     return true;
                 });
+                setAndOk(new decimal?[] { 20, 20, 2, 3 });
                 KeyValueConfigurationCollection saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
                 Assert.Equal(new[] { "3", "2" }, new[] { saved["CabinetRow"].Value, saved["CabinetCol"].Value });
+                setAndOk(new decimal?[] { null, null, 4, 1 });
+                Assert.Equal(new decimal[] { 20, 20, 2, 3 }, shown);
+                Assert.Equal(new[] { 20, 20, 4, 1 }, new[] { paras.PixelCol, paras.PixelRow, paras.CabinetCol, paras.CabinetRow });
             }
             finally
             {

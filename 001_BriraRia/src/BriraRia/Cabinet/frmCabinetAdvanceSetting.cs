@@ -323,13 +323,19 @@ namespace BriraRia.Cabinet
         private Hashtable _infoTable;//系统提示语的hash表
         private bool _isAnalyzeSaturation;//是否需要分析饱和度
         /// <summary>
-        /// Loads the window's texts and messages from the language file.
+        /// Loads the window's texts and messages from the language file, and shows the unit size
+        /// and tiling that OK last wrote to the parameters.
         /// </summary>
         private void frmCabinetAdvanceSetting_Load(object sender, EventArgs e)
         {
             Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_Main.LangResFile, this);
             Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_Main.LangResFile, "frmCabinetAdvanceSetting_String", out _infoTable);
             UpdateMessageString(_infoTable);
+            CabinetParasData paras = (CabinetParasData)Form_Main.BindingParas.List[0];
+            numericUpDownWithoutNull_UnitCol.Value = paras.PixelCol;
+            numericUpDownWithoutNull_UnitRow.Value = paras.PixelRow;
+            numericUpDown_CabinetColsCount.Value = paras.CabinetCol;
+            numericUpDown_CabinetRowsCount.Value = paras.CabinetRow;
         }
 
         #endregion

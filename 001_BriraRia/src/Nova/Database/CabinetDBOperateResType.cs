@@ -26,7 +26,7 @@ namespace Nova.Database
         NoData = 5,
         DATA_NOT_EXIST = NoData, NotFindData = NoData, NotFound = NoData, NullData = NoData, NonDataExist = NoData,
         NoMeasureData = NoData, NoEdge = NoData, NoCorrectParam = NoData, NoPublicCoef = NoData,
-        NoConfigRecord = NoData, DataRecordNotExist = NoData, NoExist = NoData, EmptyDB = NoData, RowItemNull = NoData,
+        NoConfigRecord = NoData, DataRecordNotExist = NoData, NoExist = NoData, EmptyDB = NoData, RowItemNull = NoData, DB_READ_ERROR = NoData,
         /// <summary>The cabinet has no record.</summary>
         NoKeyRecord = 6,
         ERROR_NO_RECORD = NoKeyRecord, NoResult = NoKeyRecord,
@@ -37,7 +37,7 @@ namespace Nova.Database
         OverFlow = 8,
         /// <summary>Any other failure.</summary>
         Others = 9,
-        DB_READ_ERROR = Others, DatabaseReadFail = Others, LicenseLostDisabled = Others,
+        DatabaseReadFail = Others, LicenseLostDisabled = Others,
         /// <summary>The cabinet's resolution is not valid.</summary>
         InvalidCabResolution = 10,
         CABCOLCOUNT_OR_CABROWCOUNT_ILLEGAL = InvalidCabResolution,
