@@ -101,7 +101,10 @@ namespace BriraRia.Cabinet
             ErrMessageWrite.OutputTraceString("AutoComputeUintSizeAndAreaResolution--显示屏大小:" + screenCols + "*" + screenRows);
             // Only the trace of the split runs; the area results are overwritten below, so the
             // suggested count is based on the whole screen.
-            ComputePixelResolution(screenCols, screenRows,out areaCols, out areaRows);
+            if (screenCols > 0 && screenRows > 0)
+            {
+                ComputePixelResolution(screenCols, screenRows,out areaCols, out areaRows);
+            }
             //这两个参数是用于视频处理。
             areaCols = screenCols;
             areaRows = screenRows;
