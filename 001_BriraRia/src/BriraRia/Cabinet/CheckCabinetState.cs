@@ -203,6 +203,10 @@ namespace BriraRia.Cabinet
             if (ctype_strongest == CabinetDBOperateResType.Success)
             {
                 CabinetDBOperateResType ctype_weak = Form_Main.DBOperation.GetCabinetCorrectEdge(cabinetName, false, out weakEdge, out midEdge, out strongEdge);
+                if (ctype_weak != CabinetDBOperateResType.Success)
+                {
+                    return;//统一为true
+                }
                 //计算修正因子比值矩阵
                 Double[] weakData =new Double[]{ weakEdge.CoeTop1, weakEdge.CoeBottom1, weakEdge.CoeLeft1, weakEdge.CoeRight1};
                 Double[] strongeData =new Double[]{strongWeakEdge.CoeTop1, strongWeakEdge.CoeBottom1, strongWeakEdge.CoeLeft1, strongWeakEdge.CoeRight1};
@@ -282,7 +286,10 @@ namespace BriraRia.Cabinet
                 _blueLum = true;
                 return;
             }
-            Form_Main.DBOperation.GetCabinetAvgLumByCabinetName(cabinetName, "0", out mainDic);
+            if (Form_Main.DBOperation.GetCabinetAvgLumByCabinetName(cabinetName, "0", out mainDic) != CabinetDBOperateResType.Success)
+            {
+                return;//统一为true
+            }
             
             
             // Each channel compares its dataset "0" average with its dataset "1" average, against
