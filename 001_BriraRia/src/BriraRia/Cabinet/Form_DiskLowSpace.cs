@@ -45,16 +45,19 @@ namespace BriraRia.Cabinet
             {
                 case Nova.FileBackUp.BackUpResult.Success:
                     {
+                        Form_Main.FileBackup.FileBackupEvent -= new Nova.FileBackUp.FileBackUpEventHandler(fileBackup_FileBackupEvent);
                         Form_Main.FileBackup.StopBackupFile();            
                     } break;
                 case Nova.FileBackUp.BackUpResult.NotExist:
                     {
+                        Form_Main.FileBackup.FileBackupEvent -= new Nova.FileBackUp.FileBackUpEventHandler(fileBackup_FileBackupEvent);
                         Form_Main.FileBackup.StopBackupFile();
                     } break;
                 // A fresh low-space failure opens another modal copy of this dialog, so Retry can
                 // repeat until space suffices or the operator gives up.
                 case Nova.FileBackUp.BackUpResult.FailedForDriveLowerSpace:
                     {
+                        Form_Main.FileBackup.FileBackupEvent -= new Nova.FileBackUp.FileBackUpEventHandler(fileBackup_FileBackupEvent);
                         Form_Main.FileBackup.StopBackupFile();
                         Form_DiskLowSpace frmDiskLowSpace = new Form_DiskLowSpace();
                         frmDiskLowSpace.StartPosition = FormStartPosition.CenterParent;
