@@ -60,7 +60,10 @@ namespace BriraRia.Cabinet
             // Clearing first means a second Load does not stack rows on top of old ones. The rows
             // are then created in one call and filled by index.
             this.dataGridView_emptyPnt.Rows.Clear();
-            this.dataGridView_emptyPnt.Rows.Add(this._emptyPointList.Count);
+            if (this._emptyPointList.Count > 0)
+            {
+                this.dataGridView_emptyPnt.Rows.Add(this._emptyPointList.Count);
+            }
             for (int i = 0; i < this._emptyPointList.Count; i++)
             {
                 // Row headers are 1-based, so the first point shows as "1".
