@@ -104,16 +104,18 @@ namespace BriraRia.Cabinet
             this.crystalButton_start.Enabled = false;
             this.crystalButton_end.Enabled = true;
 
-            //防止相机意外断开，需要做异常处理
-            Form_Main.CameraController.ShutDownEvent += new EventHandler(this.CameraController_ShutDownEvent);
-            Form_Main.CameraController.CaptureImageEvent += new Nova.Correct.CameraInterface.CaptureEventHandler(this.CameraController_CaptureImageEvent);
-
             if (Form_Main.CameraController == null || (Form_Main.CameraController != null && !Form_Main.CameraController.IsConnect))
             {
                 MessageBoxShow(str_cameraDisconnect, strTitle);
                 this.Close();
                 return;
             }
+
+            //防止相机意外断开，需要做异常处理
+            Form_Main.CameraController.ShutDownEvent += new EventHandler(this.CameraController_ShutDownEvent);
+            Form_Main.CameraController.CaptureImageEvent += new Nova.Correct.CameraInterface.CaptureEventHandler(this.CameraController_CaptureImageEvent);
+            this._isStopCapture = false;
+            this._captureFailed = false;
             // Capture runs on a worker thread so the window stays responsive. Every UI update from
             // it goes through Invoke or BeginInvoke.
             o = new Thread(Capture);
@@ -143,8 +145,11 @@ namespace BriraRia.Cabinet
             this._isStopCapture = true;
             if (o != null) o.Abort();
             if (t != null) t.Abort();
-            Form_Main.CameraController.ShutDownEvent -= new EventHandler(this.CameraController_ShutDownEvent);
-            Form_Main.CameraController.CaptureImageEvent -= new Nova.Correct.CameraInterface.CaptureEventHandler(this.CameraController_CaptureImageEvent);
+            if (Form_Main.CameraController != null)
+            {
+                Form_Main.CameraController.ShutDownEvent -= new EventHandler(this.CameraController_ShutDownEvent);
+                Form_Main.CameraController.CaptureImageEvent -= new Nova.Correct.CameraInterface.CaptureEventHandler(this.CameraController_CaptureImageEvent);
+            }
 
             if (_bitMapImage != null) { _bitMapImage = null; }
             if (pictureBox != null) { pictureBox.Dispose(); pictureBox = null; }
@@ -282,9 +287,13 @@ namespace BriraRia.Cabinet
                 {
                     //提示拍照失败
                     MessageBoxShow(str_CaptureFailed, strTitle);
-                    this.crystalButton_start.Enabled = true;
-                    this.crystalButton_end.Enabled = false;
-                    this.Form_GetQSIImage_FormClosing(null, null);//关闭采集
+                    this.Invoke(new NoParasDelegate(delegate
+                    {
+                        this.crystalButton_start.Enabled = true;
+                        this.crystalButton_end.Enabled = false;
+                        Form_Main.CameraController.ShutDownEvent -= new EventHandler(this.CameraController_ShutDownEvent);
+                        Form_Main.CameraController.CaptureImageEvent -= new Nova.Correct.CameraInterface.CaptureEventHandler(this.CameraController_CaptureImageEvent);
+                    }));//关闭采集
                     return;
                 }
 
@@ -318,16 +327,16 @@ namespace BriraRia.Cabinet
                         newGrayArray[i * nWidth + j] = (byte)greyarray[i * camera.NImageWidth + j];
 
             //绘制图像
-            if (_bitMapImage != null) { _bitMapImage.Dispose(); _bitMapImage = null; }
+            Bitmap oldImage = _bitMapImage;
             // The bitmap uses the padded width, so up to 3 black columns appear on the right. The
             // mouse mapping scales by this width.
-            _bitMapImage = new Bitmap(nWidth, camera.NImageHeight, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            Bitmap newImage = new Bitmap(nWidth, camera.NImageHeight, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
             Rectangle rect = new Rectangle(0, 0, nWidth, camera.NImageHeight);
-            System.Drawing.Imaging.BitmapData bmpData = _bitMapImage.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            System.Drawing.Imaging.BitmapData bmpData = newImage.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
             int r = 1, g = 1, b = 1;
 
             //将位图人为设置为灰度图，图形数据为从0-255灰度值，默认为黑白图像
-            System.Drawing.Imaging.ColorPalette palette = _bitMapImage.Palette;
+            System.Drawing.Imaging.ColorPalette palette = newImage.Palette;
             // A new 8bpp indexed bitmap has no grey palette. Entry i is set to (i,i,i), so the
             // byte value reads directly as brightness.
             for (Int32 i = 0; i < 256; i++)
@@ -336,12 +345,14 @@ namespace BriraRia.Cabinet
             }
             // The Palette getter returns a copy, so edits only take effect once it is assigned
             // back.
-            _bitMapImage.Palette = palette;
+            newImage.Palette = palette;
 
             // With the padded width the locked stride equals nWidth, so one flat copy matches the
             // row layout.
             System.Runtime.InteropServices.Marshal.Copy(newGrayArray, 0, bmpData.Scan0, newGrayArray.Length);
-            _bitMapImage.UnlockBits(bmpData);
+            newImage.UnlockBits(bmpData);
+            _bitMapImage = newImage;
+            if (oldImage != null) this.Invoke(new NoParasDelegate(oldImage.Dispose));
 
 
             camera = null;
@@ -444,14 +455,17 @@ namespace BriraRia.Cabinet
                 // a 32bpp ARGB bitmap of the same size before drawing.
                 if (_bitMapImage.PixelFormat == System.Drawing.Imaging.PixelFormat.Indexed || _bitMapImage.PixelFormat == System.Drawing.Imaging.PixelFormat.Format8bppIndexed)
                 {
+                    Bitmap oldBit = _bit;
                     _bit = new Bitmap(_bitMapImage.Width, _bitMapImage.Height);
-                    Graphics g = Graphics.FromImage(_bit);
-                    g.DrawImage(_bitMapImage, new Point(0, 0));
+                    using (Graphics g = Graphics.FromImage(_bit))
+                        g.DrawImage(_bitMapImage, new Point(0, 0));
                     // From here the box shows the copy, not _bitMapImage.
                     pictureBox.Image = _bit;
+                    if (oldBit != null) oldBit.Dispose();
                 }
 
                 Graphics g2 = Graphics.FromImage(_bit);
+                g2.Dispose();
                 pictureBox.Invalidate();
             }
                
