@@ -85,7 +85,7 @@ namespace BriraRia.Cabinet
                 str_Lum = (string)_infoTable["str_Lum".ToLower()];
 
             LumColumn.HeaderText = str_Lum;
-            LumColumn.DisplayIndex = 2;
+            LumColumn.DisplayIndex = 1;
             LumColumn.ValueType = typeof(double);
             dataGridView_chroma.Columns.Add(LumColumn);
 
@@ -94,7 +94,7 @@ namespace BriraRia.Cabinet
             LedCxColumn.Name = "LedCx";
             LedCxColumn.Width = 90;
             LedCxColumn.HeaderText = "Cx";
-            LedCxColumn.DisplayIndex = 3;
+            LedCxColumn.DisplayIndex = 2;
             LedCxColumn.ValueType = typeof(double);
             dataGridView_chroma.Columns.Add(LedCxColumn);
 
@@ -103,7 +103,7 @@ namespace BriraRia.Cabinet
             LedCyColumn.Name = "LedCy";
             LedCyColumn.Width = 90;
             LedCyColumn.HeaderText = "Cy";
-            LedCyColumn.DisplayIndex = 4;
+            LedCyColumn.DisplayIndex = 3;
             LedCyColumn.ValueType = typeof(double);
             dataGridView_chroma.Columns.Add(LedCyColumn);
 
@@ -153,6 +153,16 @@ namespace BriraRia.Cabinet
         private void dataGridView_chroma_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             var dgv = sender as DataGridView;
+            if (e.ColumnIndex >= 1 && e.ColumnIndex <= 3)
+            {
+                double parsed;
+                string text = e.FormattedValue.ToString();
+                if (!string.IsNullOrEmpty(text) && !double.TryParse(text, out parsed))
+                {
+                    e.Cancel = true;
+                    return;
+                }
+            }
             /////////////////////////////////////////////////////////
             //转数值
             /////////////////////////////////////////////////////////
