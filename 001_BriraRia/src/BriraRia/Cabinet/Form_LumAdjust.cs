@@ -132,6 +132,7 @@ namespace BriraRia.Cabinet
                 return;
             }
             label_redAttennuation.Text = e.NewValue + "%";
+            hScrollBar_redAttennuation.Value = e.NewValue;
             // Percent to fraction: a bar at 35 is sent as 0.35.
             OnLumAttenuationEvent(LEDColorType.red, (double)e.NewValue / 100);
         }
@@ -144,6 +145,7 @@ namespace BriraRia.Cabinet
                 return;
             }
             label_greenAttennuation.Text = e.NewValue + "%";
+            hScrollBar_greenAttennuation.Value = e.NewValue;
             OnLumAttenuationEvent(LEDColorType.green, (double)e.NewValue / 100);
         }
         private void hScrollBar_blueAttennuation_Scroll(object sender, ScrollEventArgs e)
@@ -155,6 +157,7 @@ namespace BriraRia.Cabinet
                 return;
             }
             label_blueAttennuation.Text = e.NewValue + "%";
+            hScrollBar_blueAttennuation.Value = e.NewValue;
             OnLumAttenuationEvent(LEDColorType.blue, (double)e.NewValue / 100);
         }
         private void comboBox_redSacrifice_SelectedIndexChanged(object sender, EventArgs e)
