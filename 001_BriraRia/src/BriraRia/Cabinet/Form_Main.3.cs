@@ -110,18 +110,6 @@ namespace BriraRia.Cabinet
                 }
                    
             }
-            if (_currentUserControlTabType == UserControlTabType.MeasureTemprature)
-            {
-                if (_tabCorretParasSet.SetResultValue() == false)
-                {
-                    //只有当按钮上下页按下时
-                    if (this._isCabinetPreOrNextSet)
-                    {
-                        return;
-                    }
-                }
-
-            }
             #endregion
 
             #region 原来的执行代码
@@ -842,6 +830,7 @@ namespace BriraRia.Cabinet
                 // message.
                 if (DBOperation.DBConnectionState == CabinetDBConnectionType.Disconnected)
                 {
+                    myprocess.Close();
                     return;
                 }
                 //读取文件到数据库
