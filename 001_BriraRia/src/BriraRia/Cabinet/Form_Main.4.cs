@@ -255,7 +255,7 @@ namespace BriraRia.Cabinet
             paraCopy.BlueBaseXyCxRatio = NewObject.BlueBaseXyCxRatio;
             paraCopy.BlueBaseXyCyRatio = NewObject.BlueBaseXyCyRatio;
             paraCopy.CorrectBaseCabinetMode = NewObject.CorrectBaseCabinetMode;
-            paraCopy.CorrectBaseTargetMode = NewObject.CorrectTargetMode;
+            paraCopy.CorrectBaseTargetMode = NewObject.CorrectBaseTargetMode;
             paraCopy.ChromaSacrificeTypeDic=NewObject.ChromaSacrificeTypeDic;
             paraCopy.ColorTemperature = NewObject.ColorTemperature;
             paraCopy.LCTImportInfo = NewObject.LCTImportInfo;
@@ -676,13 +676,14 @@ namespace BriraRia.Cabinet
     {
       string result = "";
 
-      // File types other than the two listed return an empty password.
+      // File types other than those listed return an empty password.
       switch (EnumFileType)
       {
         case EnumFileType.Access:
           result = AccessPassword;
           break;
         case EnumFileType.MDB:
+        case EnumFileType.Sqlite:
           result = SqlitePassword;
           break;
         default:
