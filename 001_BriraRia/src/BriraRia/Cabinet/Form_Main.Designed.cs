@@ -1068,7 +1068,7 @@ namespace BriraRia.Cabinet
             _BigCabinetCorrect = !"False".Equals(ConfigurationManager.AppSettings["BigCabinetCorect"].ToString());
             if (!_BigCabinetCorrect)
             {
-                navigatePanel_correct.childBtnCollection.Remove(childButton_TargetModify);
+                navigatePanel_correctPrepare.childBtnCollection.Remove(childButton_TargetModify);
             }
 
             _tabCreatDB = new Tab_CreatDB();
@@ -1431,8 +1431,8 @@ namespace BriraRia.Cabinet
                     // Without it the module button would be added a second time.
                     if (correctType != CorrectType)
                     {
-                        navigatePanel_correctPrepare.childBtnCollection.Remove(childButton_CabinetParam);
-                        navigatePanel_correctPrepare.childBtnCollection.Remove(childButton_CorrectParam);
+                        navigatePanel_parasSet.childBtnCollection.Remove(childButton_CabinetParam);
+                        navigatePanel_parasSet.childBtnCollection.Remove(childButton_CorrectParam);
                         navigatePanel_measureDeviceSet.childBtnCollection.Remove(childButton_lightGun);
                         navigatePanel_measureDeviceSet.childBtnCollection.Remove(childButton_BarcodeGun);
                         navigateToolBar1.toolBarContainer.PanelCollection.Remove(navigatePanel_parasSet);
@@ -1456,8 +1456,8 @@ namespace BriraRia.Cabinet
                         navigateToolBar1.toolBarContainer.PanelCollection.Add(naviPanel_Authorization);
                         navigateToolBar1.toolBarContainer.PanelCollection.Add(navigatePanel_Help);
                         navigateToolBar1.toolBarContainer.PanelCollection.Add(navigatePanel_language);
-                        navigatePanel_correctPrepare.childBtnCollection.Add(childButton_CabinetParam);
-                        navigatePanel_correctPrepare.childBtnCollection.Add(childButton_CorrectParam);
+                        navigatePanel_parasSet.childBtnCollection.Add(childButton_CabinetParam);
+                        navigatePanel_parasSet.childBtnCollection.Add(childButton_CorrectParam);
                         navigatePanel_measureDeviceSet.childBtnCollection.Add(childButton_lightGun);
                         navigatePanel_measureDeviceSet.childBtnCollection.Add(childButton_BarcodeGun);
                         navigatePanel_correct.childBtnCollection.Add(childButton_correct);
