@@ -120,6 +120,7 @@ namespace BriraRia.Cabinet
             catch (Exception ex)
             {
                 ErrMessageWrite.OutputErrorString(AppDomain.CurrentDomain.FriendlyName.ToString() + ">>>>>>:Tab_Correct--SetCabinetRGBDisplay---ERROR！！" + ex.ToString());
+                this.groupBox_colorimeterParas.Enabled = true;
                 return false;
             }
 
