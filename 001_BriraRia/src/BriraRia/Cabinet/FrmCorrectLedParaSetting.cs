@@ -54,18 +54,20 @@ namespace BriraRia.Cabinet
                 Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm, str_HeightRatioNotNull, str_TitleInfo, MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
                 return;
             }
-            double _widthRaito = Convert.ToDouble(textBox_modWidthRatio.Text);
-            double _heightRaito = Convert.ToDouble(textBox_modHeightRatio.Text);
+            double _widthRaito;
+            double _heightRaito;
+            bool _widthParsed = double.TryParse(textBox_modWidthRatio.Text, out _widthRaito);
+            bool _heightParsed = double.TryParse(textBox_modHeightRatio.Text, out _heightRaito);
             // Both range ends are exclusive: 0 and 1.5 fail, while 1.49 passes. A rejected value
             // is replaced by _defaultRatio (0.8) before the message is shown.
-            if (_widthRaito <= 0 || _widthRaito >= _maxRatio)
+            if (!_widthParsed || _widthRaito <= 0 || _widthRaito >= _maxRatio)
             {
                 str_TemplateWidthRatioError = string.Format(str_TemplateWidthRatioError, _maxRatio);
                 textBox_modWidthRatio.Text = _defaultRatio.ToString();
                 Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm, str_TemplateWidthRatioError, str_TitleInfo, MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
                 return;
             }
-            if (_heightRaito <= 0 || _heightRaito >= _maxRatio)
+            if (!_heightParsed || _heightRaito <= 0 || _heightRaito >= _maxRatio)
             {
                 str_TemplateHeightRatioError = string.Format(str_TemplateHeightRatioError, _maxRatio);
                 textBox_modHeightRatio.Text = _defaultRatio.ToString();
