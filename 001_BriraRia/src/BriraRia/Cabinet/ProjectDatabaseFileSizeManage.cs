@@ -201,16 +201,23 @@ namespace BriraRia.Cabinet
                 //--执行CompactDatabase方法
                 objJRO.GetType().InvokeMember("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod,
                     null, objJRO, parameters);
-                // The original is deleted before the move; if the move then fails, only the
-                // compacted temp file remains.
-                File.Delete(filePath);
+                // The compacted copy overwrites the original; if that fails, the original stays
+                // and the temp file is removed.
                 try
                 {
-                    File.Move(tempFilePath, filePath);
+                    File.Copy(tempFilePath, filePath, true);
+                    File.Delete(tempFilePath);
                 }
                 catch (Exception ex)
                 {
                     ErrMessageWrite.OutputTraceString("压缩数据库时异常，异常错误：" + ex.Message.ToString());
+                    try
+                    {
+                        File.Delete(tempFilePath);
+                    }
+                    catch (Exception)
+                    {
+                    }
                     return false;
                 }
                 // Reached only after a successful move; the early returns skip the COM release.
