@@ -243,12 +243,9 @@ namespace BriraRia.Cabinet
             }
 
             //保存箱体模组平均亮度
-            uint[] pCabinetRedModAvgLum = new uint[cabinetModAvgLum["red"].Length];
-            cabinetModAvgLum["red"].CopyTo(pCabinetRedModAvgLum, 0);
-            uint[] pCabinetGreenModAvgLum = new uint[cabinetModAvgLum["green"].Length];
-            cabinetModAvgLum["green"].CopyTo(pCabinetGreenModAvgLum, 0);
-            uint[] pCabinetBlueModAvgLum = new uint[cabinetModAvgLum["blue"].Length];
-            cabinetModAvgLum["blue"].CopyTo(pCabinetBlueModAvgLum, 0);
+            uint[] pCabinetRedModAvgLum = cabinetModAvgLum.ContainsKey("red") ? cabinetModAvgLum["red"].ToArray() : null;
+            uint[] pCabinetGreenModAvgLum = cabinetModAvgLum.ContainsKey("green") ? cabinetModAvgLum["green"].ToArray() : null;
+            uint[] pCabinetBlueModAvgLum = cabinetModAvgLum.ContainsKey("blue") ? cabinetModAvgLum["blue"].ToArray() : null;
             if (_nRedModLum.ContainsKey(strCabinetName))
             {
                 _nRedModLum.Remove(strCabinetName);
