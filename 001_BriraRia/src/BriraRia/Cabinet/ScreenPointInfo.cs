@@ -4,9 +4,9 @@ namespace BriraRia.Cabinet
     public class ScreenPointInfo
     {
         /// <summary>
-        /// Unlike the other corners, this one has no initializer, so it starts at Point (0,0).
+        /// Like the other corners, this one has an initializer, so it starts at Point (1000,500).
         /// </summary>
-        private Point _pointLeftTop;
+        private Point _pointLeftTop = new Point(1000, 500);
         /// <summary>
         /// Point is a struct, so the getter returns a copy; to move a corner, assign a whole new
         /// Point rather than changing X or Y.
