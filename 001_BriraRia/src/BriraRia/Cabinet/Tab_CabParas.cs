@@ -107,7 +107,7 @@ namespace BriraRia.Cabinet
                 else if (radioButton_outerArc.Checked)
                 {
                     curCabArcType = CabArcType.OuterArc;
-                    cabinetType = Nova.Correct.Application.CabinetType.InnerArcCabinet;
+                    cabinetType = Nova.Correct.Application.CabinetType.OuterArcCabinet;
                 }
                 else if (radioButton_noArc.Checked)
                 {

@@ -13,6 +13,7 @@ namespace Nova.Correct.Application
         InnerArcCabinet,
         UnRect,
         UnRectCabinet,
-        Square
+        Square,
+        OuterArcCabinet
     }
 }
