@@ -1007,7 +1007,7 @@ namespace BriraRia.Cabinet
             {
                 label_cameraState.Text = str_CameraDisConn;
                 Form_Main.CameraController.DisconnectCamera();
-                _synFrmProcessing.Close();
+                CloseProcessingText();
                 if (Form_Main.IsUseDigitalCamera)
                 {
                     CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, this.str_CameraConnFail, this.str_TitleInfo, MessageBoxButtons.OK, MessageBoxIconType.Information);
@@ -1892,7 +1892,7 @@ namespace BriraRia.Cabinet
                     // InitCameraAvISOAndDefault trimmed to the last five (or last one) entries.
                     // With 17 camera entries and five kept, avSupport[12..16] is checked against
                     // _avMode[0..4]; any mismatch counts as a lens change.
-                    if (!avSupport[avSupport.Length + i - this._avMode.Length].Equals(this._avMode[i]))
+                    if (avSupport.Length < this._avMode.Length || !avSupport[avSupport.Length + i - this._avMode.Length].Equals(this._avMode[i]))
                     {
                         isCharge = true;
                     }
