@@ -497,7 +497,10 @@ namespace BriraRia.Cabinet
 
             // This copies the combined matrix into the bound cabinet parameters. The next time the
             // tab is shown, that matrix becomes the first entry of _list.
-            SaveClearCoef();
+            if (_resultDifferenceMatrix != null)
+            {
+                SaveClearCoef();
+            }
             CloseProcessingText();
         }
 
@@ -639,13 +642,15 @@ namespace BriraRia.Cabinet
 
                 if (Form_Main.LCTVer == LCTVerType.Nepture)
                 {
+                    ushort[] scaled = new ushort[coef.Length];
                     for (int i = 0; i < coef.Length; i++)
                     {
-                        // This scales the array passed in, in place. The caller's array, and
-                        // therefore _resultCoef, keeps the x32 values. A product fits in a ushort
-                        // only for values below 2048, since 2047 * 32 = 65504.
-                        coef[i] = (ushort)(coef[i] * 32);
+                        // This scales a copy, so the caller's array, and therefore _resultCoef,
+                        // keeps the unscaled values. A product fits in a ushort only for values
+                        // below 2048, since 2047 * 32 = 65504; larger products are held at the limit.
+                        scaled[i] = (ushort)Math.Min(coef[i] * 32, ushort.MaxValue);
                     }
+                    coef = scaled;
                 }
 
                 // The event is reset before the write. A result event left over from an earlier
@@ -679,7 +684,7 @@ namespace BriraRia.Cabinet
             {
                 Debug.WriteLine(AppDomain.CurrentDomain.FriendlyName.ToString() + ">>>>>>:Tab_recordManage--recordUpLoadCoefs_Click--error!!!" + ex.ToString());
             }
-            return true;
+            return false;
         }
 
         private bool SavetoFlash()
@@ -1457,9 +1462,9 @@ namespace BriraRia.Cabinet
                         // Red: an empty Cx becomes 0.38, and Cx is kept within 0.38 to 0.74.
                         x = 0.38;
                     }
-                    else
+                    else if (!double.TryParse(e.FormattedValue.ToString(), out x))
                     {
-                        x = double.Parse(e.FormattedValue.ToString());
+                        x = 0.38;
                     }
 
                     if (x < 0.38)
@@ -1488,9 +1493,9 @@ namespace BriraRia.Cabinet
                         // Red: an empty Cy becomes 0.12, and Cy is kept within 0.12 to 0.51.
                         y = 0.12;
                     }
-                    else
+                    else if (!double.TryParse(e.FormattedValue.ToString(), out y))
                     {
-                        y = double.Parse(e.FormattedValue.ToString());
+                        y = 0.12;
                     }
 
                     if (y < 0.12)
@@ -1522,9 +1527,9 @@ namespace BriraRia.Cabinet
                         // Green: an empty Cx becomes 0, and Cx is kept within 0 to 0.48.
                         x = 0;
                     }
-                    else
+                    else if (!double.TryParse(e.FormattedValue.ToString(), out x))
                     {
-                        x = double.Parse(e.FormattedValue.ToString());
+                        x = 0;
                     }
 
                     if (x < 0)
@@ -1553,9 +1558,9 @@ namespace BriraRia.Cabinet
                         // Green: an empty Cy becomes 0.33, and Cy is kept within 0.33 to 1.
                         y = 0.33;
                     }
-                    else
+                    else if (!double.TryParse(e.FormattedValue.ToString(), out y))
                     {
-                        y = double.Parse(e.FormattedValue.ToString());
+                        y = 0.33;
                     }
 
                     if (y < 0.33)
@@ -1587,9 +1592,9 @@ namespace BriraRia.Cabinet
                         // Blue: an empty Cx becomes 0.03, and Cx is kept within 0.03 to 0.42.
                         x = 0.03;
                     }
-                    else
+                    else if (!double.TryParse(e.FormattedValue.ToString(), out x))
                     {
-                        x = double.Parse(e.FormattedValue.ToString());
+                        x = 0.03;
                     }
 
                     if (x < 0.03)
@@ -1618,9 +1623,9 @@ namespace BriraRia.Cabinet
                         // Blue: an empty Cy becomes 0, and Cy is kept within 0 to 0.33.
                         y = 0;
                     }
-                    else
+                    else if (!double.TryParse(e.FormattedValue.ToString(), out y))
                     {
-                        y = double.Parse(e.FormattedValue.ToString());
+                        y = 0;
                     }
 
                     if (y < 0)
@@ -1653,9 +1658,9 @@ namespace BriraRia.Cabinet
                     {
                         temp = 1;
                     }
-                    else
+                    else if (!double.TryParse(e.FormattedValue.ToString(), out temp))
                     {
-                        temp = double.Parse(e.FormattedValue.ToString());
+                        temp = 1;
                     }
 
                     // Luminance is rounded to two decimals and capped at 20000, and an empty entry
