@@ -414,8 +414,7 @@ namespace BriraRia.Cabinet
                 {
                     // For a single cabinet, the split database is copied fresh from the template
                     // beside the executable, named after LastID, and is overwritten on each run.
-                    // Any exception leaves IsSupportSplitDB at whatever value it had already been
-                    // set to.
+                    // Any exception turns the split feature off.
                     try
                     {
                         CabinetDBOperateResType operatRes = CabinetDBOperateResType.Success;
@@ -483,7 +482,9 @@ namespace BriraRia.Cabinet
                         }
                     }
                     catch(System.Exception)
-                    { }
+                    {
+                        _correctProcessManage.IsSupportSplitDB = false;
+                    }
                    
                 }
             }
@@ -525,9 +526,8 @@ namespace BriraRia.Cabinet
             _correctProcessManage.CurrentLedZoneInfo.cabCol = ((CabinetParasData)Form_Main.BindingParas.List[0]).CabinetCol;
             _correctProcessManage.CurrentLedZoneInfo.cabRow = ((CabinetParasData)Form_Main.BindingParas.List[0]).CabinetRow;
 
-            // The bin ratio is read only when it is currently null, and it is cleared otherwise,
-            // so the value alternates between loaded and null on successive runs. An empty
-            // database still counts as a valid read.
+            // The bin ratio is read only when it is currently null, and it is kept otherwise.
+            // An empty database still counts as a valid read.
             if (_correctProcessManage.XYZBinRatio == null)
             {
                 float[] fltBin;
@@ -540,10 +540,6 @@ namespace BriraRia.Cabinet
                 {
                     _correctProcessManage.XYZBinRatio = null;
                 }
-            }
-            else
-            {
-                _correctProcessManage.XYZBinRatio = null;
             }
 
             // Each standard CIE value holds x, y, z = 1 - x - y, and XYZ = Lum / y, which is
