@@ -97,6 +97,17 @@ namespace BriraRia.Cabinet
 
         private void btn_StartCorrect_Click(object sender, EventArgs e)
         {
+            if (_soundPlayer != null)
+            {
+                _soundPlayer.Stop();
+            }
+            if (btn_startCorrect.Text != str_CorrectInstruction[0])
+            {
+                EnableCoefRelatedBtnFromAutoListFalse();
+                StopCorrect();
+                EnableCoefRelatedBtnFromAutoList();
+                return;
+            }
             // If the text does not parse, TryParse sets _delayTime to 0, and that 0 is then saved
             // to both the parameters and the config table.
             int.TryParse(this.textBox_time.Text.Trim(), out _delayTime);
@@ -120,7 +131,7 @@ namespace BriraRia.Cabinet
                 }
             }
             catch { }
-            // Per-colour analysis flags and counters are reset on every click, before any check
+            // Per-colour analysis flags and counters are reset on every start click, before any check
             // can return early.
             _isAnalyseRed = false;
             _isAnalyseGreen = false;
@@ -128,11 +139,6 @@ namespace BriraRia.Cabinet
             currentRed = 0;
             currentGreen = 0;
             currentBlue = 0;
-
-            if (_soundPlayer != null)
-            {
-                _soundPlayer.Stop();
-            }
             //#region lct没有连接则给出对应的消息对话框
             string lctNoConnInfo;
             if (!Form_Main.IsLCTConnected)
