@@ -242,7 +242,7 @@ namespace BriraRia.Cabinet
                     {
                         if (sameXYModuleList.Count == 0)
                         {
-                            sameXYModuleList.Add(item1.Value);
+                            sameXYModuleList.Add(item.Value);
                         }
                         if (item.Value.Key == item1.Value.Key && item.Value.CabDBID != item1.Value.CabDBID && !sameXYModuleList.Contains(item1.Value))
                         {
@@ -651,6 +651,7 @@ namespace BriraRia.Cabinet
             long brightness = 0;
             long chroma = 0;
             DateTime time;
+            DateTime readTime;
             string device;
             DateTime t = DateTime.Now;
             // The record time is cut to whole seconds; it reads the clock several times, so near a
@@ -716,7 +717,7 @@ namespace BriraRia.Cabinet
 
             // The branches below depend on existed and complete, where complete is the filled
             // fraction between 0 and 1.
-            CabinetDBOperateResType res1 = Form_Main.DBOperation.GetCabinetInfo(InitialID, out existed, out complete, out brightness, out chroma, out time, out device);
+            CabinetDBOperateResType res1 = Form_Main.DBOperation.GetCabinetInfo(InitialID, out existed, out complete, out brightness, out chroma, out readTime, out device);
             if (res1 == CabinetDBOperateResType.ERROR_NO_RECORD)
             {
                 // No record yet: a new one is added with the zone resolution and the application
@@ -762,9 +763,10 @@ namespace BriraRia.Cabinet
                 }
                 else
                 {
-                    // Any other add failure starts the whole check again with the same ID, which
-                    // can show the input dialog again.
-                    return CheckInputCabName(InitialID, out CabID);
+                    // Any other add failure goes to the shared error handler and the check
+                    // returns false.
+                    Form_Main.ErrDBManager(res1, this);
+                    return false;
                 }
             }
             else if (res1 == CabinetDBOperateResType.SUCCESS
@@ -880,7 +882,7 @@ namespace BriraRia.Cabinet
                     {
                         return false;
                     }
-                    return CheckInputCabName(InitialID, out CabID);
+                    return CheckInputCabName(string.Empty, out CabID);
                 }
             }
             else if (res1 == CabinetDBOperateResType.SUCCESS
