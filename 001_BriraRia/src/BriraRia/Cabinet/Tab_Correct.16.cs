@@ -300,9 +300,9 @@ namespace BriraRia.Cabinet
             nfi.CurrencyDecimalDigits = 3;
 
             string strLog;
-            // An empty but non-null threshold dictionary means there is no threshold data; α and β
-            // are logged as 0. A null dictionary falls through to the else branch.
-            if (Form_Main.CorrectManager.DicCurrentTresholdInfo != null && Form_Main.CorrectManager.DicCurrentTresholdInfo.Count == 0)
+            // A null or empty threshold dictionary means there is no threshold data; α and β
+            // are logged as 0.
+            if (Form_Main.CorrectManager.DicCurrentTresholdInfo == null || Form_Main.CorrectManager.DicCurrentTresholdInfo.Count == 0)
             {
                 // Fewer than three average-luminance entries means red, green and blue cannot all
                 // be present, so nothing is logged.
