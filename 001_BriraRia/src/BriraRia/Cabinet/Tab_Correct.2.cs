@@ -238,9 +238,9 @@ namespace BriraRia.Cabinet
                             if (_iErr != LightGunErrType.Succeed)
                             {
                                 //处理错误消息提示
+                                _isAutoMeasusreOver = true;
                                 _manualWaitEvent.Set();
                                 Form_Main.ErrLightGunManager(_iErr, ParentForm);
-                                _isAutoMeasusreOver = true;
                             }
                         }
                     }
@@ -441,7 +441,7 @@ namespace BriraRia.Cabinet
 
                 // These error codes do not stop calibration; the handler returns and the process
                 // continues.
-                if (e.ErrType == 0x700 || e.ErrType == 0x704)//出现某些情况，需继续
+                if (e.ErrType == 0x700 || e.ErrType == 0x701 || e.ErrType == 0x704)//出现某些情况，需继续
                 {
                     if (e.ErrType == 0x701)
                     {
