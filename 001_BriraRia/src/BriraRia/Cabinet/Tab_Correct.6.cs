@@ -512,8 +512,8 @@ namespace BriraRia.Cabinet
             _curColorIndex = ColorIndex;
             #region producer code
 
-            // The red measurement intensity is used for whichever colour ColorIndex selects.
-            int intensityCur = ((CabinetParasData)Form_Main.BindingParas.List[0]).LedMeasLum[LEDColorType.Red];
+            // The measurement intensity of the colour that ColorIndex selects (1 red, 2 green, 3 blue) is used.
+            int intensityCur = ((CabinetParasData)Form_Main.BindingParas.List[0]).LedMeasLum[(LEDColorType)(_curColorIndex - 1)];
             if (SetCabinetRGBDisplay(intensityCur, _curColorIndex) == false)
             {
                 return LightGunErrType.Ctrler2MeasRGBLumSetFailed;
