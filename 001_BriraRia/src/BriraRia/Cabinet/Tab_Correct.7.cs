@@ -139,8 +139,13 @@ namespace BriraRia.Cabinet
         /// <param name="e"></param>
         private void timer_out_Elapsed(object sender, ElapsedEventArgs e)
         {
-            // System.Timers.Timer raises Elapsed on a thread-pool thread, so everything below runs
-            // off the UI thread.
+            // System.Timers.Timer raises Elapsed on a thread-pool thread, so the call is passed to
+            // the UI thread before anything below runs.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new ElapsedEventHandler(timer_out_Elapsed), new object[] { sender, e });
+                return;
+            }
             _stepTimeCounter++;
             ErrMessageWrite.OutputTraceString(AppDomain.CurrentDomain.FriendlyName.ToString() + ">>>>>>超时计时中：" + _stepTimeCounter.ToString());
             // The timer is turned off first, so a late tick cannot start a second timeout run.
@@ -590,6 +595,7 @@ namespace BriraRia.Cabinet
                         string strNewFilePath;
                         if (!mdbSizeManage.CreateNewDataBase(out strNewFilePath))
                         {
+                            Form_Main.DBOperation.LoadDatabase(strOldDataBaseName, "<database-password>", out str_Msg, out longCommKey, out longRandomNum, out AccesstType);
                             CheckFlaseOver();
                             return;
                         }
@@ -620,6 +626,7 @@ namespace BriraRia.Cabinet
                     }
                     else
                     {
+                        Form_Main.DBOperation.LoadDatabase(strOldDataBaseName, "<database-password>", out str_Msg, out longCommKey, out longRandomNum, out AccesstType);
                         CheckFlaseOver();
                         ShowDialogMessage(str_DatabaseOver, str_TitleInfo);
                         Enabled3PanelStartBtn(true, true);
@@ -654,11 +661,16 @@ namespace BriraRia.Cabinet
             SettoolStripStatusInfo("");
         }
         /// <summary>
-        /// Unlike CheckOkOver, this does not marshal to the UI thread, but it is called from the
-        /// worker thread in CheckDataBaseSize and touches controls there.
+        /// Like CheckOkOver, this marshals to the UI thread, because it is called from the
+        /// worker thread in CheckDataBaseSize and touches controls.
         /// </summary>
         private void CheckFlaseOver()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new CheckOkOverDel(CheckFlaseOver));
+                return;
+            }
             this.timer_progressCtrl.Stop();
             checkResult = false;
             checkOver = true;
