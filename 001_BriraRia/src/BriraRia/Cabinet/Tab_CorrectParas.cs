@@ -704,7 +704,10 @@ namespace BriraRia.Cabinet
         {
             // Runs the database and selection checks before applying the page; SetCurPageParasCfg
             // then validates the ratios.
-            SetResultValue();
+            if (!SetResultValue() || Form_Main.DBOperation.DBConnectionState != System.Data.ConnectionState.Open)
+            {
+                return;
+            }
             SetCurPageParasCfg(false);
         }
         /// <summary>
