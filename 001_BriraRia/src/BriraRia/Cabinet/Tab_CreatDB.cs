@@ -912,11 +912,6 @@ namespace BriraRia.Cabinet
             if (iRes != DialogResult.OK)
                 return;
 
-            CabinetDBOperateResType dbResult = Form_Main.DBOperation.ModifyDatabase(form_ScreenInfo.ScreenDescription,
-                                                                form_ScreenInfo.CabinetsNum,
-                                                                 form_ScreenInfo.PixelCols,
-                                                                 form_ScreenInfo.PixelRows,
-                                                                 AccessDatabaseType.Cabinet);
             // The cabinet count may not drop below the number of cabinets already corrected. For
             // example, with 10 corrected, entering 8 shows the count error.
             if (Convert.ToInt64(form_ScreenInfo.CabinetsNum) < Convert.ToInt64(label_correctedNum.Text.Trim()))
@@ -930,6 +925,11 @@ namespace BriraRia.Cabinet
                         str, this.str_TitleInfo, MessageBoxButtons.OK);
                 return;
             }
+            CabinetDBOperateResType dbResult = Form_Main.DBOperation.ModifyDatabase(form_ScreenInfo.ScreenDescription,
+                                                                form_ScreenInfo.CabinetsNum,
+                                                                 form_ScreenInfo.PixelCols,
+                                                                 form_ScreenInfo.PixelRows,
+                                                                 AccessDatabaseType.Cabinet);
 
             if (dbResult == CabinetDBOperateResType.OperateOK)
             {
@@ -1008,13 +1008,15 @@ namespace BriraRia.Cabinet
                         ProjectInfo tempProjectInfo = new ProjectInfo();
                         tempProjectInfo = LoadProjectFile(Form_Main.StrProjectName);
                         // Each listed database is copied next to the new project and renamed to
-                        // the new project's base name, keeping its own extension. For example,
+                        // the new project's base name, keeping its own extension, with "-1", "-2"
+                        // and so on added when several are listed. For example,
                         // "D:\p\Hall-1.db" saved as "E:\q\Copy.NCPro" becomes "E:\q\Copy.db".
                         // LastDataBaseFile ends up as the last copy made.
                         for (int i = 0; i < tempProjectInfo.DataBaseFiles.Length; i++)
                         {
                             string temp = tempProjectInfo.DataBaseFiles[i];
-                            tempProjectInfo.DataBaseFiles[i] = Path.Combine(Path.GetDirectoryName(saveFileDialog.FileName), Path.GetFileNameWithoutExtension(saveFileDialog.FileName) + Path.GetExtension(tempProjectInfo.DataBaseFiles[i]));
+                            string suffix = tempProjectInfo.DataBaseFiles.Length > 1 ? "-" + (i + 1) : "";
+                            tempProjectInfo.DataBaseFiles[i] = Path.Combine(Path.GetDirectoryName(saveFileDialog.FileName), Path.GetFileNameWithoutExtension(saveFileDialog.FileName) + suffix + Path.GetExtension(tempProjectInfo.DataBaseFiles[i]));
                             File.Copy(temp, tempProjectInfo.DataBaseFiles[i], true);
                             tempProjectInfo.LastDataBaseFile = tempProjectInfo.DataBaseFiles[i];
                         }
