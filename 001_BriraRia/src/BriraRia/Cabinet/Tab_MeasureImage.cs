@@ -102,6 +102,11 @@ namespace BriraRia.Cabinet
                     fs.Read(bytes, 0, byteLen);
                     fs.Close();
                     fs.Dispose();
+                    if (_curImg != null)
+                    {
+                        _curImg.Dispose();
+                        _curImg = null;
+                    }
                     _curImg = Image.FromStream(new System.IO.MemoryStream(bytes));
                     _viewer.Image = (Bitmap)_curImg;
                     _viewer.CurZoom = 0.15f;
