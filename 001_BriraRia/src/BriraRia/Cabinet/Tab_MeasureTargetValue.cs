@@ -843,7 +843,12 @@ namespace BriraRia.Cabinet
         {
             // The coordinates are parsed as float for GetColorTemperature. The display and the
             // cache both use whole kelvin, so 6504.6 becomes 6505.
-            double dTempruature = commonMethod.GetColorTemperature(float.Parse(textBox_wCx.Text.Trim()), float.Parse(textBox_wCy.Text.Trim()));
+            float fWCx, fWCy;
+            if (!float.TryParse(textBox_wCx.Text.Trim(), out fWCx) || !float.TryParse(textBox_wCy.Text.Trim(), out fWCy))
+            {
+                return;
+            }
+            double dTempruature = commonMethod.GetColorTemperature(fWCx, fWCy);
             textBox_ColorTemperature.Text = dTempruature.ToString("0");
             _dTempruature = double.Parse(dTempruature.ToString("0"));
         }
@@ -876,7 +881,14 @@ namespace BriraRia.Cabinet
             {
                 // Out-of-range values are clamped, not rejected. A red Cx of 0.80 becomes 0.7400,
                 // and one of 0.20 becomes 0.3800.
-                double cxcyRealValue = double.Parse(textBox.Text);
+                double cxcyRealValue;
+                if (!double.TryParse(textBox.Text, out cxcyRealValue))
+                {
+                    CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, str_NotEmpty, str_TitleInfo,
+                        MessageBoxButtons.OK);
+                    e.Cancel = true;
+                    return false;
+                }
                 if (cxcyRealValue < min)
                 {
                     cxcyRealValue = min;
@@ -913,7 +925,8 @@ namespace BriraRia.Cabinet
                 e.Cancel = true;
                 return;
             }
-            if (double.Parse(textBox.Text.Trim()) <= 0)
+            double dLum;
+            if (!double.TryParse(textBox.Text.Trim(), out dLum) || dLum <= 0)
             {
 
                 if (_infoTable != null && _infoTable.Contains("str_NotZero".ToLower()))
@@ -1031,6 +1044,12 @@ namespace BriraRia.Cabinet
             // If the cache is non-zero and equals the entry, the temperature did not change and
             // nothing is recomputed. The cache holds whole kelvin, so 6500 matches a typed 6500.
             TextBox textBox = sender as TextBox;
+            double dInputTemperature;
+            if (!double.TryParse(textBox.Text.Trim(), out dInputTemperature))
+            {
+                e.Cancel = true;
+                return;
+            }
             //校验是否需要计算白点色坐标并刷新到界面
             if (_dTempruature != 0)
             {
