@@ -1717,8 +1717,8 @@ namespace BriraRia.Cabinet
             res = Form_Main.DBOperation.GetCabinetInfo(InitialID, out isCoverFull, out dataRatio, out newVersion,
                                                        out isSameType, out editDate, out CabName);
 
-            // No record exists, so one is created. An add result not listed below retries with the
-            // same ID.
+            // No record exists, so one is created. An add result not listed below asks for the ID
+            // again.
             if (res == CabinetDBOperateResType.NoResult)//执行成功，但没有匹配的箱体名称
             {
                 //a.说明没有该箱体编号，可以保存
@@ -1766,7 +1766,7 @@ namespace BriraRia.Cabinet
                     return false;
                 }
                 else
-                    return CheckInputCabName(InitialID, sai, out CabID, out isNew);
+                    return CheckInputCabName("", sai, out CabID, out isNew);
             }
             else if (res == CabinetDBOperateResType.OK && isCoverFull == false && dataRatio == 0)// 说明是部分校正系数已经存在
             {
@@ -2691,8 +2691,20 @@ namespace BriraRia.Cabinet
         void ModuleCorrect_SingleColorResultEvent(object sender, SingleColorResultEventArgs e)
         {
             #region 回调..
-            // Results for a colour that is no longer being analysed are dropped before anything
-            // else is checked.
+            if (!this.Visible)
+            {
+                return;
+            }
+            if (_DealLastCorrecting)
+            {
+                return;
+            }
+            if (e == null || e.CaptureParam == null)
+            {
+                NullCancelAdjustPBox();
+                return;
+            }
+            // Results for a colour that is no longer being analysed are dropped.
             DisplayColorType colorT = e.CaptureParam.ColorType;
             switch (colorT)
             {
@@ -2720,19 +2732,6 @@ namespace BriraRia.Cabinet
                         }
                         break;
                     }
-            }
-            if (!this.Visible)
-            {
-                return;
-            }
-            if (e == null || e.CaptureParam == null)
-            {
-                NullCancelAdjustPBox();
-                return;
-            }
-            if (_DealLastCorrecting)
-            {
-                return;
             }
             #region 取消
             // Cancel and border re-run share this path. Events are detached, rows updated and the
@@ -3446,7 +3445,7 @@ namespace BriraRia.Cabinet
             {
                 string strText = "";
                 // ErrSetParam pauses the manager, closes the dialog and restarts the whole
-                // automatic flow on a new thread. StartModuleCorrect disposes the current manager
+                // automatic flow, posted to the UI thread. StartModuleCorrect disposes the current manager
                 // there, so nothing after this call may rely on it.
                 if (e.ErrType == (uint)CorrectErrorType.ErrSetParam)
                 {
@@ -3454,8 +3453,7 @@ namespace BriraRia.Cabinet
                     this.ModuleCorrect.Pause();
                     e.IsAddCapture = true;
                     CloseProcessingText();
-                    System.Threading.Thread work = new System.Threading.Thread(new ThreadStart(ReStartLowSpeed));
-                    work.Start();
+                    this.BeginInvoke(new NoParasDelegate(ReStartLowSpeed));
                     return;
                 }
                 // Network errors are reported through Form_Main.ErrCorrectManager, all others
