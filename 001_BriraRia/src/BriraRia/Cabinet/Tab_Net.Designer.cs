@@ -1494,7 +1494,7 @@ namespace BriraRia.Cabinet
 
         private void dataGridView_mrvConfig_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == dataGridView_mrvConfig.Columns["Column_Import"].Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == dataGridView_mrvConfig.Columns["Column_Import"].Index)
             {
                 string Dir = System.IO.Path.Combine(Form_Main.StrFileFloder, "ConfigTemp");
                 this.openFileDialog.FileName = "";
@@ -1550,6 +1550,10 @@ namespace BriraRia.Cabinet
                     }
                     string key = string.Format("{0}-{1}-{2}", dataGridView_mrvConfig.Rows[e.RowIndex].Cells["Column_Sender"].Value.ToString(),
                             dataGridView_mrvConfig.Rows[e.RowIndex].Cells["Column_Port"].Value.ToString(),dataGridView_mrvConfig.Rows[e.RowIndex].Cells["Column_MrvIndex"].Value.ToString());
+                    if (key == "0-0-0" && !((CabinetParasData)Form_Main.BindingParas.List[0]).MrvConfigFile.ContainsKey(key))
+                    {
+                        key = "";
+                    }
                     
                     ((CabinetParasData)Form_Main.BindingParas.List[0]).MrvConfigFile[key] = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(((CabinetParasData)Form_Main.BindingParas.List[0]).MrvConfigFile[key]), System.IO.Path.GetFileName(desPath));
 
