@@ -41,6 +41,7 @@ namespace BriraRia.Cabinet
 
         private Form_Processing _fromProcessing; //“处理进行中”显示框
         private bool _bUploadedCoefs;            //标志已经上传过
+        private bool _bCoefsScaled;              //系数已按控制器要求扩大
 
         int _timeOut = 45;              //上传校正系数超时
         private System.Timers.Timer _timer;
@@ -286,6 +287,7 @@ namespace BriraRia.Cabinet
             {
                 _timer.Enabled = false;
                 CloseUploadingForm();
+                _bUploadedCoefs = false;
                 ShowDialogMessage(str_UploadCoefTimeOut, str_TitleInfo);
             }
         }
@@ -335,6 +337,7 @@ namespace BriraRia.Cabinet
                     else
                     {
                         CloseUploadingForm();
+                        _bUploadedCoefs = false;
                         String str_WriteCoefsFailed = "系数上传失败：";
                         if (_infoTable != null && _infoTable.Contains("str_WriteCoefsFailed".ToLower()))
                             str_WriteCoefsFailed = (string)_infoTable["str_WriteCoefsFailed".ToLower()];
@@ -426,9 +429,9 @@ namespace BriraRia.Cabinet
 
                 splitContainer_record.Enabled = true;
 
-                // Any path that closes the progress form sets this flag. That includes success, a
-                // failure result and the timeout. btn_saveToHardware_Click checks only this flag
-                // before flashing.
+                // Any path that closes the progress form sets this flag. A failure result and the
+                // timeout clear it again right afterwards. btn_saveToHardware_Click checks only
+                // this flag before flashing.
                 _bUploadedCoefs = true;
                 _timer.Enabled = false;
             }
@@ -728,7 +731,7 @@ namespace BriraRia.Cabinet
                 }
 
                 //初七需要把系数扩大           
-                if (Form_Main.LCTVer == LCTVerType.Nepture)
+                if (Form_Main.LCTVer == LCTVerType.Nepture && !_bCoefsScaled)
                 {
                     // For the Nepture controller type the coefficients are multiplied by 32 before
                     // upload. All other controller types send them unchanged.
@@ -741,6 +744,7 @@ namespace BriraRia.Cabinet
                         // = 96000 becomes 30464.
                         cofZoneInfo.Coefficients[idx] = (ushort)(cofZoneInfo.Coefficients[idx] * 32);
                     }
+                    _bCoefsScaled = true;
                 }
 
                 //开启上传校正系数的事件处理函数
@@ -890,8 +894,8 @@ namespace BriraRia.Cabinet
 
         private void btn_saveToHardware_Click(object sender, EventArgs e)
         {
-            // Flashing is allowed only after an upload has closed the progress form, which is what
-            // sets _bUploadedCoefs.
+            // Flashing is allowed only after an upload has completed successfully, which is what
+            // leaves _bUploadedCoefs set.
             if (!_bUploadedCoefs)
             {
                 //请先上传校正系数，然后再保存至硬件
@@ -1200,6 +1204,7 @@ namespace BriraRia.Cabinet
                     // also fills _emptyList, which btn_lookUpEmptyPnt_Click uses.
                     res = Form_Main.DBOperation.ReadCoefficients(_cabName, 0, 0,
                         width - 1, height - 1, out cofZoneInfo, out _emptyList);
+                    _bCoefsScaled = false;
 
                     //有系数或者系数不完整，都可以读取
                     if (res == CabinetDBOperateResType.Succeed || res == CabinetDBOperateResType.Datalack)
@@ -1286,8 +1291,10 @@ namespace BriraRia.Cabinet
                 else
                 {
                     // When the cabinet record itself cannot be read, all lists are cleared and
-                    // cofZoneInfo keeps its previous value.
+                    // the previous coefficients are dropped.
                     ClearOverdueData();
+                    cofZoneInfo = null;
+                    panel_uploadCoefs.Enabled = false;
                     label_coefsInfoState.Text = str_CoefsReadFailed;
                     label_deadNum.Text = 0.ToString();
                 }
