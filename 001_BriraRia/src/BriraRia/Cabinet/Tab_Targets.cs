@@ -2737,11 +2737,11 @@ namespace BriraRia.Cabinet
 
             Args = new LumAttenuationEventArgs(Nova.Correct.Base.LEDColorType.GREEN, 1 - baseLum);
             Args.IsSynchro = true;
-            this._frmAuxiliaryAdjust_LumAttenuationEvent(null, new LumAttenuationEventArgs(Nova.Correct.Base.LEDColorType.GREEN, 1 - baseLum));
+            this._frmAuxiliaryAdjust_LumAttenuationEvent(null, Args);
 
             Args = new LumAttenuationEventArgs(Nova.Correct.Base.LEDColorType.BLUE, 1 - baseLum);
             Args.IsSynchro = true;
-            this._frmAuxiliaryAdjust_LumAttenuationEvent(null, new LumAttenuationEventArgs(Nova.Correct.Base.LEDColorType.BLUE, 1 - baseLum));
+            this._frmAuxiliaryAdjust_LumAttenuationEvent(null, Args);
 
             parasData.LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedLum = double.Parse(this.textBox_wLum.Text.ToString().Trim());
             parasData.LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCx = double.Parse(this.textBox_wCx.Text.ToString().Trim());
