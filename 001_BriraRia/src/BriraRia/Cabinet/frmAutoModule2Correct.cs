@@ -30,6 +30,8 @@ namespace BriraRia.Cabinet
 
         private ManualResetEvent _manualWaitEvent = new ManualResetEvent(false);
 
+        private readonly object _divideLock = new object();
+
         private int _moduleCols;
 
         //分割的行、列数
@@ -378,6 +380,7 @@ namespace BriraRia.Cabinet
             _subCols = 0;
             // IsDrawNumber is a static flag on ModuleCorrectCommon, so the check box shows the
             // choice from the last dialog.
+            _isLoading = true;
             if (BriraRia.Cabinet.ModuleCorrect.ModuleCorrectCommon.IsDrawNumber)
             {
                 checkBox_number.Checked = true;
@@ -386,6 +389,7 @@ namespace BriraRia.Cabinet
             {
                 checkBox_number.Checked = false;
             }
+            _isLoading = false;
 
             // In reset view nothing is divided on load; the operator starts it with
             // vistaButton_reView.
@@ -593,8 +597,11 @@ namespace BriraRia.Cabinet
             if (!_manualWaitEvent.WaitOne(20000, false))
             {
                 CloseProcessingText();
-                CustomMessageBox.ShowTopMostCustomMessageBox(this, str_ViewTimeOut,
-                     str_title, MessageBoxButtons.OK, MessageBoxIconType.Information);
+                Invoke((MethodInvoker)delegate
+                {
+                    CustomMessageBox.ShowTopMostCustomMessageBox(this, str_ViewTimeOut,
+                         str_title, MessageBoxButtons.OK, MessageBoxIconType.Information);
+                });
                 return;
             }
 
@@ -614,6 +621,10 @@ namespace BriraRia.Cabinet
             {
                 BriraRia.Cabinet.ModuleCorrect.ModuleCorrectCommon.IsDrawNumber = false;
             }
+            if (_isLoading)
+            {
+                return;
+            }
             // A new SubRows/SubCols pair set since the last division replaces the division counts;
             // both must be non-zero to be taken.
             if (_subRows != 0 && _subCols != 0)
@@ -625,7 +636,13 @@ namespace BriraRia.Cabinet
             }
             // DivideArea blocks for up to 20 s, so here it runs on its own thread; its progress
             // and combo box updates marshal back through BeginInvoke and Invoke.
-            System.Threading.Thread th = new System.Threading.Thread(DivideArea);
+            System.Threading.Thread th = new System.Threading.Thread(() =>
+            {
+                lock (_divideLock)
+                {
+                    DivideArea();
+                }
+            });
             th.Start();
         }
     }
