@@ -88,11 +88,12 @@ namespace BriraRia.Cabinet
             }
             // The label text, not SysData, decides the location. For example, "D:\Proj" and "A"
             // give the folder "D:\Proj\A".
-            string strFileName = Path.Combine(this.label_DefaultPath.Text.Trim(), this.textBox_ProjectName.Text.Trim());
+            string strFileName;
             // An existing folder is reused. If creation fails, the stack trace is logged and the
             // dialog stays open.
             try
             {
+                strFileName = Path.Combine(this.label_DefaultPath.Text.Trim(), this.textBox_ProjectName.Text.Trim());
                 //文件不存在，创建文件夹
                 if (!Directory.Exists(strFileName))
                 {
