@@ -25,6 +25,7 @@ namespace BriraRia.Cabinet
         string str_EdgeFileName = "边缘修正参数文件";
         string str_EdgeRatioDefualtName = "新建边缘修正参数";
         string str_ConfirmCancel = "确认取消当前操作吗？";
+        string str_ValueInvalid = "边缘修正因子必须为数字，请重新输入！";
 
         EdgeRatioInfo _edgeRatioInfo = new EdgeRatioInfo();
         public frmEdgeManage()
@@ -89,7 +90,17 @@ namespace BriraRia.Cabinet
             // Both bounds are inclusive, so 0.95 and 1.05 pass, the default 0.98 passes and 1.06
             // does not. Out-of-range values only warn, and OK still saves them. CheckValue
             // requires every box to hold text that double.Parse accepts.
-            if (!CheckValue(0.95, 1.05))
+            bool bInRange;
+            try
+            {
+                bInRange = CheckValue(0.95, 1.05);
+            }
+            catch (FormatException)
+            {
+                CustomMessageBox.ShowTopMostCustomMessageBox(this, str_ValueInvalid, str_Titile, MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                return;
+            }
+            if (!bInRange)
             {
                 if (CustomMessageBox.ShowTopMostCustomMessageBox(this, str_CheckTitile, str_Titile, MessageBoxButtons.OKCancel, MessageBoxIconType.Question) != DialogResult.OK)
                 {
@@ -155,7 +166,18 @@ namespace BriraRia.Cabinet
                     return;
                 }
                 // Only the first entry of the file is used, and any others are ignored.
-                this.LoadEdgeRatioInfo(edgeRatioInfo[0]);
+                try
+                {
+                    this.LoadEdgeRatioInfo(edgeRatioInfo[0]);
+                }
+                catch (FormatException)
+                {
+                    CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, this.str_EdgeOperErr, this.str_Titile, MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                }
+                catch (ArgumentNullException)
+                {
+                    CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, this.str_EdgeOperErr, this.str_Titile, MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                }
             }
         }
 
@@ -215,6 +237,11 @@ namespace BriraRia.Cabinet
             if (hashTable != null && hashTable.Contains("str_ConfirmCancel".ToLower()))
             {
                 str_ConfirmCancel = (string)hashTable["str_ConfirmCancel".ToLower()];
+            }
+
+            if (hashTable != null && hashTable.Contains("str_ValueInvalid".ToLower()))
+            {
+                str_ValueInvalid = (string)hashTable["str_ValueInvalid".ToLower()];
             }
         }
 
