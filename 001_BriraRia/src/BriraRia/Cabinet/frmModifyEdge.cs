@@ -21,6 +21,7 @@ namespace BriraRia.Cabinet
         private string str_CheckTitile = "检测到设置的边缘修正因子不在 0.95-1.05之间，继续设置可能会影响以后箱体的效果，确认要继续设置吗？";
         private string str_EdgeNameNotEmpty = "名称不能为空，请输入！";
         private string str_ConfirmCancel = "确认取消当前操作吗？";
+        private string str_InvalidValue = "边缘修正因子必须为数字，请重新输入！";
         #endregion ----------End
 
         #region 窗体 ------
@@ -69,7 +70,18 @@ namespace BriraRia.Cabinet
 
 
             //数据检测
-            if (!CheckValue (0.95,1.05))
+            bool isValueInRange;
+            try
+            {
+                isValueInRange = CheckValue(0.95, 1.05);
+            }
+            catch (FormatException)
+            {
+                CustomMessageBox.ShowTopMostCustomMessageBox(this, str_InvalidValue, str_Titile,
+                                                             MessageBoxButtons.OK, MessageBoxIconType.Error);
+                return;
+            }
+            if (!isValueInRange)
             {
                 if (CustomMessageBox.ShowTopMostCustomMessageBox(this, str_CheckTitile, str_Titile,
                                                            MessageBoxButtons.OKCancel, MessageBoxIconType.Warning) != DialogResult.OK)
@@ -131,6 +143,10 @@ namespace BriraRia.Cabinet
             if (hashTable != null && hashTable.Contains("str_ConfirmCancel".ToLower()))
             {
                 str_ConfirmCancel = (string)hashTable["str_ConfirmCancel".ToLower()];
+            }
+            if (hashTable != null && hashTable.Contains("str_InvalidValue".ToLower()))
+            {
+                str_InvalidValue = (string)hashTable["str_InvalidValue".ToLower()];
             }
         }
 
