@@ -182,7 +182,7 @@ namespace BriraRia.Cabinet
         /// Shared Validating handler for all six target boxes. It checks all three target points
         /// against the native triangle, not just the edited one, so each point outside it shows its
         /// own warning, up to three. Setting e.Cancel keeps focus in the box. Text that float.Parse
-        /// cannot read throws from here instead of raising the warning.
+        /// cannot read raises the warning once and keeps focus in the box.
         /// </summary>
         private void textBox_gCx_Validating(object sender, CancelEventArgs e)
         {
@@ -196,9 +196,19 @@ namespace BriraRia.Cabinet
             PointF[] curppanel = new PointF[3];
 
 
-            curppanel[(int)LEDColorType.Red] = new PointF(float.Parse(textBox_rCx.Text.Trim()), float.Parse(textBox_rCy.Text.Trim()));
-            curppanel[(int)LEDColorType.Green] = new PointF(float.Parse(textBox_gCx.Text.Trim()), float.Parse(textBox_gCy.Text.Trim()));
-            curppanel[(int)LEDColorType.Blue] = new PointF(float.Parse(textBox_bCx.Text.Trim()), float.Parse(textBox_bCy.Text.Trim()));
+            float rCx, rCy, gCx, gCy, bCx, bCy;
+            if (!float.TryParse(textBox_rCx.Text.Trim(), out rCx) || !float.TryParse(textBox_rCy.Text.Trim(), out rCy)
+                || !float.TryParse(textBox_gCx.Text.Trim(), out gCx) || !float.TryParse(textBox_gCy.Text.Trim(), out gCy)
+                || !float.TryParse(textBox_bCx.Text.Trim(), out bCx) || !float.TryParse(textBox_bCy.Text.Trim(), out bCy))
+            {
+                e.Cancel = true;
+                CustomMessageBox.ShowTopMostCustomMessageBox(this, str_ColorChromaOut, str_Title, MessageBoxButtons.OK, MessageBoxIconType.Warn);
+                (sender as TextBox).SelectAll();
+                return;
+            }
+            curppanel[(int)LEDColorType.Red] = new PointF(rCx, rCy);
+            curppanel[(int)LEDColorType.Green] = new PointF(gCx, gCy);
+            curppanel[(int)LEDColorType.Blue] = new PointF(bCx, bCy);
 
             if (!ChromaPointLocator.PointInFences(curppanel[(int)LEDColorType.Red], triangle))
             {
