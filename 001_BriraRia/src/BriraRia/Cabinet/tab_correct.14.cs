@@ -120,6 +120,7 @@ namespace BriraRia.Cabinet
                     this.Enabled3PanelStartBtn(true, true);
                     return;
                 }
+                this.Enabled3PanelStartBtn(true, true);
             }
             #endregion
 
