@@ -648,8 +648,8 @@ namespace Nova.ColourGamut
                 }
             }
             // Both blue tests fail. colorGt1's blue–green edge is tried against colorGt2's
-            // blue–red edge. The retry lists the same two edges with the ends of colorGt1's edge
-            // swapped. If neither crosses, colorGt2's blue corner is used.
+            // blue–red edge, then against colorGt2's blue–green edge. If neither crosses,
+            // colorGt2's blue corner is used.
             if (!IsXRight && !IsXLeft) 
             {
                 GLine1.Start = new PointF((float)colorGt1.B.LedCx, (float)colorGt1.B.LedCy);
@@ -660,8 +660,8 @@ namespace Nova.ColourGamut
                 {
                     GLine1.Start = new PointF((float)colorGt1.G.LedCx, (float)colorGt1.G.LedCy);
                     GLine1.End = new PointF((float)colorGt1.B.LedCx, (float)colorGt1.B.LedCy);
-                    GLine2.Start = new PointF((float)colorGt2.B.LedCx, (float)colorGt2.B.LedCy);
-                    GLine2.End = new PointF((float)colorGt2.R.LedCx, (float)colorGt2.R.LedCy);
+                    GLine2.Start = new PointF((float)colorGt2.G.LedCx, (float)colorGt2.G.LedCy);
+                    GLine2.End = new PointF((float)colorGt2.B.LedCx, (float)colorGt2.B.LedCy);
                     if (!CheckTwoLineCrose(GLine1, GLine2))
                     {
                         BPoint.LedCx = colorGt2.B.LedCx;
