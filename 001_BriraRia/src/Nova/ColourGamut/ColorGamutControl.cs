@@ -113,7 +113,7 @@ namespace Nova.ColourGamut
         {
             // The red x minimum starts at 10, so any measured value replaces it. With an empty
             // list, RX ends as "10".
-            double targetR_X = 10, targetR_Y = 0, targetG_X1 = 10, targetG_X2 = 0, targetG_Y = 0, targetB_X = 0, targetB_Y = 0;
+            double targetR_X = 10, targetR_Y = 0, targetG_X1 = 10, targetG_X2 = 0, targetG_Y = 10, targetB_X = 0, targetB_Y = 0;
 
             for (int i = 0; i < list.Count; i++)
             {
