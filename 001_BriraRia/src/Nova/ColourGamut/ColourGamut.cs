@@ -383,8 +383,9 @@ namespace Nova.ColourGamut
 
         private void AddBatchInfo()
         {
-            // Removes only the selected page before the list's pages are appended.
-            DeleteTabPage();
+            // Removes all existing pages before the list's pages are appended.
+            tb.TabPages.Clear();
+            count = 0;
             for (int i = 0; i < _measGamutList.Count; i++)
             {
                 AddPage(_measGamutList[i]);
@@ -533,6 +534,10 @@ namespace Nova.ColourGamut
             // Every computed public gamut is immediately shrunk by a ratio of 0.001 per primary,
             // so the displayed target is never the raw common triangle.
             ComputePublicColor();
+            if (_measGamutList.Count != tb.TabPages.Count)
+            {
+                return;
+            }
             //色域缩减
             CalculateReduceColorGamutByRatio(0.001, 0.001, 0.001);
         }
@@ -885,6 +890,10 @@ namespace Nova.ColourGamut
                     if (dvTarget.Target == null)
                     {
                         CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm as Form, str_CreatePublicGamutFirst, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                        return;
+                    }
+                    if (_measGamutList.Count != tb.TabPages.Count)
+                    {
                         return;
                     }
                 CalculateReduceColorGamutByRatio(frmReduceRatio.RedRatio, frmReduceRatio.GreenRatio, frmReduceRatio.BlueRatio);
