@@ -187,7 +187,7 @@ namespace Nova.ColourGamut
                     }
                     else
                     {
-                        tempdb = Double.Parse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString());
+                        double.TryParse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out tempdb);
                     }
                     // Red x is held to 0.38 to 0.74. Out-of-range input moves to the nearest
                     // bound, e.g. 0.80 becomes 0.74.
@@ -206,7 +206,7 @@ namespace Nova.ColourGamut
                     }
                     else
                     {
-                        tempdb = Double.Parse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString());
+                        double.TryParse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out tempdb);
                     }
                     // Red y is held to 0.12 to 0.51.
                     if (tempdb < 0.12)
@@ -227,7 +227,7 @@ namespace Nova.ColourGamut
                     }
                     else
                     {
-                        tempdb = Double.Parse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString());
+                        double.TryParse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out tempdb);
                     }
                     // Green x has no fixed lower bound. Zero or less becomes 0.001, so the
                     // coordinate stays positive, and the upper bound is 0.48.
@@ -246,7 +246,7 @@ namespace Nova.ColourGamut
                     }
                     else
                     {
-                        tempdb = Double.Parse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString());
+                        double.TryParse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out tempdb);
                     }
                     // Green y is held to 0.33 to 1.
                     if (tempdb < 0.33)
@@ -267,7 +267,7 @@ namespace Nova.ColourGamut
                     }
                     else
                     {
-                        tempdb = Double.Parse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString());
+                        double.TryParse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out tempdb);
                     }
                     // Blue x is held to 0.03 to 0.42.
                     if (tempdb < 0.03)
@@ -285,7 +285,7 @@ namespace Nova.ColourGamut
                     }
                     else
                     {
-                        tempdb = Double.Parse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString());
+                        double.TryParse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out tempdb);
                     }
                     if (tempdb <= 0)
                         tempdb = 0.001;
@@ -306,7 +306,7 @@ namespace Nova.ColourGamut
                 }
                 else
                 {
-                    tempdb = Double.Parse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString());
+                    double.TryParse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out tempdb);
                 }
                 tempdb = Convert.ToDouble(tempdb.ToString("0.0"));
                 if (tempdb == 0.0)//给不期待的变动提供保护。
@@ -319,7 +319,9 @@ namespace Nova.ColourGamut
             {
                 // This reads the value the clamp above just stored, so rounding applies to the
                 // clamped number. It keeps four decimals, e.g. 0.123456 becomes 0.1235.
-                double tempdb = Double.Parse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString());
+                double tempdb;
+                if (!double.TryParse(tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out tempdb))
+                    return;
                 tempdb = Convert.ToDouble(tempdb.ToString("0.0000"));
                 tempsdgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = tempdb;
             }
