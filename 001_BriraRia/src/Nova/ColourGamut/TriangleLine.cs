@@ -33,8 +33,8 @@ namespace Nova.ColourGamut
         public TriangleLine(StraightLineProp Left, StraightLineProp Right, StraightLineProp Below)
         {
             _leftLine = Left;
-            _rightLine = Below;
-            _belowLine = Right;
+            _rightLine = Right;
+            _belowLine = Below;
         }
     }
 
