@@ -57,7 +57,7 @@ namespace Nova.CabinetDatabaseManager
                         flag++;
 
                 }
-                if (flag != searchRangePath.Count)
+                if (flag != searchRangePath[i].subFilePath.Count)
                 {
                     Nova.Database.ICabinetScreenAccessor dbOper = new Nova.Database.CabinetScreenAccessor();
                     string dbName;
@@ -912,10 +912,13 @@ namespace Nova.CabinetDatabaseManager
             RefreshProcessText(str_CreatImage);
 
             // The preview is cleared first, so it shows only the cabinets from this run.
-            uC_Simulate1.Clear();
-            uC_Simulate1.CopyCabinets(cabMatrix);
-            uC_Simulate1.PaintSimulation(cabMatrix);
-            uC_Simulate1.DisplaySimulate();
+            this.Invoke((MethodInvoker)delegate
+            {
+                uC_Simulate1.Clear();
+                uC_Simulate1.CopyCabinets(cabMatrix);
+                uC_Simulate1.PaintSimulation(cabMatrix);
+                uC_Simulate1.DisplaySimulate();
+            });
             // Set before CloseProcessingText, which may abort this thread.
             isEdgeApplyOK = true;            
             CloseProcessingText();
