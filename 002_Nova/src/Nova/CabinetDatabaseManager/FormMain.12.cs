@@ -511,6 +511,7 @@ namespace Nova.CabinetDatabaseManager
                         }
 
 
+                        cssa.CloseDatabase();
                         ucAdjustmentTarget1.MeasureGamutInfo = measGamutInfo;
                         ucAdjustmentTarget1.TargetGamutInfo = targetGamutInfo;
 
@@ -552,7 +553,8 @@ namespace Nova.CabinetDatabaseManager
                             cabDBOperateRes = cssa.LoadDatabase(dbInfoSimulateUpdate.subFilePath[0], isByte, out description, out col, out row, out type);
                             Dictionary<string, string> configItems;
                             cabDBOperateRes = cssa.ReadConfig(out configItems);
-                            if (configItems.ContainsKey("IsSaveTempLum") == true)
+                            cssa.CloseDatabase();
+                            if (cabDBOperateRes == CabinetDBOperateResType.OK && configItems.ContainsKey("IsSaveTempLum") == true)
                             {
                                 if (configItems["IsSaveTempLum"] == "1")
                                 {
@@ -629,6 +631,8 @@ namespace Nova.CabinetDatabaseManager
                 catch
                 {
                     ShowMessage(str_FileBusy, str_Tips);
+                    OriginalAccesser.CloseDatabase();
+                    CloseProcessingText();
                     return;
                 }
             }
