@@ -461,6 +461,7 @@ namespace Nova.CabinetDatabaseManager
                 if (_isExit)
                 {
                     CloseProcessingText();
+                    return;
                 }
 
                 ICabScreenAccessor =
@@ -486,6 +487,7 @@ namespace Nova.CabinetDatabaseManager
                 if (_isExit)
                 {
                     CloseProcessingText();
+                    return;
                 }
             }
 
