@@ -11,9 +11,9 @@ namespace Nova.CabinetDatabaseManager
     {
         /// <summary>
         /// Reads three luminance arrays and one light-area array for each of red, green and blue of
-        /// one cabinet. It returns false on an empty path, a nonzero read result or a
-        /// FileNotFoundException; other exceptions reach the caller. Outputs not filled before a
-        /// failure stay null.
+        /// one cabinet. It returns false on an empty path, a nonzero read result, a
+        /// FileNotFoundException or, without the camera, a green read that throws; other
+        /// exceptions reach the caller. Outputs not filled before a failure stay null.
         /// </summary>
         private bool ReadRgbAndArea(string _projectPath, string cabinetName, out double[] redRlum, out double[] redGlum, out double[] redBlum, out float[] redArea,
             out double[] greenRlum, out double[] greenGlum, out double[] greenBlum, out float[] greenArea,
@@ -107,6 +107,10 @@ namespace Nova.CabinetDatabaseManager
                         // On an exception, every red and blue reading becomes a constant 1000
                         // while green keeps its measured values. A nonzero result code still
                         // returns false instead.
+                        if (greenBlum == null)
+                        {
+                            return false;
+                        }
                         redGlum = new double[greenBlum.Length];
                         redBlum = new double[greenBlum.Length];
                         redRlum = new double[greenBlum.Length];
