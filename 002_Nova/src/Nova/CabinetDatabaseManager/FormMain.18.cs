@@ -343,7 +343,11 @@ namespace Nova.CabinetDatabaseManager
             // These defaults are what the grid shows when EdgeSelf is not checked, because nothing
             // is loaded in that case.
             EdgeCoeValue coefValueR = new EdgeCoeValue(), coefValueG = new EdgeCoeValue(), coefValueB = new EdgeCoeValue();
-            // Indexing the selection throws when no entry is selected.
+            // Nothing is shown when no entry is selected.
+            if (this.listView_DatabaseInfo.SelectedItems.Count == 0)
+            {
+                return;
+            }
             DBInfo tag = (DBInfo)(this.listView_DatabaseInfo.SelectedItems[0].Tag);
             //////判断单柜点击的是否有公共四角校正系数，有公共系数，则显示公共四角校正系数，选择的互动卡更不显示。
             if (this.radioButton_EdgeSelf.Checked)
