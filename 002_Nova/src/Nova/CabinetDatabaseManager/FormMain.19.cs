@@ -50,6 +50,11 @@ namespace Nova.CabinetDatabaseManager
                 combiner = new PorjectCombiner();
             }
             
+            if (!Directory.Exists(textBox_SourceFileAPath.Text))
+            {
+                ShowMessage("源工程路径A不存在，请检查源工程路径A是否正确！", str_Tips);
+                return;
+            }
             DirectoryInfo dyinfo_A = new DirectoryInfo(textBox_SourceFileAPath.Text);
             // Each source folder must hold exactly one .NCPro file; none or several stops the
             // merge.
@@ -92,6 +97,11 @@ namespace Nova.CabinetDatabaseManager
             }
 
             // The A variables are reused for source B.
+            if (!Directory.Exists(textBox_SourceFileBPath.Text))
+            {
+                ShowMessage("源工程路径B不存在，请检查源工程路径B是否正确！", str_Tips);
+                return;
+            }
             dyinfo_A = new DirectoryInfo(textBox_SourceFileBPath.Text);
             Finfo_All_A = dyinfo_A.GetFiles("*.NCPro");
             if (Finfo_All_A.Length == 0)
