@@ -448,7 +448,7 @@ namespace Nova.CabinetDatabaseManager
                 {
                     for (int i = 0; i < dbinfo.subFilePath.Count; i++)
                     {
-                        IsReadOnly = JudgeIsReadOnly(dbinfo.path);
+                        IsReadOnly = JudgeIsReadOnly(dbinfo.subFilePath[i]);
                         if (IsReadOnly)
                         {
                             return;
