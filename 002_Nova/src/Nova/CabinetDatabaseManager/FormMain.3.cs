@@ -285,6 +285,7 @@ namespace Nova.CabinetDatabaseManager
         /// </summary>
         private void radioButton_Time_CheckedChanged(object sender, EventArgs e)
         {
+            this.dataGridView_SearchResult.Rows.Clear();
             if (radioButton_Time.Checked)
             {
                 _isGroupChange = true;
@@ -363,6 +364,7 @@ namespace Nova.CabinetDatabaseManager
         /// </summary>
         private void radioButton_Resolution_CheckedChanged(object sender, EventArgs e)
         {
+            this.dataGridView_SearchResult.Rows.Clear();
             if (radioButton_Resolution.Checked)
             {
                 if (listView_DatabaseInfo.Items.Count == 0)
@@ -410,6 +412,7 @@ namespace Nova.CabinetDatabaseManager
         /// </summary>
         private void radioButton_Type_CheckedChanged(object sender, EventArgs e)
         {
+            this.dataGridView_SearchResult.Rows.Clear();
             if (radioButton_Type.Checked)
             {                
                 if (listView_DatabaseInfo.Items.Count == 0)
