@@ -591,7 +591,8 @@ namespace Nova.CabinetDatabaseManager
                 string[] dirs = Directory.GetDirectories(s1);                   //文件夹路径
                 foreach (var item in dirs)
                 {
-                    GetSubDir(item, _isPro);
+                    try { GetSubDir(item, _isPro); }
+                    catch { }
                 }
             }
             catch { }
