@@ -33,10 +33,11 @@ namespace Nova.CabinetDatabaseManager
             ICabinetScreenAccessor cabinet = new CabinetScreenAccessor();
             EnumFileType fileType = FileProperty.IsAllowedExtension(filepath);
             // Only these four extensions are recorded, keeping the file's own letter case because
-            // only Trim is applied. Any other extension leaves DBType as it was in temp.
+            // only Trim is applied, except that a project is always ".NCPro". Any other extension
+            // leaves DBType as it was in temp.
             if (Path.GetExtension(filepath).Trim().ToLower() == ".cabcoef" || Path.GetExtension(filepath).Trim().ToLower() == ".ncpro" || Path.GetExtension(filepath).Trim().ToLower() == ".mdb" || Path.GetExtension(filepath).Trim().ToLower() == ".db")
             {
-                temp.DBType = Path.GetExtension(filepath).Trim();
+                temp.DBType = Path.GetExtension(filepath).Trim().ToLower() == ".ncpro" ? ".NCPro" : Path.GetExtension(filepath).Trim();
             }
             // Both branches below reassign cabinet before loading, so the accessor chosen here
             // holds only until then.
@@ -429,7 +430,7 @@ namespace Nova.CabinetDatabaseManager
                             endtime = report[i].EndTime;
                         }
                         int flags = DateTime.Compare(startT, report[i].StartTime);
-                        if (flags > 0)
+                        if (flags > 0 || i == 0)
                         {
                             startT = report[i].StartTime;
                         }
@@ -519,6 +520,10 @@ namespace Nova.CabinetDatabaseManager
                     ProjectManage.ProjectFile ncpro = new ProjectManage.ProjectFile();
                     ProjectManage.ProjectInfo ncproInfo;
                     ncproInfo = ncpro.OpenProjectFile(files[i]);
+                    if (ncproInfo == null)
+                    {
+                        continue;
+                    }
                     for (int j = 0; j < ncproInfo.DataBaseFiles.Length; j++)
                     {
                         if (ncproInfo.DataBaseFiles[j].Equals(strDataBaseName))
@@ -555,8 +560,7 @@ namespace Nova.CabinetDatabaseManager
             long colAllowTemp;
             long rowAllowTemp;
             AccessDatabaseType loadType;
-            // Only a DBType exactly equal to ".NCPro" takes the project branch. DBType keeps the
-            // extension's case as found in the file name.
+            // Only a DBType exactly equal to ".NCPro" takes the project branch.
             if (listDbinfo.DBType != ".NCPro")
             {
                 string filepath = listDbinfo.path;
@@ -803,7 +807,7 @@ namespace Nova.CabinetDatabaseManager
                             endtime = report[i].EndTime;
                         }
                         int flags = DateTime.Compare(startT, report[i].StartTime);
-                        if (flags > 0)
+                        if (flags > 0 || i == 0)
                         {
                             startT = report[i].StartTime;
                         }
