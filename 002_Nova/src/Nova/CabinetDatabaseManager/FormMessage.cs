@@ -40,6 +40,10 @@ namespace Nova.CabinetDatabaseManager
         {
             // With a null class name, only the window caption is matched.
             IntPtr ptr = FindWindow(null, formText);
+            if (ptr == IntPtr.Zero)
+            {
+                return false;
+            }
             int c = SendMessage(ptr, WM_DELETECABINET, 1, ref messageParam);
             // SendMessage blocks until the receiver has handled the message. Only a result of 0
             // counts as success.
