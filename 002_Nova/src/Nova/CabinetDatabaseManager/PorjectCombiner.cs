@@ -501,6 +501,15 @@ namespace Nova.CabinetDatabaseManager
                     // own completion. There is no timeout, and the exit flag is not checked while
                     // blocked. A failed coefficient write skips this wait.
                     _resetEvent.WaitOne();
+                    if (_asyncWriteRes != CabinetDBOperateResType.NoError)
+                    {
+                        if (this.ResultMessageEvent != null)
+                            ResultMessageEvent(this, new ResultMessageEventArgs { IsSucess = false, Content = "箱体ID：" + strCabIndex + "  写入校正系数失败" });
+
+                        TargetAccesser.DeleteCabinetInfo(strCabIndex);
+
+                        continue;
+                    }
                     CIE_XYZ BaseTagPixel;
                     CIE_XYZ DynamicTagPixel;
                     CIE_XYZ StaticCameraPixel;
@@ -579,9 +588,18 @@ arrNames[i].Cols, arrNames[i].Rows,
 
 
                     // Waits for TargetAccesser_WriteMeasuresCompletedEvent in the same way as the
-                    // wait after the coefficient write. Whether the completed write succeeded is
-                    // only logged by the handler; this loop carries on either way.
+                    // wait after the coefficient write. If the completed write failed, the
+                    // cabinet is deleted and skipped.
                     _resetEvent.WaitOne();
+                    if (_asyncWriteRes != CabinetDBOperateResType.NoError)
+                    {
+                        if (this.ResultMessageEvent != null)
+                            ResultMessageEvent(this, new ResultMessageEventArgs { IsSucess = false, Content = "箱体ID：" + strCabIndex + "  写入相机测量值出错" });
+
+                        TargetAccesser.DeleteCabinetInfo(strCabIndex);
+
+                        continue;
+                    }
                     CIE_XYZ BaseTargetPixel; CIE_XYZ DynamicTargetPixel; CIE_XYZ StaticTargetPixel; CIE_XYZ ExtraTargetPixel;
                     CorrectModeType CorType;
                     resType = OriginalAccesser.ReadCabTargets(strCabIndex, out BaseTargetPixel,
@@ -815,6 +833,7 @@ arrNames[i].Cols, arrNames[i].Rows,
         {
             // Set comes before the result check, so the worker is released whether or not the
             // write succeeded.
+            _asyncWriteRes = Args.WriteRes;
             _resetEvent.Set();
             if (Args.WriteRes == Database.CabinetDBOperateResType.NoError)
             {
@@ -828,6 +847,7 @@ arrNames[i].Cols, arrNames[i].Rows,
 
         private void TargetAccesser_WriteMeasuresCompletedEvent(object sender, CabinetDBWriteCompletedEventArgs Args)
         {
+            _asyncWriteRes = Args.WriteRes;
             _resetEvent.Set();
             if (Args.WriteRes == Database.CabinetDBOperateResType.NoError)
             {
@@ -871,6 +891,7 @@ arrNames[i].Cols, arrNames[i].Rows,
         /// begins.
         /// </summary>
         private AutoResetEvent _resetEvent = new AutoResetEvent(false); 
+        private Database.CabinetDBOperateResType _asyncWriteRes = Database.CabinetDBOperateResType.NoError;
         /// <summary>
         /// Passed to AddNewCabinetInfo for every cabinet added by the merge.
         /// </summary>
