@@ -144,6 +144,7 @@ namespace Nova.CabinetDatabaseManager
 					location2.X = 48;
 					location2.Y = 332;
 					label_Path.Location = location2;
+					text2 = "";
 					for (int k = 0; k < 2; k++)
 					{
 						int num3 = k + 1;
@@ -173,6 +174,7 @@ namespace Nova.CabinetDatabaseManager
 				{
 					Point location3 = default(Point);
 					location3.X = 48;
+					text2 = "";
 					// list.Count - 4 is between 1 and 4 here. Five or six groups take three lines
 					// (Y 298), and seven or eight take four (Y 332).
 					switch (list.Count - 4)
