@@ -675,8 +675,8 @@ namespace Nova.CabinetDatabaseManager
                     if (resDB != CabinetDBOperateResType.Success)
                     {
                         dboper.CloseDatabase();
-                        CloseProcessingText();
                         ShowMessage(str_LoadDbFail, str_Title);
+                        CloseProcessingText();
                         return;
                     }
                     if (_isExit)
@@ -692,16 +692,19 @@ namespace Nova.CabinetDatabaseManager
                     if (resDB != CabinetDBOperateResType.Success)
                     {
                         dboper.CloseDatabase();
-                        CloseProcessingText();
                         ShowMessage(str_ReadCoefFail, str_Title);
+                        CloseProcessingText();
                         return;
                     }
                     // Limits the manual coordinate boxes to the area size minus one. With several
                     // cabinets, the last one read sets the limits.
-                    nuwSearchCol.Minimum = 0;
-                    nuwSearchCol.Maximum = _selectAreaInfoDic[cabName].EndPixCol - _selectAreaInfoDic[cabName].BegPixCol;
-                    nuwSearchRow.Minimum = 0;
-                    nuwSearchRow.Maximum = _selectAreaInfoDic[cabName].EndPixRow - _selectAreaInfoDic[cabName].BegPixRow;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        nuwSearchCol.Minimum = 0;
+                        nuwSearchCol.Maximum = _selectAreaInfoDic[cabName].EndPixCol - _selectAreaInfoDic[cabName].BegPixCol;
+                        nuwSearchRow.Minimum = 0;
+                        nuwSearchRow.Maximum = _selectAreaInfoDic[cabName].EndPixRow - _selectAreaInfoDic[cabName].BegPixRow;
+                    });
 
                     // The existing buffer is reused when its length already matches the data read;
                     // otherwise it is replaced.
@@ -738,8 +741,8 @@ namespace Nova.CabinetDatabaseManager
                     if (resDB != DBOperationType.Success)
                     {
                         dboper.CloseDatabase();
-                        CloseProcessingText();
                         ShowMessage(str_LoadDbFail, str_Title);
+                        CloseProcessingText();
                         return;
                     }
                     ZoneBaseInfo zoneInfo;
@@ -761,8 +764,8 @@ namespace Nova.CabinetDatabaseManager
                     if (resDB != DBOperationType.Success)
                     {
                         dboper.CloseDatabase();
-                        CloseProcessingText();
                         ShowMessage(str_ReadCoefFail, str_Title);
+                        CloseProcessingText();
                         return;
                     }
 
@@ -1464,7 +1467,17 @@ namespace Nova.CabinetDatabaseManager
                     RefreshProcessText(str_CratingDB + "\r\n\r\n" + Path.GetFileName(_strTempDB));
                     // The target is overwritten if it exists; the user has already agreed to that
                     // above.
-                    File.Copy(_strTempDB, tempPath, true);
+                    try
+                    {
+                        File.Copy(_strTempDB, tempPath, true);
+                    }
+                    catch (Exception ex)
+                    {
+                        ClearText("");
+                        ShowMessage(ex.Message, str_Title);
+                        CloseProcessingText();
+                        return;
+                    }
 
                     // Maps the source path to its copy. The save step finds the copy to write
                     // through this map.
@@ -1505,7 +1518,17 @@ namespace Nova.CabinetDatabaseManager
                                 tempFileName = tempFileName + "\r\n" + tempPath;
                             }
                             RefreshProcessText(str_CratingDB + "\r\n\r\n" + Path.GetFileName(_filePaths[i]));
-                            File.Copy(_filePaths[i], tempPath, true);
+                            try
+                            {
+                                File.Copy(_filePaths[i], tempPath, true);
+                            }
+                            catch (Exception ex)
+                            {
+                                ClearText("");
+                                ShowMessage(ex.Message, str_Title);
+                                CloseProcessingText();
+                                return;
+                            }
                             // A source path listed twice makes Add throw ArgumentException.
                             _dicFilePath.Add(_filePaths[i], tempPath);
                         }
@@ -1665,7 +1688,7 @@ namespace Nova.CabinetDatabaseManager
                     if (_isExit)
                     {
                         CloseProcessingText();
-                        break;
+                        return;
                     }
                     ErrMessageWrite.OutputTraceString(textBox_LEDNewDBPath.Text);
                     // Only databases copied by the create step are in this map. A point whose
