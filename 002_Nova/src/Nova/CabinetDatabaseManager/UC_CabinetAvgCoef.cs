@@ -168,8 +168,8 @@ namespace Nova.CabinetDatabaseManager
                             // Dictionary.Add throws ArgumentException on a repeated key. A cabinet
                             // name present twice, in one file or across several files, therefore
                             // stops the gather.
-                            _allCabinetNameDic.Add(cabinetsSort[kk], names[kk]);
-                            _dbCabinetNameDic.Add(cabinetsSort[kk], fileDBName);
+                            _allCabinetNameDic.Add(names[kk].CabinetName, names[kk]);
+                            _dbCabinetNameDic.Add(names[kk].CabinetName, fileDBName);
                         }
                     }
 
@@ -220,8 +220,8 @@ namespace Nova.CabinetDatabaseManager
                             string[] cabinetsSort = cabinetNameSort.Sort(cabinets.ToArray());
                             for (int kk = 0; kk < names.Count; kk++)
                             {
-                                _allCabinetNameDic.Add(cabinetsSort[kk], names[kk]);
-                                _dbCabinetNameDic.Add(cabinetsSort[kk], currentFileName);
+                                _allCabinetNameDic.Add(names[kk].CabinetName, names[kk]);
+                                _dbCabinetNameDic.Add(names[kk].CabinetName, currentFileName);
                             }
                         }
 
@@ -274,6 +274,7 @@ namespace Nova.CabinetDatabaseManager
                 // after the loop.
                 if (_isExit)
                 {
+                    RefreshDataGridView(list);
                     CloseProcessingText();
                     break;
                 }
