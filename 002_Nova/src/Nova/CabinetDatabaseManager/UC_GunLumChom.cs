@@ -19,10 +19,11 @@ namespace Nova.CabinetDatabaseManager
             int num = cabinetNameRGB.Count;
 
             // The grid has no user new-row, so after Clear the added rows are exactly indexes 0 to
-            // num-1. An empty dictionary clears the grid and then throws, because Rows.Add needs a
+            // num-1. An empty dictionary only clears the grid, because Rows.Add needs a
             // count of at least 1.
             dataGridView_Guns.Rows.Clear();
-            dataGridView_Guns.Rows.Add(num);
+            if (num > 0)
+                dataGridView_Guns.Rows.Add(num);
 
             int i = 0;
             foreach (var key in cabinetNameRGB.Keys)
