@@ -289,6 +289,14 @@ namespace Nova.CabinetDatabaseManager
             int temp = cabinetsList.Count;
             for (int i = 0; i < temp; i++)
             {
+                // Start each simulation from the coefficients as read, so factors are applied once.
+                CabinetScreenAccessor.CabinetCoefsInfo readInfo = ReadZoneInfoList[cabinetsList[i].CabinetName];
+                double[] readCoefs = new double[readInfo.Coefficients.Length];
+                for (int j = 0; j < readCoefs.Length; j++)
+                {
+                    readCoefs[j] = readInfo.Coefficients[j];
+                }
+                cabinetsList[i].Coef = readCoefs;
                 double[] tempCoefs1 = new double[cabinetsList[i].Coef.Length];
                 if (autoEdgeInfo.IsRed == true)
                 {
