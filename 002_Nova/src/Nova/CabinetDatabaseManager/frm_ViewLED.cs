@@ -187,10 +187,11 @@ namespace Nova.CabinetDatabaseManager
 				miny = movePoint.Y;
 				maxy = downPoint.Y;
 			}
-			pTop.Location = new Point(minx, miny);
-			pLeft.Location = new Point(minx, miny);
-			pBottom.Location = new Point(minx, maxy);
-			pRight.Location = new Point(maxx, miny);
+			// The outline panels sit in the scrolled panel, so they move with the picture.
+			pTop.Location = new Point(pictureBox.Left + minx, pictureBox.Top + miny);
+			pLeft.Location = new Point(pictureBox.Left + minx, pictureBox.Top + miny);
+			pBottom.Location = new Point(pictureBox.Left + minx, pictureBox.Top + maxy);
+			pRight.Location = new Point(pictureBox.Left + maxx, pictureBox.Top + miny);
 
 			pTop.Width = w;
 			pTop.Height = 1;
@@ -334,7 +335,7 @@ namespace Nova.CabinetDatabaseManager
 			// 
 			pictureBox.BackColor = Color.Black;
 			pictureBox.ContextMenuStrip = contextMenuStrip;
-			pictureBox.Dock = DockStyle.Fill;
+			pictureBox.Dock = DockStyle.None;
 			pictureBox.Location = new Point(0, 0);
 			pictureBox.Name = "pictureBox";
 			pictureBox.Size = new Size(515, 513);
