@@ -443,6 +443,26 @@ namespace Tests
         }
 
         /// <summary>
+        /// The threshold check of all cabinets (as saving the correction parameters runs it) passes
+        /// a corrected cabinet without edge factors of its own, which uses the public ones.
+        /// </summary>
+        [Fact]
+        public void TheThresholdCheckPassesACabinetUsingThePublicEdgeFactors()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
+            NewProject("Hall");
+            WriteCabinet("C1");
+            EdgeCoeValue edge = new EdgeCoeValue(1, 1, 1, 1);
+            Form_Main.DBOperation.WriteCabinetCorrectEdge("1", true, edge, edge, edge);
+
+            new CheckCabinetState().CheckAllState();
+            Dictionary<string, int> states;
+            Form_Main.DBOperation.ReadAllCabinetState(out states);
+            Assert.Equal(0, states["C1"]);
+        }
+
+        /// <summary>
         /// The database tool, started with what the calibration program passes it (the project),
         /// loads the project with its cabinet.
         /// </summary>
