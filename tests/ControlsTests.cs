@@ -75,6 +75,12 @@ namespace Tests
                 TextBox width = Find<TextBox>(dialog, "textBox_modWidthRatio");
                 width.Text = "";
                 Assert.False(Type(width, 'a'));
+                // A lone point is refused with the range message, and the box gets 0.8 back.
+                Assert.True(Type(width, '.'));
+                Assert.NotEqual("", Part001Tests.WithPopUpsClosed(dialog, () => Raise(Find<Control>(dialog, "btn_ok"), "OnClick", EventArgs.Empty)));
+                Assert.Equal(0.8.ToString(), width.Text);
+                Assert.True(dialog.Visible);
+                width.Text = "";
                 foreach (char c in "1.2") Assert.True(Type(width, c));
                 Assert.False(Type(width, '.'));
 

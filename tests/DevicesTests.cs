@@ -241,6 +241,49 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The difference page uploads a cabinet's coefficients to a Nepture controller 32 times
+        /// larger: 1.0 (2048) goes as the largest value, not as 0, and the page keeps 2048.
+        /// </summary>
+        [Fact]
+        public void TheDifferencePageUploadsOneToANeptureControllerAsItsLargestValue()
+        {
+            Environment.SetEnvironmentVariable("StandIn_LCT_Display", "width=8;height=4");
+            int cols = Form_Main.CurrentZone.PixelColCount, rows = Form_Main.CurrentZone.PixelRowCount;
+            LCTVerType version = Form_Main.LCTVer;
+            try
+            {
+                using (Form_Main main = new Form_Main(false))
+                {
+                    Assert.Equal(0, Form_Main.LCTCorrection.LCT3_Connect("127.0.0.1", 5200));
+                    Form_Main.IsLCTConnected = true;
+                    Form_Main.IsCabSizeSetted = true;
+                    Form_Main.LCTVer = LCTVerType.Nepture;
+                    Form_Main.CurrentZone.PixelColCount = 8;
+                    Form_Main.CurrentZone.PixelRowCount = 4;
+                    Tab_ClearDifference clear = Page<Tab_ClearDifference>(main, "_tab_ClearDifference");
+                    ushort[] coefs = Enumerable.Repeat((ushort)2048, 8 * 4 * 9).ToArray();
+                    MethodInfo upload = clear.GetType().GetMethod("UploadCoef", BindingFlags.Instance | BindingFlags.NonPublic);
+                    bool uploaded = false;
+                    Run(() => uploaded = (bool)upload.Invoke(clear, new object[] { coefs, 8, 4 }));
+
+                    Assert.True(uploaded);
+                    Assert.All(Form_Main.LCTCorrection.Uploaded.Last().Coefficients, c => Assert.Equal(ushort.MaxValue, c));
+                    Assert.All(coefs, c => Assert.Equal((ushort)2048, c));
+                }
+            }
+            finally
+            {
+                Form_Main.IsLCTConnected = false;
+                Form_Main.IsCabSizeSetted = false;
+                Form_Main.LCTVer = version;
+                Form_Main.CurrentZone.PixelColCount = cols;
+                Form_Main.CurrentZone.PixelRowCount = rows;
+                SharedController.Disconnect();
+                Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
+            }
+        }
+
         [Fact]
         public void TheRigsPositionIsAcknowledgedAndItsConfirmationKeptByTheCorrectionPage()
         {
