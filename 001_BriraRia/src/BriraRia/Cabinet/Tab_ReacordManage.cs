@@ -739,10 +739,9 @@ namespace BriraRia.Cabinet
                     {
                         // The scaling works on the array held in cofZoneInfo itself. The values
                         // stay multiplied until RefreshSheetsInfo reads the cabinet from the
-                        // database again. The cast to ushort keeps only the low 16 bits, so any
-                        // value of 2048 or more wraps: 2048 × 32 = 65536 becomes 0, and 3000 × 32
-                        // = 96000 becomes 30464.
-                        cofZoneInfo.Coefficients[idx] = (ushort)(cofZoneInfo.Coefficients[idx] * 32);
+                        // database again. A product fits in a ushort only for values below 2048;
+                        // larger products are held at the limit.
+                        cofZoneInfo.Coefficients[idx] = (ushort)Math.Min(cofZoneInfo.Coefficients[idx] * 32, ushort.MaxValue);
                     }
                     _bCoefsScaled = true;
                 }
