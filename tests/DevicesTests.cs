@@ -251,6 +251,9 @@ namespace Tests
             Environment.SetEnvironmentVariable("StandIn_LCT_Display", "width=8;height=4");
             int cols = Form_Main.CurrentZone.PixelColCount, rows = Form_Main.CurrentZone.PixelRowCount;
             LCTVerType version = Form_Main.LCTVer;
+            // A controller of its own, so that a later test does not count this upload.
+            LCT3Lib.LCTCorrection shared = Form_Main.LCTCorrection;
+            Form_Main.LCTCorrection = new LCT3Lib.LCTCorrection();
             try
             {
                 using (Form_Main main = new Form_Main(false))
@@ -280,6 +283,7 @@ namespace Tests
                 Form_Main.CurrentZone.PixelColCount = cols;
                 Form_Main.CurrentZone.PixelRowCount = rows;
                 SharedController.Disconnect();
+                Form_Main.LCTCorrection = shared;
                 Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
             }
         }
