@@ -201,6 +201,8 @@ namespace Tests
             Environment.SetEnvironmentVariable("StandIn_Colorimeter_File", readings);
             Environment.SetEnvironmentVariable("StandIn_LCT_Display", "width=8;height=4");
             int cols = Form_Main.CurrentZone.PixelColCount, rows = Form_Main.CurrentZone.PixelRowCount;
+            CabinetParasData measLum = null;
+            int greenLevel = 0;
             try
             {
                 using (Form_Main main = new Form_Main(false))
@@ -226,10 +228,25 @@ namespace Tests
                     Assert.True(measuring);
                     Assert.Equal(new object[] { 412.5, 0.172, 0.712 }, new[] { green.Cells["Column_Lum"].Value, green.Cells["Column_Cx"].Value, green.Cells["Column_Cy"].Value });
                     Assert.False(Field<bool>(clear, "_bLightGunMeasing"));
+
+                    // The correction page's measurement of green lights the screen at green's own level.
+                    measLum = (CabinetParasData)Form_Main.BindingParas.List[0];
+                    greenLevel = measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Green];
+                    measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Green] = measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Red] + 30;
+                    Tab_Correct correct = Page<Tab_Correct>(main, "_tabCorrect");
+                    SetField(correct, "_isMeasusreOver", false);
+                    MethodInfo measureGreen = correct.GetType().GetMethod("LightGunMeasLum", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Run(() => measureGreen.Invoke(correct, new object[] { 2 }), () => Field<bool>(correct, "_isMeasusreOver"));
+                    Assert.Equal(2, Form_Main.LCTCorrection.LastShown.ColorIndex);
+                    Assert.Equal(measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Green], Form_Main.LCTCorrection.LastShown.Intensity);
                 }
             }
             finally
             {
+                if (measLum != null)
+                {
+                    measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Green] = greenLevel;
+                }
                 Form_Main.LightgunManager.Disconnect();
                 Form_Main.IsCabSizeSetted = false;
                 Form_Main.CurrentZone.PixelColCount = cols;

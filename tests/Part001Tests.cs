@@ -436,6 +436,37 @@ namespace Tests
         }
 
         /// <summary>
+        /// A correction running when the controller's link drops: its button, showing the stop
+        /// caption, still stops it after the usual question.
+        /// </summary>
+        [Fact]
+        public void ARunningCorrection_StopsFromItsButtonWhenTheControllerLinkIsLost()
+        {
+            Form_Main main = ShowMainWindow();
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_correct")));
+                Control correct = Field(main, "_tabCorrect");
+                Control start = Find<Control>(correct, "btn_startCorrect");
+                string[] captions = (string[])correct.GetType().GetField("str_CorrectInstruction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(correct);
+                start.Text = captions[1];
+                Form_Main.IsLCTConnected = false;
+                string stopping = WithPopUpsClosed(main, () => Click(start), form =>
+                {
+                    if (form is Nova.Windows.Forms.CustomMessageBox) form.DialogResult = DialogResult.Yes;
+                    return form is Nova.Windows.Forms.CustomMessageBox;
+                });
+                Assert.Contains("确认要终止校正吗", stopping);
+                Assert.DoesNotContain("LCT没有连接", stopping);
+                Assert.Equal(captions[0], start.Text);
+            }
+            finally
+            {
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
         /// The module correction and the clearing of differences, started with no controller
         /// (its connection is refused for want of the licence) and no cabinet corrected: each
         /// stops at once with its own message.
