@@ -1166,12 +1166,17 @@ namespace BriraRia.Cabinet
 
         /// <summary>
         /// Shows the colour temperature for the white box's x, y, rounded to whole kelvin. It runs
-        /// on every text change of the three white boxes, so their text must parse as float at
-        /// those moments.
+        /// on every text change of the three white boxes; while x or y does not parse as float,
+        /// the shown temperature is left as it is.
         /// </summary>
         private void SetTemperature()
         {
-            double t = commonMethod.GetColorTemperature(float.Parse(textBox_wCx.Text.Trim()), float.Parse(textBox_wCy.Text.Trim()));
+            float fWCx, fWCy;
+            if (!float.TryParse(textBox_wCx.Text.Trim(), out fWCx) || !float.TryParse(textBox_wCy.Text.Trim(), out fWCy))
+            {
+                return;
+            }
+            double t = commonMethod.GetColorTemperature(fWCx, fWCy);
 
             textBox_ColorTemperature.Text = t.ToString("0");
         }
@@ -2938,6 +2943,12 @@ namespace BriraRia.Cabinet
         private void textBox_ColorTemperature_Validating(object sender, CancelEventArgs e)
         {
             TextBox txb = sender as TextBox;
+            double dInputTemperature;
+            if (!double.TryParse(txb.Text.Trim(), out dInputTemperature))
+            {
+                e.Cancel = true;
+                return;
+            }
             // An unchanged temperature returns early. A cached 0 means no temperature has been
             // accepted yet.
             if (_dTempruature != 0 && double.Parse(txb.Text.Trim()) == _dTempruature) return;
