@@ -360,6 +360,30 @@ namespace Tests
         }
 
         /// <summary>
+        /// Save as on the first page copies a project with two databases: the copy lists both,
+        /// each copied to a file of its own.
+        /// </summary>
+        [Fact]
+        public void SaveAsCopiesEachDatabaseOfTheProject()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
+            string project = NewProject("Hall");
+            string second = project.Replace(".NCPro", "-2.db");
+            File.Copy(Database(project), second);
+            ProjectFile file = new ProjectFile();
+            file.OpenProjectFile(project);
+            file.AddDataBasePath(second);
+
+            string copy = Path.Combine(_dir, "Copy", "Copy.NCPro");
+            Directory.CreateDirectory(Path.GetDirectoryName(copy));
+            Click(Field<Tab_CreatDB>(_main, "_tabCreatDB"), "btn_saveAsDB_Click", DialogResult.OK, copy);
+            ProjectInfo info = new ProjectFile().OpenProjectFile(copy);
+            Assert.Equal(2, info.DataBaseFiles.Distinct().Count());
+            Assert.All(info.DataBaseFiles, db => Assert.True(File.Exists(db)));
+        }
+
+        /// <summary>
         /// The open database is copied to the backup folder; a database that no longer opens is
         /// restored from that copy when the project is opened, on the operator's word.
         /// </summary>
@@ -460,6 +484,63 @@ namespace Tests
             Dictionary<string, int> states;
             Form_Main.DBOperation.ReadAllCabinetState(out states);
             Assert.Equal(0, states["C1"]);
+        }
+
+        /// <summary>
+        /// The records page uploads a cabinet's coefficients to a Nepture controller, scaled for
+        /// it, and the same again when the operator uploads a second time.
+        /// </summary>
+        [Fact]
+        public void TheRecordsPageUploadsTheSameCoefficientsEachTime()
+        {
+            StartProgram();
+            Form_Main.SysData.StrDefaultPath = _dir;
+            NewProject("Hall");
+            AddCabinet("C1");
+            Form_Main.DBOperation.WriteCabCoefficients("C1", 0, 0, 3, 1, Enumerable.Repeat((ushort)1024, 8 * 9).ToArray());
+            Tab_ReacordManage records = Field<Tab_ReacordManage>(_main, "_tabReacordManage");
+            Field<TextBox>(records, "textBox_cabName").Text = "C1";
+            Click(records, "btn_readCabInfo_Click");
+
+            Environment.SetEnvironmentVariable("StandIn_LCT_Display", "width=8;height=4");
+            LCTVerType version = Form_Main.LCTVer;
+            int cols = Form_Main.CurrentZone.PixelColCount, rows = Form_Main.CurrentZone.PixelRowCount;
+            try
+            {
+                Assert.Equal(0, Form_Main.LCTCorrection.LCT3_Connect("127.0.0.1", 5200));
+                Form_Main.IsLCTConnected = true;
+                Form_Main.IsCabSizeSetted = true;
+                Form_Main.LCTVer = LCTVerType.Nepture;
+                Form_Main.CurrentZone.PixelColCount = 4;
+                Form_Main.CurrentZone.PixelRowCount = 2;
+                int before = Form_Main.LCTCorrection.Uploaded.Count;
+                for (int i = 0; i < 2; i++)
+                {
+                    Answer(() =>
+                    {
+                        Call(records, "btn_recordUpLoadCoefs_Click", records, EventArgs.Empty);
+                        for (int wait = 0; wait < 500 && Form_Main.IsRecordUploadCoefs; wait++)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(10);
+                        }
+                    });
+                }
+                List<LCT3Lib.UploadedCoefficients> uploads = Form_Main.LCTCorrection.Uploaded.Skip(before).ToList();
+                Assert.Equal(2, uploads.Count);
+                Assert.Equal((ushort)(1024 * 32), uploads[0].Coefficients[1]);
+                Assert.Equal(uploads[0].Coefficients, uploads[1].Coefficients);
+            }
+            finally
+            {
+                Form_Main.IsLCTConnected = false;
+                Form_Main.IsCabSizeSetted = false;
+                Form_Main.LCTVer = version;
+                Form_Main.CurrentZone.PixelColCount = cols;
+                Form_Main.CurrentZone.PixelRowCount = rows;
+                SharedController.Disconnect();
+                Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
+            }
         }
 
         /// <summary>
