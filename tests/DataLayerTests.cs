@@ -502,6 +502,9 @@ namespace Tests
             Field<TextBox>(records, "textBox_cabName").Text = "C1";
             Click(records, "btn_readCabInfo_Click");
 
+            // A controller of its own, so that what it takes stays out of the shared one's list.
+            LCT3Lib.LCTCorrection shared = Form_Main.LCTCorrection;
+            Form_Main.LCTCorrection = new LCT3Lib.LCTCorrection();
             Environment.SetEnvironmentVariable("StandIn_LCT_Display", "width=8;height=4");
             LCTVerType version = Form_Main.LCTVer;
             int cols = Form_Main.CurrentZone.PixelColCount, rows = Form_Main.CurrentZone.PixelRowCount;
@@ -513,7 +516,6 @@ namespace Tests
                 Form_Main.LCTVer = LCTVerType.Nepture;
                 Form_Main.CurrentZone.PixelColCount = 4;
                 Form_Main.CurrentZone.PixelRowCount = 2;
-                int before = Form_Main.LCTCorrection.Uploaded.Count;
                 for (int i = 0; i < 2; i++)
                 {
                     Answer(() =>
@@ -526,7 +528,7 @@ namespace Tests
                         }
                     });
                 }
-                List<LCT3Lib.UploadedCoefficients> uploads = Form_Main.LCTCorrection.Uploaded.Skip(before).ToList();
+                List<LCT3Lib.UploadedCoefficients> uploads = Form_Main.LCTCorrection.Uploaded;
                 Assert.Equal(2, uploads.Count);
                 Assert.Equal((ushort)(1024 * 32), uploads[0].Coefficients[1]);
                 Assert.Equal(uploads[0].Coefficients, uploads[1].Coefficients);
@@ -538,7 +540,8 @@ namespace Tests
                 Form_Main.LCTVer = version;
                 Form_Main.CurrentZone.PixelColCount = cols;
                 Form_Main.CurrentZone.PixelRowCount = rows;
-                SharedController.Disconnect();
+                Form_Main.LCTCorrection.LCT3_Disconnect();
+                Form_Main.LCTCorrection = shared;
                 Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
             }
         }
