@@ -274,6 +274,23 @@ namespace Tests
         }
 
         /// <summary>
+        /// The correction parameters page's new edge factor dialog: Add with a factor box left
+        /// empty warns and keeps the dialog open.
+        /// </summary>
+        [Fact]
+        public void EdgeFactorDialog_WarnsOfAnEmptyFactorAndStaysOpen()
+        {
+            using (frmEdgeManage dialog = new frmEdgeManage { Edgelist = new System.Collections.Generic.List<Nova.Correct.Cabinet.EdgeManager.EdgeRatioInfo>() })
+            {
+                dialog.Show();
+                Find<Control>(dialog, "textBox_redTop").Text = "";
+                Assert.NotEqual("", WithPopUpsClosed(dialog, () => Click(Find<Control>(dialog, "crystalButton_Add"))));
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Assert.True(dialog.Visible);
+            }
+        }
+
+        /// <summary>
         /// The target setting page (target view): OK takes a target that the LEDs can reach, and
         /// refuses, naming the LED, a red target outside the gamut the LEDs span.
         /// </summary>
@@ -374,6 +391,14 @@ namespace Tests
             {
                 Assert.False(File.Exists(file));
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_PublicColorGamut")), form => form is frmBatchColorGamut);
+                // A batch whose blue was never measured (x and y 0) is named in a message and no
+                // public gamut is computed; the batches given next replace both pages.
+                tool().MeasGamutList = new System.Collections.Generic.List<Nova.ColourGamut.ColorGamutTriangle>
+                {
+                    batch("批次1", new[] { 0.68, 0.31, 0.17, 0.72, 0.14, 0.05 }), batch("批次2", new[] { 0.67, 0.32, 0.19, 0.70, 0, 0 })
+                };
+                string unmeasured = Find<TabControl>(tool(), "tb").TabPages[1].Name;
+                Assert.Contains("'" + unmeasured + "'", WithPopUpsClosed(main, () => Click(Find<Control>(tool(), "btnComput")), form => form is frmBatchColorGamut));
                 tool().MeasGamutList = new System.Collections.Generic.List<Nova.ColourGamut.ColorGamutTriangle>
                 {
                     batch("批次1", new[] { 0.68, 0.31, 0.17, 0.72, 0.14, 0.05 }), batch("批次2", new[] { 0.67, 0.32, 0.19, 0.70, 0.15, 0.06 })
