@@ -332,6 +332,22 @@ namespace Tests
             form = Start(project, "en");
             Assert.Equal(new[] { Get<string>(form, "str_NCProDelete") }, _messages);
             Assert.Empty(Get<ListView>(form, "listView_DatabaseInfo").Items);
+
+            // A project of two databases, its extension in lower case, shows the cabinets of both
+            // and, as its start, the earlier of their start times.
+            _form.Dispose();
+            _messages.Clear();
+            string south = CreateProject("south", "S1");
+            project = Path.Combine(_dir, "site.ncpro");
+            new Nova.Cabinet.ProjectManage.ProjectFile().CreateProjectFile(project, new Nova.Cabinet.ProjectManage.ProjectInfo
+            {
+                DataBasePath = _dir, LastDataBaseFile = db, DataBaseFiles = new[] { db, south }
+            });
+            form = Start(project, "en");
+            Assert.Empty(_messages);
+            Assert.Equal("3", Get<Label>(form, "label_CabTotalNum").Text);
+            DateTime start = new[] { db, south }.Min(f => Read(f, d => { d.GetReportInfo(); return d.CabinetReport.StartTime; }));
+            Assert.Equal(start, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).report.StartTime);
         }
 
         [Fact]
