@@ -288,7 +288,7 @@ namespace Nova.CabinetDatabaseManager
                             // A cabinet name that has already been added makes Dictionary.Add
                             // throw ArgumentException, so names must be unique across all loaded
                             // files.
-                            _allCabinetNameDic.Add(newName[i], lstAllCab[i]);
+                            _allCabinetNameDic.Add(lstAllCab[i].CabinetName, lstAllCab[i]);
                             comboBox_cabinetSelect.Items.Add(newName[i]);
                             _dbCabinetNameDic.Add(newName[i], fileDBName);
                         }
@@ -340,7 +340,7 @@ namespace Nova.CabinetDatabaseManager
                         // 3.2 箱体名称加载到combox
                         for (int j = 0; j < lstAllCab.Count; j++)
                         {
-                            _allCabinetNameDic.Add(newName[j], lstAllCab[j]);
+                            _allCabinetNameDic.Add(lstAllCab[j].CabinetName, lstAllCab[j]);
                             comboBox_cabinetSelect.Items.Add(newName[j]);
                             _dbCabinetNameDic.Add(newName[j], tempFl);
                         }
