@@ -568,6 +568,7 @@ namespace Tests
             Assert.Equal(new[] { "1.030000", "0.970000", "1.010000", "0.990000" }, EdgeGridRow(form, 0));
 
             // Generated from the cabinets the user picks in frm_AutoEdge.
+            List<double[]> previews = new List<double[]>();
             _dialogs["frm_AutoEdge"] = dialog =>
             {
                 DataGridView cabinets = (DataGridView)dialog.Controls.Find("dataGridView_CabinetList", true)[0];
@@ -582,9 +583,18 @@ namespace Tests
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
                 }
+                // Simulated twice: the preview's coefficients after each.
+                MethodInfo simulate = dialog.GetType().GetMethod("button_Simulate_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < 2; i++)
+                {
+                    simulate.Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                    previews.Add(Get<List<Nova.CabinetDatabaseManager.Common.SimulateCabinet>>(dialog, "cabinetsList")[0].Coef);
+                }
                 dialog.GetType().GetMethod("button_OK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
             };
             Click("button_EdgeAuto_Click");
+            Assert.Equal(2, previews.Count);
+            Assert.Equal(previews[0], previews[1]);
             string[] generated = EdgeGridRow(form, 0);
             Assert.NotEqual(new[] { "1.030000", "0.970000", "1.010000", "0.990000" }, generated);
 
@@ -789,7 +799,8 @@ namespace Tests
         [Fact]
         public void EachCabinetsAverageCoefficientsAreListed()
         {
-            FormMain form = Start(CreateProject("hall", "C1", "C2"));
+            string db = CreateProject("hall", "C1", "C2");
+            FormMain form = Start(db);
             Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_CabinetAvgCoef");
             UC_CabinetAvgCoef averages = Get<UC_CabinetAvgCoef>(form, "uC_CabinetAvgCoef");
             Click(averages, "crystalButton_ReadData_Click");
@@ -798,6 +809,19 @@ namespace Tests
             Assert.Equal(new object[] { "C1", "C2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_CabinetName"].Value).ToArray());
             Assert.Equal(2048 + 10 + 3.5, Convert.ToDouble(grid.Rows[1].Cells["Column_RR"].Value));
             Assert.Equal(0.0, Convert.ToDouble(grid.Rows[1].Cells["Column_RG"].Value));
+
+            // A cabinet of another size, calibrated last but listed first by name.
+            Read(db, d =>
+            {
+                double ratio;
+                d.AddNewCabinetInfo("C0", 2, 1, DateTime.Now.AddMinutes(1), "1.0", out ratio);
+                return d.WriteCabCoefficients("C0", 0, 0, 1, 0, Enumerable.Range(0, 18).Select(i => (ushort)(i % 9 == 0 ? 1000 + i : 0)).ToArray());
+            });
+            Click(averages, "crystalButton_ReadData_Click");
+            WaitFor(() => grid.Rows.Count == 3);
+            Assert.Equal(new object[] { "C0", "C1", "C2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_CabinetName"].Value).ToArray());
+            Assert.Equal(1004.5, Convert.ToDouble(grid.Rows[0].Cells["Column_RR"].Value));
+            Assert.Equal(2048 + 10 + 3.5, Convert.ToDouble(grid.Rows[2].Cells["Column_RR"].Value));
         }
 
         [Fact]
