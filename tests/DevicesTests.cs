@@ -201,6 +201,8 @@ namespace Tests
             Environment.SetEnvironmentVariable("StandIn_Colorimeter_File", readings);
             Environment.SetEnvironmentVariable("StandIn_LCT_Display", "width=8;height=4");
             int cols = Form_Main.CurrentZone.PixelColCount, rows = Form_Main.CurrentZone.PixelRowCount;
+            CabinetParasData measLum = null;
+            int greenLevel = 0;
             try
             {
                 using (Form_Main main = new Form_Main(false))
@@ -226,10 +228,25 @@ namespace Tests
                     Assert.True(measuring);
                     Assert.Equal(new object[] { 412.5, 0.172, 0.712 }, new[] { green.Cells["Column_Lum"].Value, green.Cells["Column_Cx"].Value, green.Cells["Column_Cy"].Value });
                     Assert.False(Field<bool>(clear, "_bLightGunMeasing"));
+
+                    // The correction page's measurement of green lights the screen at green's own level.
+                    measLum = (CabinetParasData)Form_Main.BindingParas.List[0];
+                    greenLevel = measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Green];
+                    measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Green] = measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Red] + 30;
+                    Tab_Correct correct = Page<Tab_Correct>(main, "_tabCorrect");
+                    SetField(correct, "_isMeasusreOver", false);
+                    MethodInfo measureGreen = correct.GetType().GetMethod("LightGunMeasLum", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Run(() => measureGreen.Invoke(correct, new object[] { 2 }), () => Field<bool>(correct, "_isMeasusreOver"));
+                    Assert.Equal(2, Form_Main.LCTCorrection.LastShown.ColorIndex);
+                    Assert.Equal(measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Green], Form_Main.LCTCorrection.LastShown.Intensity);
                 }
             }
             finally
             {
+                if (measLum != null)
+                {
+                    measLum.LedMeasLum[Nova.Correct.Base.LEDColorType.Green] = greenLevel;
+                }
                 Form_Main.LightgunManager.Disconnect();
                 Form_Main.IsCabSizeSetted = false;
                 Form_Main.CurrentZone.PixelColCount = cols;
@@ -238,6 +255,53 @@ namespace Tests
                 Environment.SetEnvironmentVariable("StandIn_Colorimeter_File", null);
                 Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
                 File.Delete(readings);
+            }
+        }
+
+        /// <summary>
+        /// The difference page uploads a cabinet's coefficients to a Nepture controller 32 times
+        /// larger: 1.0 (2048) goes as the largest value, not as 0, and the page keeps 2048.
+        /// </summary>
+        [Fact]
+        public void TheDifferencePageUploadsOneToANeptureControllerAsItsLargestValue()
+        {
+            Environment.SetEnvironmentVariable("StandIn_LCT_Display", "width=8;height=4");
+            int cols = Form_Main.CurrentZone.PixelColCount, rows = Form_Main.CurrentZone.PixelRowCount;
+            LCTVerType version = Form_Main.LCTVer;
+            // A controller of its own, so that a later test does not count this upload.
+            LCT3Lib.LCTCorrection shared = Form_Main.LCTCorrection;
+            Form_Main.LCTCorrection = new LCT3Lib.LCTCorrection();
+            try
+            {
+                using (Form_Main main = new Form_Main(false))
+                {
+                    Assert.Equal(0, Form_Main.LCTCorrection.LCT3_Connect("127.0.0.1", 5200));
+                    Form_Main.IsLCTConnected = true;
+                    Form_Main.IsCabSizeSetted = true;
+                    Form_Main.LCTVer = LCTVerType.Nepture;
+                    Form_Main.CurrentZone.PixelColCount = 8;
+                    Form_Main.CurrentZone.PixelRowCount = 4;
+                    Tab_ClearDifference clear = Page<Tab_ClearDifference>(main, "_tab_ClearDifference");
+                    ushort[] coefs = Enumerable.Repeat((ushort)2048, 8 * 4 * 9).ToArray();
+                    MethodInfo upload = clear.GetType().GetMethod("UploadCoef", BindingFlags.Instance | BindingFlags.NonPublic);
+                    bool uploaded = false;
+                    Run(() => uploaded = (bool)upload.Invoke(clear, new object[] { coefs, 8, 4 }));
+
+                    Assert.True(uploaded);
+                    Assert.All(Form_Main.LCTCorrection.Uploaded.Last().Coefficients, c => Assert.Equal(ushort.MaxValue, c));
+                    Assert.All(coefs, c => Assert.Equal((ushort)2048, c));
+                }
+            }
+            finally
+            {
+                Form_Main.IsLCTConnected = false;
+                Form_Main.IsCabSizeSetted = false;
+                Form_Main.LCTVer = version;
+                Form_Main.CurrentZone.PixelColCount = cols;
+                Form_Main.CurrentZone.PixelRowCount = rows;
+                SharedController.Disconnect();
+                Form_Main.LCTCorrection = shared;
+                Environment.SetEnvironmentVariable("StandIn_LCT_Display", null);
             }
         }
 

@@ -274,6 +274,23 @@ namespace Tests
         }
 
         /// <summary>
+        /// The correction parameters page's new edge factor dialog: Add with a factor box left
+        /// empty warns and keeps the dialog open.
+        /// </summary>
+        [Fact]
+        public void EdgeFactorDialog_WarnsOfAnEmptyFactorAndStaysOpen()
+        {
+            using (frmEdgeManage dialog = new frmEdgeManage { Edgelist = new System.Collections.Generic.List<Nova.Correct.Cabinet.EdgeManager.EdgeRatioInfo>() })
+            {
+                dialog.Show();
+                Find<Control>(dialog, "textBox_redTop").Text = "";
+                Assert.NotEqual("", WithPopUpsClosed(dialog, () => Click(Find<Control>(dialog, "crystalButton_Add"))));
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Assert.True(dialog.Visible);
+            }
+        }
+
+        /// <summary>
         /// The target setting page (target view): OK takes a target that the LEDs can reach, and
         /// refuses, naming the LED, a red target outside the gamut the LEDs span.
         /// </summary>
@@ -374,6 +391,14 @@ namespace Tests
             {
                 Assert.False(File.Exists(file));
                 WithPopUpsClosed(main, () => Click(Field(main, "childButton_PublicColorGamut")), form => form is frmBatchColorGamut);
+                // A batch whose blue was never measured (x and y 0) is named in a message and no
+                // public gamut is computed; the batches given next replace both pages.
+                tool().MeasGamutList = new System.Collections.Generic.List<Nova.ColourGamut.ColorGamutTriangle>
+                {
+                    batch("批次1", new[] { 0.68, 0.31, 0.17, 0.72, 0.14, 0.05 }), batch("批次2", new[] { 0.67, 0.32, 0.19, 0.70, 0, 0 })
+                };
+                string unmeasured = Find<TabControl>(tool(), "tb").TabPages[1].Name;
+                Assert.Contains("'" + unmeasured + "'", WithPopUpsClosed(main, () => Click(Find<Control>(tool(), "btnComput")), form => form is frmBatchColorGamut));
                 tool().MeasGamutList = new System.Collections.Generic.List<Nova.ColourGamut.ColorGamutTriangle>
                 {
                     batch("批次1", new[] { 0.68, 0.31, 0.17, 0.72, 0.14, 0.05 }), batch("批次2", new[] { 0.67, 0.32, 0.19, 0.70, 0.15, 0.06 })
@@ -428,6 +453,37 @@ namespace Tests
                 // The module size the controller reports is missing, so the start stops at once.
                 Assert.Contains("灯板信息错误", starting);
                 Assert.Equal(shownBefore, Form_Main.LCTCorrection.Shown.Count);
+            }
+            finally
+            {
+                PutAway(main);
+            }
+        }
+
+        /// <summary>
+        /// A correction running when the controller's link drops: its button, showing the stop
+        /// caption, still stops it after the usual question.
+        /// </summary>
+        [Fact]
+        public void ARunningCorrection_StopsFromItsButtonWhenTheControllerLinkIsLost()
+        {
+            Form_Main main = ShowMainWindow();
+            try
+            {
+                WithPopUpsClosed(main, () => Click(Field(main, "childButton_correct")));
+                Control correct = Field(main, "_tabCorrect");
+                Control start = Find<Control>(correct, "btn_startCorrect");
+                string[] captions = (string[])correct.GetType().GetField("str_CorrectInstruction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(correct);
+                start.Text = captions[1];
+                Form_Main.IsLCTConnected = false;
+                string stopping = WithPopUpsClosed(main, () => Click(start), form =>
+                {
+                    if (form is Nova.Windows.Forms.CustomMessageBox) form.DialogResult = DialogResult.Yes;
+                    return form is Nova.Windows.Forms.CustomMessageBox;
+                });
+                Assert.Contains("确认要终止校正吗", stopping);
+                Assert.DoesNotContain("LCT没有连接", stopping);
+                Assert.Equal(captions[0], start.Text);
             }
             finally
             {
