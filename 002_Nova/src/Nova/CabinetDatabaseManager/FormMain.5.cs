@@ -173,7 +173,7 @@ namespace Nova.CabinetDatabaseManager
                         else
                         {
                             //排除重复的
-                            List<int> havers = new List<int>();
+                            List<int> drawnIndices = new List<int>();
                             Random ran_e = new Random();
                             // Draws distinct indices until randomN are collected. The 100000 cap
                             // bounds the loop, so the list never holds more than randomN indices
@@ -181,11 +181,11 @@ namespace Nova.CabinetDatabaseManager
                             for (int k = 0; k < Convert.ToInt32(100000); k++)
                             {
                                 int re = ran_e.Next(0, cablist.Count);
-                                if (!havers.Contains(re))
+                                if (!drawnIndices.Contains(re))
                                 {
-                                    havers.Add(re);
+                                    drawnIndices.Add(re);
                                 }
-                                if (havers.Count == randomN)
+                                if (drawnIndices.Count == randomN)
                                 {
                                     break;
                                 }
@@ -193,22 +193,22 @@ namespace Nova.CabinetDatabaseManager
                             }
                             // Sorts the drawn indices ascending so the chosen cabinets keep
                             // database order; draws of 7, 2 and 5 become 2, 5 and 7.
-                            int temp__ = 0;
-                            for (int i = 0; i < havers.Count; i++)
+                            int swap = 0;
+                            for (int i = 0; i < drawnIndices.Count; i++)
                             {
-                                for (int j = i + 1; j < havers.Count; j++)
+                                for (int j = i + 1; j < drawnIndices.Count; j++)
                                 {
-                                    if (havers[i] > havers[j])
+                                    if (drawnIndices[i] > drawnIndices[j])
                                     {
-                                        temp__ = havers[i];
-                                        havers[i] = havers[j];
-                                        havers[j] = temp__;
+                                        swap = drawnIndices[i];
+                                        drawnIndices[i] = drawnIndices[j];
+                                        drawnIndices[j] = swap;
                                     }
                                 }
                             }
-                            for (int o = 0; o < havers.Count; o++)
+                            for (int o = 0; o < drawnIndices.Count; o++)
                             {
-                                cabinetNamesList.Add(cablist[havers[o]]);
+                                cabinetNamesList.Add(cablist[drawnIndices[o]]);
                             }
 
                         }
