@@ -105,32 +105,32 @@ namespace Nova.CabinetDatabaseManager
 			{
 				label_Version.Text = str_SoftVersion + str_None;
 			}
-			int num2;
-			int num = (num2 = 0);
+			int totalCount = 0;
+			int succeededCount = 0;
 			// Counts are summed over all resolution groups. If the list is missing, both counts
 			// are reset to 0 instead of showing partial sums.
 			try
 			{
 				for (int i = 0; i < report.Resolution.Count; i++)
 				{
-					num += report.Resolution[i].TotalNum;
-					num2 += report.Resolution[i].SucceedNum;
+					totalCount += report.Resolution[i].TotalNum;
+					succeededCount += report.Resolution[i].SucceedNum;
 				}
 			}
 			catch
 			{
-				num = (num2 = 0);
+				totalCount = succeededCount = 0;
 			}
-			label_TotalNum.Text = str_TotalCabNum + num + str_SuccedCabNum + num2;
+			label_TotalNum.Text = str_TotalCabNum + totalCount + str_SuccedCabNum + succeededCount;
 			System.Collections.Generic.List<ResolutionInfo> list;
-			string text2;
+			string resolutionText;
 			// One to four groups go one per line, and five to eight go two per line. More than
 			// eight show the first eight, then "...". label_Path moves down 34 px per text line so
 			// it stays below the list: 230, 264, 298, 332.
 			try
 			{
 				list = report.Resolution;
-				text2 = "（1）" + list[0].Col + "*" + list[0].Row + "：" + list[0].TotalNum;
+				resolutionText = "（1）" + list[0].Col + "*" + list[0].Row + "：" + list[0].TotalNum;
 				if (list.Count == 1)
 				{
 					Point location = default(Point);
@@ -144,37 +144,37 @@ namespace Nova.CabinetDatabaseManager
 					location2.X = 48;
 					location2.Y = 332;
 					label_Path.Location = location2;
-					text2 = "";
+					resolutionText = "";
 					for (int k = 0; k < 2; k++)
 					{
-						int num3 = k + 1;
-						text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+						int groupNumber = k + 1;
+						resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 					}
-					text2 += "\n\n";
+					resolutionText += "\n\n";
 					for (int k = 2; k < 4; k++)
 					{
-						int num3 = k + 1;
-						text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+						int groupNumber = k + 1;
+						resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 					}
-					text2 += "\n\n";
+					resolutionText += "\n\n";
 					for (int k = 4; k < 6; k++)
 					{
-						int num3 = k + 1;
-						text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+						int groupNumber = k + 1;
+						resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 					}
-					text2 += "\n\n";
+					resolutionText += "\n\n";
 					for (int k = 6; k < 8; k++)
 					{
-						int num3 = k + 1;
-						text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+						int groupNumber = k + 1;
+						resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 					}
-					text2 += "...";
+					resolutionText += "...";
 				}
 				else if (list.Count <= 8 && list.Count > 4)
 				{
 					Point location3 = default(Point);
 					location3.X = 48;
-					text2 = "";
+					resolutionText = "";
 					// list.Count - 4 is between 1 and 4 here. Five or six groups take three lines
 					// (Y 298), and seven or eight take four (Y 332).
 					switch (list.Count - 4)
@@ -182,92 +182,92 @@ namespace Nova.CabinetDatabaseManager
 					case 1:
 						for (int k = 0; k < 2; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 2; k < 4; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 4; k < 5; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
 						location3.Y = 298;
 						break;
 					case 2:
 						for (int k = 0; k < 2; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 2; k < 4; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 4; k < 6; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
 						location3.Y = 298;
 						break;
 					case 3:
 						for (int k = 0; k < 2; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 2; k < 4; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 4; k < 6; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 6; k < 7; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
 						location3.Y = 332;
 						break;
 					case 4:
 						for (int k = 0; k < 2; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 2; k < 4; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 4; k < 6; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
-						text2 += "\n\n";
+						resolutionText += "\n\n";
 						for (int k = 6; k < 8; k++)
 						{
-							int num3 = k + 1;
-							text2 = text2 + "(" + num3 + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+							int groupNumber = k + 1;
+							resolutionText = resolutionText + "(" + groupNumber + ")" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 						}
 						location3.Y = 332;
 						break;
@@ -279,7 +279,7 @@ namespace Nova.CabinetDatabaseManager
 					// Groups two to four each get their own line, numbered from (2).
 					for (int k = 1; k < list.Count; k++)
 					{
-						text2 = text2 + "\n\n" + "（" + (k + 1) + "）" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
+						resolutionText = resolutionText + "\n\n" + "（" + (k + 1) + "）" + list[k].Col + "*" + list[k].Row + "：" + list[k].TotalNum;
 					}
 					Point location4 = default(Point);
 					location4.X = 48;
@@ -300,7 +300,7 @@ namespace Nova.CabinetDatabaseManager
 					}
 					label_Path.Location = location4;
 				}
-				label1_ResolutionNum.Text = text2;
+				label1_ResolutionNum.Text = resolutionText;
 			}
 			catch
 			{
