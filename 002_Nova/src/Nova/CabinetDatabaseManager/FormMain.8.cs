@@ -174,12 +174,12 @@ namespace Nova.CabinetDatabaseManager
                 else
                 {
                     // Joins the failed names with commas, so cabinets A, B and C give "A,B,C".
-                    string str2 = noSuccess[0];
+                    string failedNames = noSuccess[0];
                     for (int i = 1; i < noSuccess.Count; ++i)
                     {
-                        str2 = str2 + "," + noSuccess[i];
+                        failedNames = failedNames + "," + noSuccess[i];
                     }
-                    ShowMessage(str_CabinetName + str2 + str_ReadDataFailed, str_Tips);
+                    ShowMessage(str_CabinetName + failedNames + str_ReadDataFailed, str_Tips);
                 }
             }
             if (_isExit == true) { CloseProcessingText(); return; }
