@@ -336,9 +336,9 @@ namespace Nova.CabinetDatabaseManager
             // Looks up the cabinet's file path by the combo text. The text must match a key in
             // cabinetsVSPath exactly.
             string updatePath = updateInfo.cabinetsVSPath[comboBox_TotalCabinet.Text];
-            bool flag = JudgeIsReadOnly(updatePath);
+            bool isReadOnly = JudgeIsReadOnly(updatePath);
 
-            if (flag == true)
+            if (isReadOnly)
             {
                 return;
             }
@@ -454,8 +454,8 @@ namespace Nova.CabinetDatabaseManager
             string updatePath = updateInfo.cabinetsVSPath[comboBox_CurveCabinet.Text.ToString().Trim()];
 
 
-            bool flag = JudgeIsReadOnly(updatePath);
-            if (flag == true)
+            bool isReadOnly = JudgeIsReadOnly(updatePath);
+            if (isReadOnly)
             {
                 return;
             }
@@ -709,8 +709,8 @@ namespace Nova.CabinetDatabaseManager
 
             // Saving needs write access to the main file and, for .NCPro, to each sub-file. It
             // stops on the first one JudgeIsReadOnly reports as read-only.
-            bool flag = JudgeIsReadOnly(updateInfo.path);
-            if (flag == true)
+            bool isReadOnly = JudgeIsReadOnly(updateInfo.path);
+            if (isReadOnly)
             {
                 return;
             }
@@ -719,8 +719,8 @@ namespace Nova.CabinetDatabaseManager
             {
                 for (int i = 0; i < updateInfo.subFilePath.Count; i++)
                 {
-                    flag = JudgeIsReadOnly(updateInfo.subFilePath[i]);
-                    if (flag == true)
+                    isReadOnly = JudgeIsReadOnly(updateInfo.subFilePath[i]);
+                    if (isReadOnly)
                     {
                         return;
                     }
