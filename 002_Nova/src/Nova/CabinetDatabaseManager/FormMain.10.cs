@@ -49,15 +49,15 @@ namespace Nova.CabinetDatabaseManager
             SearchInfo oneSearchOne = new SearchInfo();
             for (int i = 0; i < searchRangePath.Count; i++)
             {
-                int flag = 0;
+                int missingFileCount = 0;
                 //排除路径下面没有数据库文件
                 for (int j = 0; j < searchRangePath[i].subFilePath.Count; j++)
                 {
                     if (System.IO.File.Exists(searchRangePath[i].subFilePath[j]) == false)
-                        flag++;
+                        missingFileCount++;
 
                 }
-                if (flag != searchRangePath[i].subFilePath.Count)
+                if (missingFileCount != searchRangePath[i].subFilePath.Count)
                 {
                     Nova.Database.ICabinetScreenAccessor dbOper = new Nova.Database.CabinetScreenAccessor();
                     string dbName;
