@@ -166,42 +166,42 @@ namespace Nova.CabinetDatabaseManager
                         // Closed right after the read, so every return below leaves the database
                         // closed.
                         coefAccess.CloseDatabase();
-                        int countTemp = 0;
-                        int countTemp1 = 0;
-                        int countTemp2 = 0;
+                        int redZeroCount = 0;
+                        int greenZeroCount = 0;
+                        int blueZeroCount = 0;
                         // Only the first 30 points of each curve are scanned, so each array must
                         // hold at least 30. A channel whose 30 points are all zero counts as
-                        // having no shared curve. For example, 30 zeros in red gives countTemp ==
+                        // having no shared curve. For example, 30 zeros in red gives redZeroCount ==
                         // 30.
                         for (int i = 0; i < 30; i++)
                         {
                             if (redCurvePublic[i] == 0)
                             {
-                                countTemp++;
+                                redZeroCount++;
                             }
                             if (greenCurvePublic[i] == 0)
                             {
-                                countTemp1++;
+                                greenZeroCount++;
                             }
                             if (blueCurvePublic[i] == 0)
                             {
-                                countTemp2++;
+                                blueZeroCount++;
                             }
                         }
                         //判断是否有公共项。
-                        if (radioButton_CurveRed.Checked && countTemp == 30)
+                        if (radioButton_CurveRed.Checked && redZeroCount == 30)
                         {
                             ShowMessage(str_NoPublicPara, str_Tips);
                             this.tabControl_CoefAdjust.TabPages[2].Enabled = false;//不允许回到曲线调整页面。
                             return;
                         }
-                        if (this.radioButton_CurveGreen.Checked && countTemp1 == 30)
+                        if (this.radioButton_CurveGreen.Checked && greenZeroCount == 30)
                         {
                             ShowMessage(str_NoPublicPara, str_Tips);
                             this.tabControl_CoefAdjust.TabPages[2].Enabled = false;//不允许回到曲线调整页面。
                             return;
                         }
-                        if (this.radioButton_CurveBlue.Checked && countTemp2 == 30)
+                        if (this.radioButton_CurveBlue.Checked && blueZeroCount == 30)
                         {
                             ShowMessage(str_NoPublicPara, str_Tips);
                             this.tabControl_CoefAdjust.TabPages[2].Enabled = false;//不允许回到曲线调整页面。
