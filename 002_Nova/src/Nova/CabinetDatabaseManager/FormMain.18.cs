@@ -173,7 +173,7 @@ namespace Nova.CabinetDatabaseManager
                         // hold at least 30. A channel whose 30 points are all zero counts as
                         // having no shared curve. For example, 30 zeros in red gives redZeroCount ==
                         // 30.
-                        for (int i = 0; i < 30; i++)
+                        for (int i = 0; i < Correct.Base.Curve.CoefLength; i++)
                         {
                             if (redCurvePublic[i] == 0)
                             {
@@ -189,19 +189,19 @@ namespace Nova.CabinetDatabaseManager
                             }
                         }
                         //判断是否有公共项。
-                        if (radioButton_CurveRed.Checked && redZeroCount == 30)
+                        if (radioButton_CurveRed.Checked && redZeroCount == Correct.Base.Curve.CoefLength)
                         {
                             ShowMessage(str_NoPublicPara, str_Tips);
                             this.tabControl_CoefAdjust.TabPages[2].Enabled = false;//不允许回到曲线调整页面。
                             return;
                         }
-                        if (this.radioButton_CurveGreen.Checked && greenZeroCount == 30)
+                        if (this.radioButton_CurveGreen.Checked && greenZeroCount == Correct.Base.Curve.CoefLength)
                         {
                             ShowMessage(str_NoPublicPara, str_Tips);
                             this.tabControl_CoefAdjust.TabPages[2].Enabled = false;//不允许回到曲线调整页面。
                             return;
                         }
-                        if (this.radioButton_CurveBlue.Checked && blueZeroCount == 30)
+                        if (this.radioButton_CurveBlue.Checked && blueZeroCount == Correct.Base.Curve.CoefLength)
                         {
                             ShowMessage(str_NoPublicPara, str_Tips);
                             this.tabControl_CoefAdjust.TabPages[2].Enabled = false;//不允许回到曲线调整页面。
