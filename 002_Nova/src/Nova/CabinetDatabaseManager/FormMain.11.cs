@@ -167,7 +167,7 @@ namespace Nova.CabinetDatabaseManager
                 Nova.Database.CabinetScreenAccessor.CabinetCoefsInfo cabinetCoefsInfo;
                 List<Point> ModuleList;
                 // Reads the whole cabinet, columns 0 to nCol - 1 and rows 0 to nRow - 1.
-                ret = mCabinetAccessor.ReadCoefficients(cabinets[j], (long)0, (long)0, (long)nCol - 1, (long)nRow - 1, out cabinetCoefsInfo, out ModuleList);
+                ret = mCabinetAccessor.ReadCoefficients(cabinets[j], 0, 0, nCol - 1, nRow - 1, out cabinetCoefsInfo, out ModuleList);
                 if (ret != Nova.Database.CabinetDBOperateResType.OK)
                 {
                     noSuccedCabinets.Add(cabinets[j]);
