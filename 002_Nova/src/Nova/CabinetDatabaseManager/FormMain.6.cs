@@ -246,7 +246,7 @@ namespace Nova.CabinetDatabaseManager
 
             // Loads the selected cabinet's unscaled data into updateTotalInfo, which the track bar
             // and colour buttons work from.
-            UpdateAdjustCabinetInfo((string)comboBox_TotalCabinet.Text.Trim(), out updateTotalInfo);
+            UpdateAdjustCabinetInfo(comboBox_TotalCabinet.Text.Trim(), out updateTotalInfo);
             uC_Simulate1.SelectedCabinet = comboBox_TotalCabinet.Text.Trim();
             uC_Simulate1.UpdateOneSimulation(updateTotalInfo);
             uC_Simulate1.DisplaySimulate();
