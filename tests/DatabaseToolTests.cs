@@ -645,9 +645,9 @@ namespace Tests
             FormMain form = Start(db);
             OpenAdjustment(form, 2, 4);
             Answer(() => Get<ComboBox>(form, "comboBox_TotalCabinet").SelectedIndex = 1, DialogResult.OK);
-            TrackBar slider = Get<TrackBar>(form, "trackBar1");
+            TrackBar slider = Get<TrackBar>(form, "trackBar_TotalRatio");
             slider.Value = 10;
-            typeof(FormMain).GetMethod("trackBar1_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { slider, EventArgs.Empty });
+            typeof(FormMain).GetMethod("trackBar_TotalRatio_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { slider, EventArgs.Empty });
             Assert.Equal("0.90", Get<Label>(form, "label_ratio").Text);
 
             Click("button_TotalSave_Click", DialogResult.Yes);
@@ -667,7 +667,7 @@ namespace Tests
             _messages.Clear();
             Get<RadioButton>(form, "radioButton_TotalGreen").Checked = true;
             slider.Value = 30;
-            typeof(FormMain).GetMethod("trackBar1_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { slider, EventArgs.Empty });
+            typeof(FormMain).GetMethod("trackBar_TotalRatio_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { slider, EventArgs.Empty });
             Click("button_TotalSave_Click", DialogResult.Yes);
             WaitFor(() => _messages.Contains(Get<string>(form, "str_SaveOK")));
             saved = Read(db, d =>

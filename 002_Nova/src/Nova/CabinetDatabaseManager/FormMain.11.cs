@@ -59,10 +59,10 @@ namespace Nova.CabinetDatabaseManager
                 this.button_AutoTarget.Visible = true;
                 this.ucAdjustmentTarget1.Enabled = false;
 
-                this.trackBar1.Value = 20;
+                this.trackBar_TotalRatio.Value = 20;
                 // The slider maps to a ratio offset by 80, so the reset value 20 gives (20 + 80) /
                 // 100 = 1.00.
-                double d = (this.trackBar1.Value + 80) / 100.0;
+                double d = (this.trackBar_TotalRatio.Value + 80) / 100.0;
                 this.label_ratio.Text = d.ToString("f2");
 
                 dbInfoSimulateUpdate = new CommonDataType.DBInfo();

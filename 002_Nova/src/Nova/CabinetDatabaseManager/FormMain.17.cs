@@ -88,9 +88,9 @@ namespace Nova.CabinetDatabaseManager
                 uC_Simulate1.PaintSimulation(simCabinetsList);
                 uC_Simulate1.DisplaySimulate();
 
-                trackBar1.Value = 20;
+                trackBar_TotalRatio.Value = 20;
                 // The slider value v shows as (v+80)/100, so 20 gives "1.00" and 0 gives "0.80".
-                double ratio_show = (trackBar1.Value + 80) / 100d;
+                double ratio_show = (trackBar_TotalRatio.Value + 80) / 100d;
                 label_ratio.Text = ratio_show.ToString("f2");
             }
             catch (Exception ex)

@@ -69,10 +69,10 @@ namespace Nova.CabinetDatabaseManager
             this.comboBox_TotalCabinet.Items.Clear();
             ucAdjustmentTarget1.IsEnableTemprature = false;
             uI_GunLumChom1.DataGridViewClear();
-            this.trackBar1.Value = 20;
+            this.trackBar_TotalRatio.Value = 20;
             // Maps the track bar to a ratio of (value + 80) / 100. The reset value 20 gives 1.00,
             // and 0 would give 0.80.
-            double ratio = (double)(trackBar1.Value + 80) / 100.0;
+            double ratio = (double)(trackBar_TotalRatio.Value + 80) / 100.0;
             label_ratio.Text = ratio.ToString("f2");
             ucAdjustmentTarget1.Enabled = true;
             //从点列存储的列表中选中列表，准备开始仿真   

@@ -241,7 +241,7 @@ namespace Nova.CabinetDatabaseManager
 
             // Maps the track bar to a scale ratio: ratio = (value + 80) / 100. So value 20 gives
             // 1.00, value 0 gives 0.80 and value 40 gives 1.20.
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             // Loads the selected cabinet's unscaled data into updateTotalInfo, which the track bar
@@ -253,10 +253,10 @@ namespace Nova.CabinetDatabaseManager
         }
         #endregion
 
-        #region trackBar1
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        #region trackBar_TotalRatio
+        private void trackBar_TotalRatio_Scroll(object sender, EventArgs e)
         {
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             if (comboBox_TotalCabinet.Items.Count == 0 || comboBox_TotalCabinet.Text == "")
@@ -345,7 +345,7 @@ namespace Nova.CabinetDatabaseManager
 
             // Value 20 is ratio 1.00, which leaves the coefficients unchanged, so there is nothing
             // to write.
-            if (trackBar1.Value == 20)
+            if (trackBar_TotalRatio.Value == 20)
             {
                 ShowMessage(str_NoNeedSave, str_Tips);
                 return;
@@ -364,7 +364,7 @@ namespace Nova.CabinetDatabaseManager
 
                 othread = new Thread(new ParameterizedThreadStart(TotalSave));
                 othread.Start(updateData);
-                double result = ((double)(trackBar1.Value + 80)) / 100.0;
+                double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
                 label_ratio.Text = result.ToString("f2");
                 ShowProcessingTextDialog(str_SaveReCoef, true);
             }
@@ -376,8 +376,8 @@ namespace Nova.CabinetDatabaseManager
         {
             // Switching colour resets the ratio to 1.00 and repaints the unscaled cabinet, so a
             // scale chosen for one colour is not carried over to another.
-            trackBar1.Value = 20;
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            trackBar_TotalRatio.Value = 20;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             if (comboBox_TotalCabinet.Text == "")
@@ -394,8 +394,8 @@ namespace Nova.CabinetDatabaseManager
         #region radioButton_TotalGreen
         private void radioButton_TotalGreen_CheckedChanged(object sender, EventArgs e)
         {
-            trackBar1.Value = 20;
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            trackBar_TotalRatio.Value = 20;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             if (comboBox_TotalCabinet.Text == "")
@@ -412,8 +412,8 @@ namespace Nova.CabinetDatabaseManager
         #region radioButton_TotalBlue
         private void radioButton_TotalBlue_CheckedChanged(object sender, EventArgs e)
         {
-            trackBar1.Value = 20;
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            trackBar_TotalRatio.Value = 20;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             if (comboBox_TotalCabinet.Text == "")
@@ -822,7 +822,7 @@ namespace Nova.CabinetDatabaseManager
             uC_Simulate1.PaintSimulation(simCabinetsList);
             uC_Simulate1.DisplaySimulate();
 
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
         }
         #endregion

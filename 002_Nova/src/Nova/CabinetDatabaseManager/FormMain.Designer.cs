@@ -167,7 +167,7 @@ namespace Nova.CabinetDatabaseManager
             this.tabPage_Whole = new System.Windows.Forms.TabPage();
             this.label_WSTip = new System.Windows.Forms.Label();
             this.label_ratio = new System.Windows.Forms.Label();
-            this.trackBar1 = new System.Windows.Forms.TrackBar();
+            this.trackBar_TotalRatio = new System.Windows.Forms.TrackBar();
             this.radioButton_TotalBlue = new System.Windows.Forms.RadioButton();
             this.radioButton_TotalGreen = new System.Windows.Forms.RadioButton();
             this.radioButton_TotalRed = new System.Windows.Forms.RadioButton();
@@ -244,7 +244,7 @@ namespace Nova.CabinetDatabaseManager
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_EdgeAdjust)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_EdgePublic)).BeginInit();
             this.tabPage_Whole.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.trackBar1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar_TotalRatio)).BeginInit();
             this.tabPage_LumAnalysis.SuspendLayout();
             this.tabPage_BaseInfo.SuspendLayout();
             this.tabControl_OperateInfo.SuspendLayout();
@@ -2013,7 +2013,7 @@ namespace Nova.CabinetDatabaseManager
             this.tabPage_Whole.BackColor = System.Drawing.Color.AliceBlue;
             this.tabPage_Whole.Controls.Add(this.label_WSTip);
             this.tabPage_Whole.Controls.Add(this.label_ratio);
-            this.tabPage_Whole.Controls.Add(this.trackBar1);
+            this.tabPage_Whole.Controls.Add(this.trackBar_TotalRatio);
             this.tabPage_Whole.Controls.Add(this.radioButton_TotalBlue);
             this.tabPage_Whole.Controls.Add(this.radioButton_TotalGreen);
             this.tabPage_Whole.Controls.Add(this.radioButton_TotalRed);
@@ -2048,16 +2048,16 @@ namespace Nova.CabinetDatabaseManager
             this.label_ratio.TabIndex = 211;
             this.label_ratio.Text = "1.00";
             // 
-            // trackBar1
+            // trackBar_TotalRatio
             // 
-            this.trackBar1.Location = new System.Drawing.Point(83, 107);
-            this.trackBar1.Maximum = 40;
-            this.trackBar1.Name = "trackBar1";
-            this.trackBar1.Size = new System.Drawing.Size(199, 45);
-            this.trackBar1.TabIndex = 210;
-            this.trackBar1.TickStyle = System.Windows.Forms.TickStyle.None;
-            this.trackBar1.Value = 20;
-            this.trackBar1.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            this.trackBar_TotalRatio.Location = new System.Drawing.Point(83, 107);
+            this.trackBar_TotalRatio.Maximum = 40;
+            this.trackBar_TotalRatio.Name = "trackBar_TotalRatio";
+            this.trackBar_TotalRatio.Size = new System.Drawing.Size(199, 45);
+            this.trackBar_TotalRatio.TabIndex = 210;
+            this.trackBar_TotalRatio.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBar_TotalRatio.Value = 20;
+            this.trackBar_TotalRatio.Scroll += new System.EventHandler(this.trackBar_TotalRatio_Scroll);
             // 
             // radioButton_TotalBlue
             // 
@@ -2756,7 +2756,7 @@ namespace Nova.CabinetDatabaseManager
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_EdgePublic)).EndInit();
             this.tabPage_Whole.ResumeLayout(false);
             this.tabPage_Whole.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.trackBar1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar_TotalRatio)).EndInit();
             this.tabPage_LumAnalysis.ResumeLayout(false);
             this.tabPage_BaseInfo.ResumeLayout(false);
             this.tabControl_OperateInfo.ResumeLayout(false);
@@ -2900,7 +2900,7 @@ namespace Nova.CabinetDatabaseManager
         private System.Windows.Forms.TabPage tabPage_Whole;
         private System.Windows.Forms.Label label_WSTip;
         private System.Windows.Forms.Label label_ratio;
-        private System.Windows.Forms.TrackBar trackBar1;
+        private System.Windows.Forms.TrackBar trackBar_TotalRatio;
         private System.Windows.Forms.RadioButton radioButton_TotalBlue;
         private System.Windows.Forms.RadioButton radioButton_TotalGreen;
         private System.Windows.Forms.RadioButton radioButton_TotalRed;

@@ -538,10 +538,10 @@ namespace Nova.CabinetDatabaseManager
             ExceptionHandle.InitializeNonUIUnhandledExceptionHandler();
             ExceptionHandle.NonUIExceptionEvent += OnNonUIException;
             ExceptionHandle.UIExceptionEvent += OnUIException;
-            trackBar1.Value = 20;
+            trackBar_TotalRatio.Value = 20;
             // Slider value maps to a ratio of (value + 80) / 100. Start value 20 gives "1.00", and
             // 0 would give 0.80.
-            double m = (trackBar1.Value + 80) / 100.000;
+            double m = (trackBar_TotalRatio.Value + 80) / 100.000;
             label_ratio.Text = m.ToString("f2");
             radioButton_Time.Checked = true;
             radioButton_SimulateAll.Checked = true;
