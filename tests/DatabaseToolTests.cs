@@ -827,7 +827,7 @@ namespace Tests
         [Fact]
         public void TwoProjectsAreCombinedIntoANewOne()
         {
-            // The tab of this job is taken off the window at load (Form1_Load); its controls and
+            // The tab of this job is taken off the window at load (FormMain_Load); its controls and
             // handler are still the form's.
             FormMain form = Start(CreateProject("hall", "C1"));
             string[] sources = { "east", "west" };

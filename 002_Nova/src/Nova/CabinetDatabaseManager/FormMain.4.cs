@@ -529,7 +529,7 @@ namespace Nova.CabinetDatabaseManager
             }
         }
         /// 窗口退出事件
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             DialogResult result = CustomMessageBox.ShowCustomMessageBox(this, str_ConfirmClose, str_Tips, MessageBoxButtons.YesNo,
                 Nova.Windows.Forms.MessageBoxIconType.Question);

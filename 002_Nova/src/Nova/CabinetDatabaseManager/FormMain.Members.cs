@@ -18,7 +18,7 @@ namespace Nova.CabinetDatabaseManager
     {
         /// <summary>
         /// The project or database to load at start (empty for none) and the language of the
-        /// texts ("zh-CN", "en" or "ko-KR"; empty keeps the designer's texts). Form1_Load reads
+        /// texts ("zh-CN", "en" or "ko-KR"; empty keeps the designer's texts). FormMain_Load reads
         /// both.
         /// </summary>
         public FormMain(string folderPath, string strLan)

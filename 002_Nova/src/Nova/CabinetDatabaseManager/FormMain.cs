@@ -402,7 +402,7 @@ namespace Nova.CabinetDatabaseManager
         /// <summary>
         /// Forces the tab pages to repaint after a resize by switching to another tab and back.
         /// </summary>
-        private void Form1_SizeChanged(object sender, EventArgs e)
+        private void FormMain_SizeChanged(object sender, EventArgs e)
         {
             tabControl_OperateInfo.Refresh();
             int _curSel = tabControl_CoefAdjust.SelectedIndex;
@@ -430,7 +430,7 @@ namespace Nova.CabinetDatabaseManager
         /// Sets fonts and language, default gamuts and control states, then loads folderPath if one
         /// was given.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormMain_Load(object sender, EventArgs e)
         {
             // Controls only lists direct children, so tab pages and groupBox3 contents get the
             // font set separately.
