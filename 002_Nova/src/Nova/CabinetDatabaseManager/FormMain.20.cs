@@ -36,7 +36,7 @@ namespace Nova.CabinetDatabaseManager
         #region 变量定义 : void Delegate
         private delegate void SimulateUpdatepagesDEL();
         private delegate void UpdateEdgeOneDEL();
-        private delegate void Showfrm__PromptDEL(List<string> notCabinet);
+        private delegate void ShowPromptDEL(List<string> notCabinet);
         private delegate void EdgeUpdateDEL();
         private delegate void GetBrightnessDistributionDEL();
         private delegate void SetPublicParamStateDel(bool isVisible, bool result);

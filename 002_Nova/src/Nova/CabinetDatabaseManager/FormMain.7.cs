@@ -669,25 +669,25 @@ namespace Nova.CabinetDatabaseManager
         /// 弹出不符合命名规范的屏体名称
         /// </summary>
         /// <param name="notCabinet"></param>
-        private void Showfrm__Prompt(List<string> notCabinet)
+        private void ShowPrompt(List<string> notCabinet)
         {
 
             // The dialog is shown on the UI thread and only when at least one name was collected.
             // An empty list shows nothing.
             if (this.InvokeRequired)
             {
-                this.Invoke(new Showfrm__PromptDEL(Showfrm__Prompt), notCabinet);
+                this.Invoke(new ShowPromptDEL(ShowPrompt), notCabinet);
                 return;
             }
             if (notCabinet.Count != 0)
             {
-                frm__Prompt frm__Pro = new frm__Prompt();
-                frm__Pro.Type = frm__Prompt.PromptType.notCabinetName;
-                frm__Pro.Lan = LanType;
-                frm__Pro.PromptInfo = notCabinet;
-                frm__Pro.IsEnglish = _isEnglish;
-                frm__Pro.StartPosition = FormStartPosition.CenterParent;
-                frm__Pro.ShowDialog();
+                frm__Prompt prompt = new frm__Prompt();
+                prompt.Type = frm__Prompt.PromptType.notCabinetName;
+                prompt.Lan = LanType;
+                prompt.PromptInfo = notCabinet;
+                prompt.IsEnglish = _isEnglish;
+                prompt.StartPosition = FormStartPosition.CenterParent;
+                prompt.ShowDialog();
 
             }
         }
@@ -708,7 +708,7 @@ namespace Nova.CabinetDatabaseManager
             List<DBInfo> tmpinfo = GetFolderDBInfo(dataFolder, out notCabinet);
             // Invalid cabinet names are shown before the project check, so they are reported even
             // when the folder has no usable project.
-            Showfrm__Prompt(notCabinet);
+            ShowPrompt(notCabinet);
             if (tmpinfo == null || tmpinfo.Count == 0)
             {
                 ShowMessage(str_NoInvalidFolder, str_Tips);//该文件夹下不存在有效工程！
