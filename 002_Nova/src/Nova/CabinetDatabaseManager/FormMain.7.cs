@@ -681,8 +681,8 @@ namespace Nova.CabinetDatabaseManager
             }
             if (notCabinet.Count != 0)
             {
-                frm__Prompt prompt = new frm__Prompt();
-                prompt.Type = frm__Prompt.PromptType.notCabinetName;
+                frm_Prompt prompt = new frm_Prompt();
+                prompt.Type = frm_Prompt.PromptType.notCabinetName;
                 prompt.Lan = LanType;
                 prompt.PromptInfo = notCabinet;
                 prompt.IsEnglish = _isEnglish;

@@ -170,11 +170,11 @@ namespace Nova.CabinetDatabaseManager
                 // Show the files that could not be read as cabinet databases.
                 if (notCabinet.Count != 0)
                 {
-                    frm__Prompt _frmPrompt = new frm__Prompt()
+                    frm_Prompt _frmPrompt = new frm_Prompt()
                     {
                         IsEnglish = _isEnglish,
                         Lan = LanType,
-                        Type = frm__Prompt.PromptType.notCabinetName,
+                        Type = frm_Prompt.PromptType.notCabinetName,
                         PromptInfo = notCabinet,
                         StartPosition = FormStartPosition.CenterParent
                     };

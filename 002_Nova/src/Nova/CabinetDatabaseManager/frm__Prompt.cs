@@ -9,7 +9,7 @@ namespace Nova.CabinetDatabaseManager
     /// in the language that Lan names ("zh-CN", "en" or "ko-KR"; IsEnglish picks English when Lan
     /// is empty).
     /// </summary>
-    public class frm__Prompt : Form
+    public class frm_Prompt : Form
     {
         public enum PromptType
         {
@@ -20,7 +20,7 @@ namespace Nova.CabinetDatabaseManager
         private ListBox listBox_Files;
         private Button button_OK;
 
-        public frm__Prompt()
+        public frm_Prompt()
         {
             label_Prompt = new Label { Name = "label_Prompt", Location = new Point(12, 12), AutoSize = true };
             listBox_Files = new ListBox { Name = "listBox_Files", Location = new Point(12, 36), Size = new Size(460, 160), HorizontalScrollbar = true };
@@ -32,7 +32,7 @@ namespace Nova.CabinetDatabaseManager
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
-            Name = "frm__Prompt";
+            Name = "frm_Prompt";
             Load += (sender, e) => ShowPrompt();
         }
 
