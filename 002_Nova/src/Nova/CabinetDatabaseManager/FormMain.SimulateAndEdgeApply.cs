@@ -69,10 +69,10 @@ namespace Nova.CabinetDatabaseManager
             this.comboBox_TotalCabinet.Items.Clear();
             ucAdjustmentTarget1.IsEnableTemprature = false;
             uI_GunLumChom1.DataGridViewClear();
-            this.trackBar1.Value = 20;
+            this.trackBar_TotalRatio.Value = 20;
             // Maps the track bar to a ratio of (value + 80) / 100. The reset value 20 gives 1.00,
             // and 0 would give 0.80.
-            double ratio = (double)(trackBar1.Value + 80) / 100.0;
+            double ratio = (double)(trackBar_TotalRatio.Value + 80) / 100.0;
             label_ratio.Text = ratio.ToString("f2");
             ucAdjustmentTarget1.Enabled = true;
             //从点列存储的列表中选中列表，准备开始仿真   
@@ -173,7 +173,7 @@ namespace Nova.CabinetDatabaseManager
                         else
                         {
                             //排除重复的
-                            List<int> havers = new List<int>();
+                            List<int> drawnIndices = new List<int>();
                             Random ran_e = new Random();
                             // Draws distinct indices until randomN are collected. The 100000 cap
                             // bounds the loop, so the list never holds more than randomN indices
@@ -181,11 +181,11 @@ namespace Nova.CabinetDatabaseManager
                             for (int k = 0; k < Convert.ToInt32(100000); k++)
                             {
                                 int re = ran_e.Next(0, cablist.Count);
-                                if (!havers.Contains(re))
+                                if (!drawnIndices.Contains(re))
                                 {
-                                    havers.Add(re);
+                                    drawnIndices.Add(re);
                                 }
-                                if (havers.Count == randomN)
+                                if (drawnIndices.Count == randomN)
                                 {
                                     break;
                                 }
@@ -193,22 +193,22 @@ namespace Nova.CabinetDatabaseManager
                             }
                             // Sorts the drawn indices ascending so the chosen cabinets keep
                             // database order; draws of 7, 2 and 5 become 2, 5 and 7.
-                            int temp__ = 0;
-                            for (int i = 0; i < havers.Count; i++)
+                            int swap = 0;
+                            for (int i = 0; i < drawnIndices.Count; i++)
                             {
-                                for (int j = i + 1; j < havers.Count; j++)
+                                for (int j = i + 1; j < drawnIndices.Count; j++)
                                 {
-                                    if (havers[i] > havers[j])
+                                    if (drawnIndices[i] > drawnIndices[j])
                                     {
-                                        temp__ = havers[i];
-                                        havers[i] = havers[j];
-                                        havers[j] = temp__;
+                                        swap = drawnIndices[i];
+                                        drawnIndices[i] = drawnIndices[j];
+                                        drawnIndices[j] = swap;
                                     }
                                 }
                             }
-                            for (int o = 0; o < havers.Count; o++)
+                            for (int o = 0; o < drawnIndices.Count; o++)
                             {
-                                cabinetNamesList.Add(cablist[havers[o]]);
+                                cabinetNamesList.Add(cablist[drawnIndices[o]]);
                             }
 
                         }

@@ -170,11 +170,11 @@ namespace Nova.CabinetDatabaseManager
                 // Show the files that could not be read as cabinet databases.
                 if (notCabinet.Count != 0)
                 {
-                    frm__Prompt _frmPrompt = new frm__Prompt()
+                    frm_Prompt _frmPrompt = new frm_Prompt()
                     {
                         IsEnglish = _isEnglish,
                         Lan = LanType,
-                        Type = frm__Prompt.PromptType.notCabinetName,
+                        Type = frm_Prompt.PromptType.notCabinetName,
                         PromptInfo = notCabinet,
                         StartPosition = FormStartPosition.CenterParent
                     };
@@ -402,7 +402,7 @@ namespace Nova.CabinetDatabaseManager
         /// <summary>
         /// Forces the tab pages to repaint after a resize by switching to another tab and back.
         /// </summary>
-        private void Form1_SizeChanged(object sender, EventArgs e)
+        private void FormMain_SizeChanged(object sender, EventArgs e)
         {
             tabControl_OperateInfo.Refresh();
             int _curSel = tabControl_CoefAdjust.SelectedIndex;
@@ -430,7 +430,7 @@ namespace Nova.CabinetDatabaseManager
         /// Sets fonts and language, default gamuts and control states, then loads folderPath if one
         /// was given.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormMain_Load(object sender, EventArgs e)
         {
             // Controls only lists direct children, so tab pages and groupBox3 contents get the
             // font set separately.
@@ -538,10 +538,10 @@ namespace Nova.CabinetDatabaseManager
             ExceptionHandle.InitializeNonUIUnhandledExceptionHandler();
             ExceptionHandle.NonUIExceptionEvent += OnNonUIException;
             ExceptionHandle.UIExceptionEvent += OnUIException;
-            trackBar1.Value = 20;
+            trackBar_TotalRatio.Value = 20;
             // Slider value maps to a ratio of (value + 80) / 100. Start value 20 gives "1.00", and
             // 0 would give 0.80.
-            double m = (trackBar1.Value + 80) / 100.000;
+            double m = (trackBar_TotalRatio.Value + 80) / 100.000;
             label_ratio.Text = m.ToString("f2");
             radioButton_Time.Checked = true;
             radioButton_SimulateAll.Checked = true;
