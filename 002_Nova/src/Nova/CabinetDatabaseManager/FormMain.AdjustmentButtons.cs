@@ -271,7 +271,7 @@ namespace Nova.CabinetDatabaseManager
             double[] coefRatio = null;
             for(int i = 0; i < adjustData.Length; i++)
             {
-                adjustData[i] = updateTotalInfo.Coef[(int)i];
+                adjustData[i] = updateTotalInfo.Coef[i];
             }
 
             if (radioButton_TotalRed.Checked == true)

@@ -178,7 +178,7 @@ namespace Nova.CabinetDatabaseManager
                             // Draws distinct indices until randomN are collected. The 100000 cap
                             // bounds the loop, so the list never holds more than randomN indices
                             // and may hold fewer if the cap is reached first.
-                            for (int k = 0; k < Convert.ToInt32(100000); k++)
+                            for (int k = 0; k < 100000; k++)
                             {
                                 int re = ran_e.Next(0, cablist.Count);
                                 if (!drawnIndices.Contains(re))
