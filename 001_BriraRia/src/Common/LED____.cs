@@ -30,8 +30,8 @@ namespace Common
         /// <summary>
         /// 白点XY值
         /// </summary>
-        private const float X0 = (float)0.333314;
-        private const float Y0 = (float)0.333288;
+        private const float X0 = 0.333314f;
+        private const float Y0 = 0.333288f;
 
         public CIE1931(string fileRoot)
         {
@@ -132,31 +132,31 @@ namespace Common
             // r2 as 0.
             if (y < Y0 && k >= 1 && k < 2.0624)
             {
-                GetRRDD(k, ref r1, ref r2, ref k1, ref k2, dt, 380, 475);//380至475
+                FindWavelengthBracket(k, ref r1, ref r2, ref k1, ref k2, dt, 380, 475);//380至475
             }
             if (y < Y0 && k > 0 && k < 1)
             {
-                GetRRDD(k, ref r1, ref r2, ref k1, ref k2, dt, 475, 490);// 475至490
+                FindWavelengthBracket(k, ref r1, ref r2, ref k1, ref k2, dt, 475, 490);// 475至490
             }
             if (y > Y0 && k >= -1 && k < 0)
             {
-                GetRRDD(k, ref r1, ref r2, ref k1, ref k2, dt, 490, 505);//490至505
+                FindWavelengthBracket(k, ref r1, ref r2, ref k1, ref k2, dt, 490, 505);//490至505
             }
             if (y > Y0 && k < -1)
             {
-                GetRRDD(k, ref r1, ref r2, ref k1, ref k2, dt, 505, 550);//505至550
+                FindWavelengthBracket(k, ref r1, ref r2, ref k1, ref k2, dt, 505, 550);//505至550
             }
             if (y > Y0 && k >= 1)
             {
-                GetRRDD(k, ref r1, ref r2, ref k1, ref k2, dt, 550, 575);//550至575
+                FindWavelengthBracket(k, ref r1, ref r2, ref k1, ref k2, dt, 550, 575);//550至575
             }
             if (y > Y0 && k >= 0 && k < 1)
             {
-                GetRRDD(k, ref r1, ref r2, ref k1, ref k2, dt, 575, 610);//575至610
+                FindWavelengthBracket(k, ref r1, ref r2, ref k1, ref k2, dt, 575, 610);//575至610
             }
             if (y < Y0 && k >= -0.169360 && k < 0)
             {
-                GetRRDD(k, ref r1, ref r2, ref k1, ref k2, dt, 610, 780);//610至780
+                FindWavelengthBracket(k, ref r1, ref r2, ref k1, ref k2, dt, 610, 780);//610至780
             }
 
         }
@@ -166,11 +166,11 @@ namespace Common
         /// wavelength with k falling within each band. The result is the first bracket found, and a
         /// band row that is the table's last row ends the search.
         /// </summary>
-        private void GetRRDD(float k, ref int r1, ref int r2, ref float k1, ref float k2, DataTable dt, int bengin, int end)
+        private void FindWavelengthBracket(float k, ref int wavelength1, ref int wavelength2, ref float slope1, ref float slope2, DataTable dt, int bengin, int end)
         {
             int value;
             float valueK;
-            bool BoK = false;
+            bool found = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
 
@@ -179,17 +179,17 @@ namespace Common
                 {
 
                     valueK = float.Parse(dt.Rows[i]["k"].ToString());
-                    if (BoK == false && i == dt.Rows.Count - 1)
+                    if (found == false && i == dt.Rows.Count - 1)
                     { return; }
-                    if (BoK == true)
+                    if (found == true)
                     { return; }
                     if (k <= valueK && k >= float.Parse(dt.Rows[i + 1]["k"].ToString()))
                     {
-                        r1 = int.Parse(dt.Rows[i]["主波长"].ToString());
-                        k1 = float.Parse(dt.Rows[i]["k"].ToString());
-                        r2 = int.Parse(dt.Rows[i + 1]["主波长"].ToString());
-                        k2 = float.Parse(dt.Rows[i + 1]["k"].ToString());
-                        BoK = true;
+                        wavelength1 = int.Parse(dt.Rows[i]["主波长"].ToString());
+                        slope1 = float.Parse(dt.Rows[i]["k"].ToString());
+                        wavelength2 = int.Parse(dt.Rows[i + 1]["主波长"].ToString());
+                        slope2 = float.Parse(dt.Rows[i + 1]["k"].ToString());
+                        found = true;
                     }
                 }
 
