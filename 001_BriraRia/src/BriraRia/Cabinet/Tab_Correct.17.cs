@@ -71,8 +71,8 @@ namespace BriraRia.Cabinet
                 {
                     // The same remove-then-add rule applies to both camera events, so a capture or
                     // shutdown reaches this screen once.
-                    Form_Main.CameraController.ShutDownEvent -= new EventHandler(CameraController_hutDownEvent);
-                    Form_Main.CameraController.ShutDownEvent += new EventHandler(CameraController_hutDownEvent);
+                    Form_Main.CameraController.ShutDownEvent -= new EventHandler(CameraController_ShutDownEvent);
+                    Form_Main.CameraController.ShutDownEvent += new EventHandler(CameraController_ShutDownEvent);
 
                     Form_Main.CameraController.CaptureImageEvent -= new Nova.Correct.CameraInterface.CaptureEventHandler(CameraController_CaptureImageEvent);
                     Form_Main.CameraController.CaptureImageEvent += new Nova.Correct.CameraInterface.CaptureEventHandler(CameraController_CaptureImageEvent);

@@ -673,11 +673,11 @@ namespace BriraRia.Cabinet
         /// Camera loss: the scanned-ID queue on automated lines is dropped, the camera is marked
         /// disconnected and the disconnect error is shown.
         /// </summary>
-        private void CameraController_hutDownEvent(object sender, EventArgs e)
+        private void CameraController_ShutDownEvent(object sender, EventArgs e)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new EventHandler(CameraController_hutDownEvent), sender, e);
+                this.Invoke(new EventHandler(CameraController_ShutDownEvent), sender, e);
                 return;
             }
 
