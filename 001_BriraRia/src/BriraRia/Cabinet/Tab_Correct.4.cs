@@ -219,39 +219,39 @@ namespace BriraRia.Cabinet
 								_curExeingAutoCmdList.RemoveAt(0);
 							}
 							ErrMessageWrite.OutputTraceString(AppDomain.CurrentDomain.FriendlyName + ">>>>>当前执行步骤：" + _curCorrectCmd);
-							bool flag2 = ExecuteCorrectCmd(_curCorrectCmd);
+							bool stepSucceeded = ExecuteCorrectCmd(_curCorrectCmd);
 							// Only steps that JudgeIfStopFullAutoCorrect reports as fatal end the
-							// whole run. A failed SaveToFlash or CorrectCheck gets a status text
+							// whole run. A failed SaveToFlash or CorrectCheck gets a status message
 							// and a new Set, and the loop keeps going with the remaining queue.
-							if (!flag2 && JudgeIfStopFullAutoCorrect(_curCorrectCmd))
+							if (!stepSucceeded && JudgeIfStopFullAutoCorrect(_curCorrectCmd))
 							{
                                 _bSetDisplayFailed = true;
-								string text = "本次全自动校正遇到异常，已被强行终止！";
+								string message = "本次全自动校正遇到异常，已被强行终止！";
 								if (_infoTable != null && _infoTable.Contains("str_FullAutoExceptionStopped".ToLower()))
 								{
-									text = (string)_infoTable["str_FullAutoExceptionStopped".ToLower()];
+									message = (string)_infoTable["str_FullAutoExceptionStopped".ToLower()];
 								}
-								StopFullAutoCorrect(text);
+								StopFullAutoCorrect(message);
 							}
 							// After a successful step the loop goes straight back to waiting. The
 							// next step runs only when the event is set again, either by whoever
 							// completes the step or by the wait timing out.
-							if (flag2)
+							if (stepSucceeded)
 							{
 								continue;
 							}
 						}
 						else if (_bFullAutoCorrecting && _curExeingAutoCmdList.Count == 0)
 						{
-							string text2 = "本次全自动校正完成！";
+							string message = "本次全自动校正完成！";
 							if (_infoTable != null && _infoTable.Contains("str_FullAutoFinished".ToLower()))
 							{
-								text2 = (string)_infoTable["str_FullAutoFinished".ToLower()];
+								message = (string)_infoTable["str_FullAutoFinished".ToLower()];
 							}
-							StopFullAutoCorrect(text2);
+							StopFullAutoCorrect(message);
 							if (!_isBarcodeGun)
 							{
-								CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm, text2, str_TitleInfo, MessageBoxButtons.OK);
+								CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm, message, str_TitleInfo, MessageBoxButtons.OK);
 							}
 						}
 					}
@@ -307,72 +307,72 @@ namespace BriraRia.Cabinet
 			case CorrectStepsType.PreWarm:
 			{
 				AdjustPicBoxLblImgColor(CorrectStepsType.PreWarm, MarkImagStateType.Failed);
-				string text = "预热命令执行失败！";
+				string message = "预热命令执行失败！";
 				if (_infoTable != null && _infoTable.Contains("str_PreWarmCmdFailed".ToLower()))
 				{
-					text = (string)_infoTable["str_PreWarmCmdFailed".ToLower()];
+					message = (string)_infoTable["str_PreWarmCmdFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text;
+				toolStripStatusLabel_info.Text = message;
 				result = true;
 				break;
 			}
 			case CorrectStepsType.LightGunMeasLum:
 			{
 				AdjustPicBoxLblImgColor(CorrectStepsType.LightGunMeasLum, MarkImagStateType.Failed);
-				string text2 = "色度计测量亮度命令启动失败！";
+				string message = "色度计测量亮度命令启动失败！";
 				if (_infoTable != null && _infoTable.Contains("str_LightGunCmdFailed".ToLower()))
 				{
-					text2 = (string)_infoTable["str_LightGunCmdFailed".ToLower()];
+					message = (string)_infoTable["str_LightGunCmdFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text2;
+				toolStripStatusLabel_info.Text = message;
 				result = true;
 				break;
 			}
 			case CorrectStepsType.AnalyseRLed:
 			{
 				AdjustPicBoxLblImgColor(CorrectStepsType.AnalyseRLed, MarkImagStateType.Failed);
-				string text3 = "分析红色Led命令启动失败！";
+				string message = "分析红色Led命令启动失败！";
 				if (_infoTable != null && _infoTable.Contains("str_AnalyzRLedCmdFailed".ToLower()))
 				{
-					text3 = (string)_infoTable["str_AnalyzRLedCmdFailed".ToLower()];
+					message = (string)_infoTable["str_AnalyzRLedCmdFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text3;
+				toolStripStatusLabel_info.Text = message;
 				result = true;
 				break;
 			}
 			case CorrectStepsType.AnalyseGLed:
 			{
 				AdjustPicBoxLblImgColor(CorrectStepsType.AnalyseGLed, MarkImagStateType.Failed);
-				string text4 = "分析绿色Led命令启动失败！";
+				string message = "分析绿色Led命令启动失败！";
 				if (_infoTable != null && _infoTable.Contains("str_AnalyzGLedCmdFailed".ToLower()))
 				{
-					text4 = (string)_infoTable["str_AnalyzGLedCmdFailed".ToLower()];
+					message = (string)_infoTable["str_AnalyzGLedCmdFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text4;
+				toolStripStatusLabel_info.Text = message;
 				result = true;
 				break;
 			}
 			case CorrectStepsType.AnalyseBLed:
 			{
 				AdjustPicBoxLblImgColor(CorrectStepsType.AnalyseBLed, MarkImagStateType.Failed);
-				string text5 = "分析蓝色Led命令启动失败！";
+				string message = "分析蓝色Led命令启动失败！";
 				if (_infoTable != null && _infoTable.Contains("str_AnalyzBLedCmdFailed".ToLower()))
 				{
-					text5 = (string)_infoTable["str_AnalyzBLedCmdFailed".ToLower()];
+					message = (string)_infoTable["str_AnalyzBLedCmdFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text5;
+				toolStripStatusLabel_info.Text = message;
 				result = true;
 				break;
 			}
 			case CorrectStepsType.UpLoadCoefs:
 			{
 				AdjustPicBoxLblImgColor(CorrectStepsType.UpLoadCoefs, MarkImagStateType.Failed);
-				string text6 = "上传校正系数命令启动失败！";
+				string message = "上传校正系数命令启动失败！";
 				if (_infoTable != null && _infoTable.Contains("str_WriteCoefsCmdFailed".ToLower()))
 				{
-					text6 = (string)_infoTable["str_WriteCoefsCmdFailed".ToLower()];
+					message = (string)_infoTable["str_WriteCoefsCmdFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text6;
+				toolStripStatusLabel_info.Text = message;
 				result = true;
 				break;
 			}
@@ -386,12 +386,12 @@ namespace BriraRia.Cabinet
 					_curExeingAutoCmdList.Remove(CorrectStepsType.CorrectCheck);
 					AdjustPicBoxLblImgColor(CorrectStepsType.CorrectCheck, MarkImagStateType.Unvalable);
 				}
-				string text7 = "保存校正系数至硬件失败！";
+				string message = "保存校正系数至硬件失败！";
 				if (_infoTable != null && _infoTable.Contains("str_SaveToFlashFailed".ToLower()))
 				{
-					text7 = (string)_infoTable["str_SaveToFlashFailed".ToLower()];
+					message = (string)_infoTable["str_SaveToFlashFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text7;
+				toolStripStatusLabel_info.Text = message;
 				result = false;
 				_manualWaitEvent.Set();
 				break;
@@ -399,12 +399,12 @@ namespace BriraRia.Cabinet
 			case CorrectStepsType.SaveToDataBase:
 			{
 				AdjustPicBoxLblImgColor(CorrectStepsType.SaveToDataBase, MarkImagStateType.Failed);
-				string text8 = "校正系数写入数据库失败：";
+				string message = "校正系数写入数据库失败：";
 				if (_infoTable != null && _infoTable.Contains("str_DBWriteCoefsFailed".ToLower()))
 				{
-					text8 = (string)_infoTable["str_DBWriteCoefsFailed".ToLower()];
+					message = (string)_infoTable["str_DBWriteCoefsFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text8;
+				toolStripStatusLabel_info.Text = message;
 				result = true;
 				_manualWaitEvent.Set();
 				break;
@@ -412,12 +412,12 @@ namespace BriraRia.Cabinet
 			case CorrectStepsType.CorrectCheck:
 			{
 				AdjustPicBoxLblImgColor(CorrectStepsType.CorrectCheck, MarkImagStateType.Failed);
-				string text9 = "核对校正系数失败！";
+				string message = "核对校正系数失败！";
 				if (_infoTable != null && _infoTable.Contains("str_CorrectCheckFailed".ToLower()))
 				{
-					text9 = (string)_infoTable["str_CorrectCheckFailed".ToLower()];
+					message = (string)_infoTable["str_CorrectCheckFailed".ToLower()];
 				}
-				toolStripStatusLabel_info.Text = text9;
+				toolStripStatusLabel_info.Text = message;
 				// A failed check clears LastID, so the failed cabinet is not kept as the last one
 				// done.
 				LastID = "";
