@@ -47,32 +47,32 @@ namespace BriraRia.Cabinet
         /// </summary>
         private void UpdateMessageString()
         {
-            string text = "箱体名称";
-            string text2 = "颜色";
-            string text3 = "偏差";
-            string text4 = "校正时间";
+            string cabNameHeader = "箱体名称";
+            string ledColorHeader = "颜色";
+            string diffsHeader = "偏差";
+            string correctTimeHeader = "校正时间";
             if ((this._infoTable != null) && this._infoTable.Contains("str_Column_cabName".ToLower()))
             {
-                text = (string) this._infoTable["str_Column_cabName".ToLower()];
+                cabNameHeader = (string) this._infoTable["str_Column_cabName".ToLower()];
             }
             if ((this._infoTable != null) && this._infoTable.Contains("str_Column_ledColor".ToLower()))
             {
-                text2 = (string) this._infoTable["str_Column_ledColor".ToLower()];
+                ledColorHeader = (string) this._infoTable["str_Column_ledColor".ToLower()];
             }
             if ((this._infoTable != null) && this._infoTable.Contains("str_Column_diffs".ToLower()))
             {
-                text3 = (string) this._infoTable["str_Column_diffs".ToLower()];
+                diffsHeader = (string) this._infoTable["str_Column_diffs".ToLower()];
             }
             if ((this._infoTable != null) && this._infoTable.Contains("str_Column_correctTime".ToLower()))
             {
-                text4 = (string) this._infoTable["str_Column_correctTime".ToLower()];
+                correctTimeHeader = (string) this._infoTable["str_Column_correctTime".ToLower()];
             }
             // Columns are found by their designer Name. Renaming a column's Name without changing
             // this string makes the indexer return null and this assignment throw.
-            this.dataGridView1.Columns["Column_cabName"].HeaderText = text;
-            this.dataGridView1.Columns["Column_ledColor"].HeaderText = text2;
-            this.dataGridView1.Columns["Column_diffs"].HeaderText = text3;
-            this.dataGridView1.Columns["Column_correctTime"].HeaderText = text4;
+            this.dataGridView1.Columns["Column_cabName"].HeaderText = cabNameHeader;
+            this.dataGridView1.Columns["Column_ledColor"].HeaderText = ledColorHeader;
+            this.dataGridView1.Columns["Column_diffs"].HeaderText = diffsHeader;
+            this.dataGridView1.Columns["Column_correctTime"].HeaderText = correctTimeHeader;
         }
         /// <summary>
         /// Loads the window's texts and messages from the language file.
