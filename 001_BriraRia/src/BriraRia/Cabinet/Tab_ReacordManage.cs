@@ -997,9 +997,9 @@ namespace BriraRia.Cabinet
                     string[] sortedCabNames = sortNum.Sort(cabinetNameList.ToArray());
                     Dictionary<string, DateTime> dict = new Dictionary<string, DateTime>();
 
-                    for (int num = 0; num < sortedCabNames.Length; num++)
+                    for (int index = 0; index < sortedCabNames.Length; index++)
                     {
-                        dict.Add(sortedCabNames[num], Form_Main.DBOperation.CabNameTimeDictory[sortedCabNames[num]]);
+                        dict.Add(sortedCabNames[index], Form_Main.DBOperation.CabNameTimeDictory[sortedCabNames[index]]);
                     }
 
                     // After an unfiltered load the list counts as ascending. The first header
@@ -1589,23 +1589,23 @@ namespace BriraRia.Cabinet
                 string[] sortedCabNames = sortNum.Sort(cabinetNameList.ToArray());
                 dataGridView_cabNames.Rows.Add(cabinetNameList.Count);
                 Dictionary<string, DateTime> dict = new Dictionary<string, DateTime>();
-                int num;
+                int index;
                 //降序
                 if (_isSortAsc)
                 {
                     // Each click flips the direction. It starts from the ascending order left by
                     // GetSelecteItemdRecords.
-                    for (num = sortedCabNames.Length - 1; num >= 0; num--)
+                    for (index = sortedCabNames.Length - 1; index >= 0; index--)
                     {
-                        dict.Add(sortedCabNames[num], Form_Main.DBOperation.CabNameTimeDictory[sortedCabNames[num]]);
+                        dict.Add(sortedCabNames[index], Form_Main.DBOperation.CabNameTimeDictory[sortedCabNames[index]]);
                     }
                     _isSortAsc = false;
                 }
                 else
                 {
-                    for (num = 0; num < sortedCabNames.Length; num++)
+                    for (index = 0; index < sortedCabNames.Length; index++)
                     {
-                        dict.Add(sortedCabNames[num], Form_Main.DBOperation.CabNameTimeDictory[sortedCabNames[num]]);
+                        dict.Add(sortedCabNames[index], Form_Main.DBOperation.CabNameTimeDictory[sortedCabNames[index]]);
                     }
                     _isSortAsc = true;
                 }
