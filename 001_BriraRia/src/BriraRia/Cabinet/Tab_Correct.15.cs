@@ -238,15 +238,15 @@ namespace BriraRia.Cabinet
                     // Collects the modules that share this module's key, meaning the same x,y
                     // position, so they get IDs in one list.
                     List<ModuleIDInfo> sameXYModuleList = new List<ModuleIDInfo>();//相同xy的小板信息集合
-                    foreach (KeyValuePair<string, ModuleIDInfo> item1 in this._moduleIdDic)//获取相同xy的小板集合
+                    foreach (KeyValuePair<string, ModuleIDInfo> otherItem in this._moduleIdDic)//获取相同xy的小板集合
                     {
                         if (sameXYModuleList.Count == 0)
                         {
                             sameXYModuleList.Add(item.Value);
                         }
-                        if (item.Value.Key == item1.Value.Key && item.Value.CabDBID != item1.Value.CabDBID && !sameXYModuleList.Contains(item1.Value))
+                        if (item.Value.Key == otherItem.Value.Key && item.Value.CabDBID != otherItem.Value.CabDBID && !sameXYModuleList.Contains(otherItem.Value))
                         {
-                            sameXYModuleList.Add(item1.Value);
+                            sameXYModuleList.Add(otherItem.Value);
                         }
                     }
                     //对相同xy的模组集合排序,使得小板编排器端排出的Biz文件里小板集合的顺序是按x,y排序的
