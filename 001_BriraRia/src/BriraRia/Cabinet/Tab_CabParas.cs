@@ -148,7 +148,7 @@ namespace BriraRia.Cabinet
                 pos.distance = double.Parse(floatTextBoxFiveDecimal_correctDistance.Text.Trim()) * 1000;     
 
                 // 0 means accepted. Any other code leads to the reset below.
-                UInt32 isCorrectPositionSuccess = Form_Main.CorrectManager.SetCorrectionPosition(pos);
+                UInt32 setPositionResult = Form_Main.CorrectManager.SetCorrectionPosition(pos);
 
                 #region 判断是否值一到内核库（已经添加各种验证）值设置是否有效(不管是否成功，增加函数参数进行控制，如果是跳转则不提示不成功和成功，如果是直接设置则提示)
 
@@ -157,12 +157,12 @@ namespace BriraRia.Cabinet
                 {
                     // Only an explicit apply reports the result, because SetResultValue passes
                     // true. The constructor passes false, so it stays silent.
-                    Form_Main.ErrCorrectManager(isCorrectPositionSuccess, this);
+                    Form_Main.ErrCorrectManager(setPositionResult, this);
                 }
                 #endregion
 
                 //2.保存成功的设置，防止下次设置失败后
-                if (isCorrectPositionSuccess == (uint)0)
+                if (setPositionResult == 0)
                 {
                     // The control Tags hold the last state the core accepted.
                     // JuageIsTabParasChanged compares against them and ResetLastEffectiveParasCfg
