@@ -588,7 +588,7 @@ namespace BriraRia.Cabinet
                 correctStoppedInfo = (string)_infoTable["str_CorrectStopped".ToLower()];
             }
             toolStripStatusLabel_info.Text = correctStoppedInfo;
-            Enabled3PanelStartBtn1(true, true);
+            Enabled3PanelStartBtnKeepCheckEffect(true, true);
             panel_correctMode.Enabled = true;
             // The colour panel is enabled only in routine mode; in the other mode it stays
             // disabled and the coefficient buttons are enabled instead.

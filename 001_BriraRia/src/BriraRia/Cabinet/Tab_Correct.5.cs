@@ -821,18 +821,18 @@ namespace BriraRia.Cabinet
             btn_startCorrect.Enabled = StartBtnEnabled;
         }
 
-        private void Enabled3PanelStartBtn1(bool PanelsEnabled, bool StartBtnEnabled)
+        private void Enabled3PanelStartBtnKeepCheckEffect(bool PanelsEnabled, bool StartBtnEnabled)
         {
             panel_correctMode.Enabled = PanelsEnabled;
             panel_correctColor.Enabled = PanelsEnabled;
-            EnabledUpLoadRelated5Btn1(PanelsEnabled, PanelsEnabled, PanelsEnabled, PanelsEnabled);
+            EnabledUpLoadRelated5BtnKeepCheckEffect(PanelsEnabled, PanelsEnabled, PanelsEnabled, PanelsEnabled);
             btn_startCorrect.Enabled = StartBtnEnabled;
         }
 
         /// <summary>
         /// Same as EnabledUpLoadRelated5Btn, except that check-effect is left untouched.
         /// </summary>
-        private void EnabledUpLoadRelated5Btn1(bool btnUpLoadCoefs, bool btnSaveToFlash, bool btnSaveToDatabase, bool btnCorrectCheck)
+        private void EnabledUpLoadRelated5BtnKeepCheckEffect(bool btnUpLoadCoefs, bool btnSaveToFlash, bool btnSaveToDatabase, bool btnCorrectCheck)
         {
             this.btn_upLoadCoefs.Enabled = btnUpLoadCoefs;
             this.btn_saveToFlash.Enabled = btnSaveToFlash;
