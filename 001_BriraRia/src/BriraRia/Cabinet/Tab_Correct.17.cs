@@ -439,7 +439,7 @@ namespace BriraRia.Cabinet
         /// 采图&运算出系数之后判断相同背景下的色度区域比列
         /// </summary>
         /// <returns></returns>
-        private double ComputeTargetProportion(int col, int row, ushort[] coef, int defalutValue)
+        private double ComputeTargetProportion(int col, int row, ushort[] coef, int unitCoefficient)
         {
             // coef holds 9 values per pixel and must have at least col * row * 9 entries; offsets
             // 0, 4 and 8 are the diagonal of each 3x3 block.
@@ -447,25 +447,24 @@ namespace BriraRia.Cabinet
 
             for (int m = 0; m < col * row; m++)
             {
-                // The threshold is 1.2 times the default, truncated to ushort, e.g. default 4096
-                // gives 4915; 1.2 times the default must stay below 65536 for the cast to hold.
-                if (coef[m * 9] >= (ushort)(defalutValue * 1.2))
+                // The threshold is 1.2 times unitCoefficient, truncated to ushort, e.g. 4096 gives
+                // 4915; 1.2 times unitCoefficient must stay below 65536 for the cast to hold.
+                if (coef[m * 9] >= (ushort)(unitCoefficient * 1.2))
                 {
                     nCount++;
                 }
-                if (coef[m * 9 + 4] >= (ushort)(defalutValue * 1.2))
+                if (coef[m * 9 + 4] >= (ushort)(unitCoefficient * 1.2))
                 {
                     nCount++;
                 }
-                if (coef[m * 9 + 8] >= (ushort)(defalutValue * 1.2))
+                if (coef[m * 9 + 8] >= (ushort)(unitCoefficient * 1.2))
                 {
                     nCount++;
                 }
             }
             // The result is the share of diagonal values below the threshold, e.g. col 2, row 2
             // and nCount 3 give 1 - 3/12 = 0.75; col or row 0 gives NaN.
-            var tarProportion = 1 - (nCount / (col * row * 3.0)) / 1.0;
-            return tarProportion;
+            return 1 - nCount / (col * row * 3.0);
         }
         private void crystalButtonSaveToFactory_Click(object sender, EventArgs e)
         {
