@@ -5,6 +5,7 @@ using Nova.Correct;
 using Nova.Correct.Base;
 using Nova.Correct.CS150ColorimeterManage;
 using Nova.Correct.Log;
+using Nova.Correct.CorrectProcess;
 using Nova.Windows.Forms;
 using System;
 using System.Collections;
@@ -1337,15 +1338,15 @@ namespace BriraRia.Cabinet
 
                     // Each coefficient is fixed point with 2048 standing for 1.0. For example,
                     // 2048 reads as 1.0 and 1024 reads as 0.5.
-                    coefMatrix[0, 0] = ((double)coef[index]) / 2048;
-                    coefMatrix[0, 1] = ((double)coef[index + 1]) / 2048;
-                    coefMatrix[0, 2] = ((double)coef[index + 2]) / 2048;
-                    coefMatrix[1, 0] = ((double)coef[index + 3]) / 2048;
-                    coefMatrix[1, 1] = ((double)coef[index + 4]) / 2048;
-                    coefMatrix[1, 2] = ((double)coef[index + 5]) / 2048;
-                    coefMatrix[2, 0] = ((double)coef[index + 6]) / 2048;
-                    coefMatrix[2, 1] = ((double)coef[index + 7]) / 2048;
-                    coefMatrix[2, 2] = ((double)coef[index + 8]) / 2048;
+                    coefMatrix[0, 0] = ((double)coef[index]) / CoefficientCreator.One;
+                    coefMatrix[0, 1] = ((double)coef[index + 1]) / CoefficientCreator.One;
+                    coefMatrix[0, 2] = ((double)coef[index + 2]) / CoefficientCreator.One;
+                    coefMatrix[1, 0] = ((double)coef[index + 3]) / CoefficientCreator.One;
+                    coefMatrix[1, 1] = ((double)coef[index + 4]) / CoefficientCreator.One;
+                    coefMatrix[1, 2] = ((double)coef[index + 5]) / CoefficientCreator.One;
+                    coefMatrix[2, 0] = ((double)coef[index + 6]) / CoefficientCreator.One;
+                    coefMatrix[2, 1] = ((double)coef[index + 7]) / CoefficientCreator.One;
+                    coefMatrix[2, 2] = ((double)coef[index + 8]) / CoefficientCreator.One;
 
                     // The difference matrix is multiplied on the right of each pixel's own 3x3
                     // matrix. If the difference matrix is the identity, every pixel keeps its
@@ -1396,15 +1397,15 @@ namespace BriraRia.Cabinet
                     // The conversion truncates toward zero. For example, 1.0 * 0.95 = 0.95, and
                     // 0.95 * 2048 = 1945.6, which is stored as 1945. Repeated passes can therefore
                     // drift slightly downward.
-                    coef[index] = (ushort)(coefMatrixAfter[0, 0] * 2048);
-                    coef[index + 1] = (ushort)(coefMatrixAfter[0, 1] * 2048);
-                    coef[index + 2] = (ushort)(coefMatrixAfter[0, 2] * 2048);
-                    coef[index + 3] = (ushort)(coefMatrixAfter[1, 0] * 2048);
-                    coef[index + 4] = (ushort)(coefMatrixAfter[1, 1] * 2048);
-                    coef[index + 5] = (ushort)(coefMatrixAfter[1, 2] * 2048);
-                    coef[index + 6] = (ushort)(coefMatrixAfter[2, 0] * 2048);
-                    coef[index + 7] = (ushort)(coefMatrixAfter[2, 1] * 2048);
-                    coef[index + 8] = (ushort)(coefMatrixAfter[2, 2] * 2048);
+                    coef[index] = (ushort)(coefMatrixAfter[0, 0] * CoefficientCreator.One);
+                    coef[index + 1] = (ushort)(coefMatrixAfter[0, 1] * CoefficientCreator.One);
+                    coef[index + 2] = (ushort)(coefMatrixAfter[0, 2] * CoefficientCreator.One);
+                    coef[index + 3] = (ushort)(coefMatrixAfter[1, 0] * CoefficientCreator.One);
+                    coef[index + 4] = (ushort)(coefMatrixAfter[1, 1] * CoefficientCreator.One);
+                    coef[index + 5] = (ushort)(coefMatrixAfter[1, 2] * CoefficientCreator.One);
+                    coef[index + 6] = (ushort)(coefMatrixAfter[2, 0] * CoefficientCreator.One);
+                    coef[index + 7] = (ushort)(coefMatrixAfter[2, 1] * CoefficientCreator.One);
+                    coef[index + 8] = (ushort)(coefMatrixAfter[2, 2] * CoefficientCreator.One);
                 }
             }
             return true;

@@ -228,7 +228,7 @@ namespace BriraRia.Cabinet
                         var coef = _correctProcessManage.LedZoneCoefficient.Coefficient;
                         // The target proportion is shown as a percentage rounded to two places,
                         // e.g. 0.123456 is shown as "12.35%".
-                        double computeTargetProp = ComputeTargetProportion(zone.PixelColCount, zone.PixelRowCount, coef, 2048);
+                        double computeTargetProp = ComputeTargetProportion(zone.PixelColCount, zone.PixelRowCount, coef, CoefficientCreator.One);
                         labelTargetProportionValue.Text = Math.Round(computeTargetProp * 100, 2) + "%";
                         crystalButton_ColorDistribution.Enabled = true;
 
