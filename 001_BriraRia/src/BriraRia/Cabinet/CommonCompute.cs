@@ -559,9 +559,9 @@ namespace BriraRia.Cabinet
                 for (int i = 0; i < values.Length; i++)
                 {
                     key = values[i];
-                    dbTempRedLum = Convert.ToDouble(dicRedCabinetLum[key] / _publicRedCabinetLum);
-                    dbTempGreenLum = Convert.ToDouble(dicGreenCabinetLum[key] / _publicGreenCabinetLum);
-                    dbTempBlueLum = Convert.ToDouble(dicBlueCabinetLum[key] / _publicBlueCabinetLum);
+                    dbTempRedLum = dicRedCabinetLum[key] / _publicRedCabinetLum;
+                    dbTempGreenLum = dicGreenCabinetLum[key] / _publicGreenCabinetLum;
+                    dbTempBlueLum = dicBlueCabinetLum[key] / _publicBlueCabinetLum;
                     if (dbTempRedLum > _maxCabinetAvgLumRadio || dbTempRedLum < _minCabinetAvgLumRadio
                         || dbTempGreenLum > _maxCabinetAvgLumRadio || dbTempGreenLum < _minCabinetAvgLumRadio
                         || dbTempBlueLum > _maxCabinetAvgLumRadio || dbTempBlueLum < _minCabinetAvgLumRadio)
