@@ -391,8 +391,8 @@ namespace BriraRia.Cabinet
                 // radio buttons keep string forms that ResetLastEffectiveParasCfg parses back.
                 this.comboBox_backValue.Tag = this.comboBox_backValue.SelectedIndex;
                 this.comboBox_locateDirection.Tag = this.comboBox_locateDirection.SelectedIndex;
-                this.textBox_modWidthRatio.Tag = this.textBox_modWidthRatio.Text.ToString();
-                this.textBox_modHeightRatio.Tag = this.textBox_modHeightRatio.Text.ToString();
+                this.textBox_modWidthRatio.Tag = this.textBox_modWidthRatio.Text;
+                this.textBox_modHeightRatio.Tag = this.textBox_modHeightRatio.Text;
                 this.numericUpDown_deadLedRatio.Tag = this.numericUpDown_deadLedRatio.Value.ToString();
                 this.radioButton_R_mode1.Tag = this.radioButton_R_mode1.Checked.ToString();
                 this.radioButton_R_mode2.Tag = this.radioButton_R_mode2.Checked.ToString();
@@ -459,9 +459,9 @@ namespace BriraRia.Cabinet
                 return true;
             if (this.comboBox_locateDirection.Tag.ToString() != this.comboBox_locateDirection.SelectedIndex.ToString())
                 return true;
-            if (this.textBox_modWidthRatio.Tag.ToString() != this.textBox_modWidthRatio.Text.ToString())
+            if (this.textBox_modWidthRatio.Tag.ToString() != this.textBox_modWidthRatio.Text)
                 return true;
-            if (this.textBox_modHeightRatio.Tag.ToString() != this.textBox_modHeightRatio.Text.ToString())
+            if (this.textBox_modHeightRatio.Tag.ToString() != this.textBox_modHeightRatio.Text)
                 return true;
             if (this.numericUpDown_deadLedRatio.Tag.ToString() != this.numericUpDown_deadLedRatio.Value.ToString())
                 return true;

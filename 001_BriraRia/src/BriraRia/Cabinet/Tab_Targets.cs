@@ -552,21 +552,21 @@ namespace BriraRia.Cabinet
             //设置给校正单元函数的数据
             Form_Main.CorrectManager.SetLedCIEAim(LED_R, LED_G, LED_B);
 
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedLum = double.Parse(this.textBox_rLum.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedCx = double.Parse(this.textBox_rCx.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedCy = double.Parse(this.textBox_rCy.Text.ToString().Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedLum = double.Parse(this.textBox_rLum.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedCx = double.Parse(this.textBox_rCx.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedCy = double.Parse(this.textBox_rCy.Text.Trim());
 
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedLum = double.Parse(this.textBox_gLum.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedCx = double.Parse(this.textBox_gCx.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedCy = double.Parse(this.textBox_gCy.Text.ToString().Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedLum = double.Parse(this.textBox_gLum.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedCx = double.Parse(this.textBox_gCx.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedCy = double.Parse(this.textBox_gCy.Text.Trim());
 
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedLum = double.Parse(this.textBox_bLum.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedCx = double.Parse(this.textBox_bCx.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedCy = double.Parse(this.textBox_bCy.Text.ToString().Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedLum = double.Parse(this.textBox_bLum.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedCx = double.Parse(this.textBox_bCx.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedCy = double.Parse(this.textBox_bCy.Text.Trim());
 
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedLum = double.Parse(this.textBox_wLum.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCx = double.Parse(this.textBox_wCx.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCy = double.Parse(this.textBox_wCy.Text.ToString().Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedLum = double.Parse(this.textBox_wLum.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCx = double.Parse(this.textBox_wCx.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCy = double.Parse(this.textBox_wCy.Text.Trim());
 
             ((CabinetParasData)Form_Main.BindingParas.List[0]).ColorTemperature.IsEnableColorTemperature = this.checkBox_EnableColorTemperature.Checked;
 
@@ -593,39 +593,39 @@ namespace BriraRia.Cabinet
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_rLum.Tag.ToString()) != double.Parse(this.textBox_rLum.Text.ToString()))
+                else if (double.Parse(this.textBox_rLum.Tag.ToString()) != double.Parse(this.textBox_rLum.Text))
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_rCx.Tag.ToString()) != double.Parse(this.textBox_rCx.Text.ToString()))
+                else if (double.Parse(this.textBox_rCx.Tag.ToString()) != double.Parse(this.textBox_rCx.Text))
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_rCy.Tag.ToString()) != double.Parse(this.textBox_rCy.Text.ToString()))
+                else if (double.Parse(this.textBox_rCy.Tag.ToString()) != double.Parse(this.textBox_rCy.Text))
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_gLum.Tag.ToString()) != double.Parse(this.textBox_gLum.Text.ToString()))
+                else if (double.Parse(this.textBox_gLum.Tag.ToString()) != double.Parse(this.textBox_gLum.Text))
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_gCx.Tag.ToString()) != double.Parse(this.textBox_gCx.Text.ToString()))
+                else if (double.Parse(this.textBox_gCx.Tag.ToString()) != double.Parse(this.textBox_gCx.Text))
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_gCy.Tag.ToString()) != double.Parse(this.textBox_gCy.Text.ToString()))
+                else if (double.Parse(this.textBox_gCy.Tag.ToString()) != double.Parse(this.textBox_gCy.Text))
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_bLum.Tag.ToString()) != double.Parse(this.textBox_bLum.Text.ToString()))
+                else if (double.Parse(this.textBox_bLum.Tag.ToString()) != double.Parse(this.textBox_bLum.Text))
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_bCx.Tag.ToString()) != double.Parse(this.textBox_bCx.Text.ToString()))
+                else if (double.Parse(this.textBox_bCx.Tag.ToString()) != double.Parse(this.textBox_bCx.Text))
                 {
                     return true;
                 }
-                else if (double.Parse(this.textBox_bCy.Tag.ToString()) != double.Parse(this.textBox_bCy.Text.ToString()))
+                else if (double.Parse(this.textBox_bCy.Tag.ToString()) != double.Parse(this.textBox_bCy.Text))
                 {
                     return true;
                 }
@@ -2544,8 +2544,8 @@ namespace BriraRia.Cabinet
                 this.textBox_bCy.Text = baseB.y.ToString();
             }
 
-            cm.RGBCxCyFromWhiteCxCy(out rLumNew, double.Parse(this.textBox_rCx.Text.ToString().Trim()), double.Parse(this.textBox_rCy.Text.ToString().Trim()),
-                out gLumNew, double.Parse(this.textBox_gCx.Text.ToString().Trim()), double.Parse(this.textBox_gCy.Text.ToString().Trim()), out bLumNew, double.Parse(this.textBox_bCx.Text.ToString().Trim()), double.Parse(this.textBox_bCy.Text.ToString().Trim()),
+            cm.RGBCxCyFromWhiteCxCy(out rLumNew, double.Parse(this.textBox_rCx.Text.Trim()), double.Parse(this.textBox_rCy.Text.Trim()),
+                out gLumNew, double.Parse(this.textBox_gCx.Text.Trim()), double.Parse(this.textBox_gCy.Text.Trim()), out bLumNew, double.Parse(this.textBox_bCx.Text.Trim()), double.Parse(this.textBox_bCy.Text.Trim()),
                 wLum, wCx, wCy);
 
             // A solved luminance of 0 or below is replaced with 1, which also meets the lower
@@ -2577,21 +2577,21 @@ namespace BriraRia.Cabinet
             // base white written above. The x, y written above stay.
             this.textBox_wLum.Text = (double.Parse(textBox_rLum.Text) + double.Parse(textBox_gLum.Text) + double.Parse(textBox_bLum.Text)).ToString("0.000");
 
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedLum = double.Parse(this.textBox_rLum.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedCx = double.Parse(this.textBox_rCx.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedCy = double.Parse(this.textBox_rCy.Text.ToString().Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedLum = double.Parse(this.textBox_rLum.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedCx = double.Parse(this.textBox_rCx.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.RED].LedCy = double.Parse(this.textBox_rCy.Text.Trim());
 
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedLum = double.Parse(this.textBox_gLum.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedCx = double.Parse(this.textBox_gCx.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedCy = double.Parse(this.textBox_gCy.Text.ToString().Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedLum = double.Parse(this.textBox_gLum.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedCx = double.Parse(this.textBox_gCx.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.GREEN].LedCy = double.Parse(this.textBox_gCy.Text.Trim());
 
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedLum = double.Parse(this.textBox_bLum.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedCx = double.Parse(this.textBox_bCx.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedCy = double.Parse(this.textBox_bCy.Text.ToString().Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedLum = double.Parse(this.textBox_bLum.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedCx = double.Parse(this.textBox_bCx.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.BLUE].LedCy = double.Parse(this.textBox_bCy.Text.Trim());
 
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedLum = double.Parse(this.textBox_wLum.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCx = double.Parse(this.textBox_wCx.Text.ToString().Trim());
-            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCy = double.Parse(this.textBox_wCy.Text.ToString().Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedLum = double.Parse(this.textBox_wLum.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCx = double.Parse(this.textBox_wCx.Text.Trim());
+            ((CabinetParasData)Form_Main.BindingParas.List[0]).LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCy = double.Parse(this.textBox_wCy.Text.Trim());
         }
 
         /// <summary>
@@ -2748,9 +2748,9 @@ namespace BriraRia.Cabinet
             Args.IsSynchro = true;
             this._frmAuxiliaryAdjust_LumAttenuationEvent(null, Args);
 
-            parasData.LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedLum = double.Parse(this.textBox_wLum.Text.ToString().Trim());
-            parasData.LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCx = double.Parse(this.textBox_wCx.Text.ToString().Trim());
-            parasData.LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCy = double.Parse(this.textBox_wCy.Text.ToString().Trim());
+            parasData.LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedLum = double.Parse(this.textBox_wLum.Text.Trim());
+            parasData.LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCx = double.Parse(this.textBox_wCx.Text.Trim());
+            parasData.LedCIEAim[Nova.Correct.Base.LEDColorType.White].LedCy = double.Parse(this.textBox_wCy.Text.Trim());
 
             // The Tags and the correction manager take the new values here, before btn_ok_Click
             // runs the range checks.
