@@ -1315,11 +1315,11 @@ namespace BriraRia.Cabinet
             }
         }
 
-        private void _tabCreatDB_OpenDBFileEvent(string databaseFileName, DataFileEventArgs agrs)
+        private void _tabCreatDB_OpenDBFileEvent(string databaseFileName, DataFileEventArgs args)
         {
             // An event with neither a database name nor a project name is ignored, so the current
             // file stays in place.
-            if (string.IsNullOrEmpty(agrs.DatabaseName) && string.IsNullOrEmpty(agrs.ProjectName))
+            if (string.IsNullOrEmpty(args.DatabaseName) && string.IsNullOrEmpty(args.ProjectName))
             {
                 return;
             }
@@ -1327,23 +1327,23 @@ namespace BriraRia.Cabinet
             // Error-log counters are reset for each database that is opened, so counts do not
             // carry over between files.
             CabinetErrLogInfoNum = new Nova.Correct.Application.CabinetErrLogInfoNum();
-            if (agrs.IsLoadParam)
+            if (args.IsLoadParam)
             {
                 LoadParasFromDB();
             }
-            switch (agrs.LoadFileMode)
+            switch (args.LoadFileMode)
             {
                 case LoadFileMode.DataBaseFile:
-                    this.Text = _strNameVersion + " - " + Path.GetFileName(agrs.DatabaseName);
+                    this.Text = _strNameVersion + " - " + Path.GetFileName(args.DatabaseName);
                     StrProjectName = "";
                     // The project directory is a folder beside the file, named after it without
                     // its extension. For example, D:\a\x.db gives D:\a\x.
-                    ProjectDirectory = Path.Combine(Path.GetDirectoryName(agrs.DatabaseName), Path.GetFileNameWithoutExtension(agrs.DatabaseName));
+                    ProjectDirectory = Path.Combine(Path.GetDirectoryName(args.DatabaseName), Path.GetFileNameWithoutExtension(args.DatabaseName));
                     break;
                 case LoadFileMode.ProjectFile:
-                    this.Text = _strNameVersion + " - " + Path.GetFileName(agrs.ProjectName);
-                    StrProjectName = agrs.ProjectName;
-                    ProjectDirectory = Path.Combine(Path.GetDirectoryName(agrs.ProjectName), Path.GetFileNameWithoutExtension(agrs.ProjectName));
+                    this.Text = _strNameVersion + " - " + Path.GetFileName(args.ProjectName);
+                    StrProjectName = args.ProjectName;
+                    ProjectDirectory = Path.Combine(Path.GetDirectoryName(args.ProjectName), Path.GetFileNameWithoutExtension(args.ProjectName));
                     break;
             }
             ShowRecorrect();

@@ -605,13 +605,13 @@ namespace BriraRia.Cabinet
         /// Returns another running process with the same name as the given one, or null if there is
         /// none. Only the first match is returned.
         /// </summary>
-        private Process CheckProcessIsRuning(Process currecnt)
+        private Process CheckProcessIsRuning(Process current)
         {
-            Process[] processList = Process.GetProcessesByName(currecnt.ProcessName);
+            Process[] processList = Process.GetProcessesByName(current.ProcessName);
 
             for (int i = 0; i < processList.Length; i++)
             {
-                if (processList[i].Id != currecnt.Id)
+                if (processList[i].Id != current.Id)
                 {
                     return processList[i];
                 }
