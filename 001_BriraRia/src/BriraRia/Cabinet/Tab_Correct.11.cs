@@ -711,7 +711,7 @@ namespace BriraRia.Cabinet
 
         #endregion
         #region 事件处理函数
-        private void tab_correct_Load(object sender, EventArgs e)
+        private void Tab_Correct_Load(object sender, EventArgs e)
         {
             string infotext = "校正";
             if (_infoTable != null && _infoTable.Contains(("str_Correct").ToLower()))

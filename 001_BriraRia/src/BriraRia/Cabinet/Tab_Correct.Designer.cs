@@ -1339,7 +1339,7 @@ namespace BriraRia.Cabinet
             this.Controls.Add(this.groupBox_Empty);
             this.Name = "Tab_Correct";
             this.Size = new System.Drawing.Size(590, 562);
-            this.Load += new System.EventHandler(this.tab_correct_Load);
+            this.Load += new System.EventHandler(this.Tab_Correct_Load);
             this.VisibleChanged += new System.EventHandler(this.Tab_Correct_VisibleChanged);
             this.statusStrip_calibration.ResumeLayout(false);
             this.statusStrip_calibration.PerformLayout();
