@@ -228,7 +228,7 @@ namespace BriraRia.Cabinet
                         var coef = _correctProcessManage.LedZoneCoefficient.Coefficient;
                         // The target proportion is shown as a percentage rounded to two places,
                         // e.g. 0.123456 is shown as "12.35%".
-                        double computeTargetProp = ComputeTargetProportion(zone.PixelColCount, zone.PixelRowCount, coef, 2048);
+                        double computeTargetProp = ComputeTargetProportion(zone.PixelColCount, zone.PixelRowCount, coef, CoefficientCreator.One);
                         labelTargetProportionValue.Text = Math.Round(computeTargetProp * 100, 2) + "%";
                         crystalButton_ColorDistribution.Enabled = true;
 
@@ -673,11 +673,11 @@ namespace BriraRia.Cabinet
         /// Camera loss: the scanned-ID queue on automated lines is dropped, the camera is marked
         /// disconnected and the disconnect error is shown.
         /// </summary>
-        private void CameraController_hutDownEvent(object sender, EventArgs e)
+        private void CameraController_ShutDownEvent(object sender, EventArgs e)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new EventHandler(CameraController_hutDownEvent), sender, e);
+                this.Invoke(new EventHandler(CameraController_ShutDownEvent), sender, e);
                 return;
             }
 
