@@ -241,22 +241,22 @@ namespace Nova.CabinetDatabaseManager
 
             // Maps the track bar to a scale ratio: ratio = (value + 80) / 100. So value 20 gives
             // 1.00, value 0 gives 0.80 and value 40 gives 1.20.
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             // Loads the selected cabinet's unscaled data into updateTotalInfo, which the track bar
             // and colour buttons work from.
-            UpdateAdjustCabinetInfo((string)comboBox_TotalCabinet.Text.Trim(), out updateTotalInfo);
+            UpdateAdjustCabinetInfo(comboBox_TotalCabinet.Text.Trim(), out updateTotalInfo);
             uC_Simulate1.SelectedCabinet = comboBox_TotalCabinet.Text.Trim();
             uC_Simulate1.UpdateOneSimulation(updateTotalInfo);
             uC_Simulate1.DisplaySimulate();
         }
         #endregion
 
-        #region trackBar1
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        #region trackBar_TotalRatio
+        private void trackBar_TotalRatio_Scroll(object sender, EventArgs e)
         {
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             if (comboBox_TotalCabinet.Items.Count == 0 || comboBox_TotalCabinet.Text == "")
@@ -271,7 +271,7 @@ namespace Nova.CabinetDatabaseManager
             double[] coefRatio = null;
             for(int i = 0; i < adjustData.Length; i++)
             {
-                adjustData[i] = updateTotalInfo.Coef[(int)i];
+                adjustData[i] = updateTotalInfo.Coef[i];
             }
 
             if (radioButton_TotalRed.Checked == true)
@@ -336,16 +336,16 @@ namespace Nova.CabinetDatabaseManager
             // Looks up the cabinet's file path by the combo text. The text must match a key in
             // cabinetsVSPath exactly.
             string updatePath = updateInfo.cabinetsVSPath[comboBox_TotalCabinet.Text];
-            bool flag = JudgeIsReadOnly(updatePath);
+            bool isReadOnly = JudgeIsReadOnly(updatePath);
 
-            if (flag == true)
+            if (isReadOnly)
             {
                 return;
             }
 
             // Value 20 is ratio 1.00, which leaves the coefficients unchanged, so there is nothing
             // to write.
-            if (trackBar1.Value == 20)
+            if (trackBar_TotalRatio.Value == 20)
             {
                 ShowMessage(str_NoNeedSave, str_Tips);
                 return;
@@ -364,7 +364,7 @@ namespace Nova.CabinetDatabaseManager
 
                 othread = new Thread(new ParameterizedThreadStart(TotalSave));
                 othread.Start(updateData);
-                double result = ((double)(trackBar1.Value + 80)) / 100.0;
+                double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
                 label_ratio.Text = result.ToString("f2");
                 ShowProcessingTextDialog(str_SaveReCoef, true);
             }
@@ -376,8 +376,8 @@ namespace Nova.CabinetDatabaseManager
         {
             // Switching colour resets the ratio to 1.00 and repaints the unscaled cabinet, so a
             // scale chosen for one colour is not carried over to another.
-            trackBar1.Value = 20;
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            trackBar_TotalRatio.Value = 20;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             if (comboBox_TotalCabinet.Text == "")
@@ -394,8 +394,8 @@ namespace Nova.CabinetDatabaseManager
         #region radioButton_TotalGreen
         private void radioButton_TotalGreen_CheckedChanged(object sender, EventArgs e)
         {
-            trackBar1.Value = 20;
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            trackBar_TotalRatio.Value = 20;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             if (comboBox_TotalCabinet.Text == "")
@@ -412,8 +412,8 @@ namespace Nova.CabinetDatabaseManager
         #region radioButton_TotalBlue
         private void radioButton_TotalBlue_CheckedChanged(object sender, EventArgs e)
         {
-            trackBar1.Value = 20;
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            trackBar_TotalRatio.Value = 20;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
 
             if (comboBox_TotalCabinet.Text == "")
@@ -454,8 +454,8 @@ namespace Nova.CabinetDatabaseManager
             string updatePath = updateInfo.cabinetsVSPath[comboBox_CurveCabinet.Text.ToString().Trim()];
 
 
-            bool flag = JudgeIsReadOnly(updatePath);
-            if (flag == true)
+            bool isReadOnly = JudgeIsReadOnly(updatePath);
+            if (isReadOnly)
             {
                 return;
             }
@@ -709,8 +709,8 @@ namespace Nova.CabinetDatabaseManager
 
             // Saving needs write access to the main file and, for .NCPro, to each sub-file. It
             // stops on the first one JudgeIsReadOnly reports as read-only.
-            bool flag = JudgeIsReadOnly(updateInfo.path);
-            if (flag == true)
+            bool isReadOnly = JudgeIsReadOnly(updateInfo.path);
+            if (isReadOnly)
             {
                 return;
             }
@@ -719,8 +719,8 @@ namespace Nova.CabinetDatabaseManager
             {
                 for (int i = 0; i < updateInfo.subFilePath.Count; i++)
                 {
-                    flag = JudgeIsReadOnly(updateInfo.subFilePath[i]);
-                    if (flag == true)
+                    isReadOnly = JudgeIsReadOnly(updateInfo.subFilePath[i]);
+                    if (isReadOnly)
                     {
                         return;
                     }
@@ -822,7 +822,7 @@ namespace Nova.CabinetDatabaseManager
             uC_Simulate1.PaintSimulation(simCabinetsList);
             uC_Simulate1.DisplaySimulate();
 
-            double result = ((double)(trackBar1.Value + 80)) / 100.0;
+            double result = ((double)(trackBar_TotalRatio.Value + 80)) / 100.0;
             label_ratio.Text = result.ToString("f2");
         }
         #endregion
