@@ -726,6 +726,11 @@ namespace Tests
             Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_ModifyCabinetName");
             Get<TextBox>(form, "txtOrgName").Text = "C2";
             Get<TextBox>(form, "txtTargetName").Text = "C9";
+            // Beside the database, a folder without Area or Lum, met before the project's folder.
+            for (int i = 0; Directory.Exists(Path.Combine(new DirectoryInfo(_dir).GetDirectories()[0].FullName, "Lum")); i++)
+            {
+                Directory.CreateDirectory(Path.Combine(_dir, "old" + i));
+            }
             Click("crystalButton_Modify_Click", DialogResult.OK);
             Assert.Contains(Get<string>(form, "str_ModifyCabinetNameOk"), _messages);
 

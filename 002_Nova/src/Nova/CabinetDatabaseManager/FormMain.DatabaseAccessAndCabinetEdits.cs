@@ -440,7 +440,7 @@ namespace Nova.CabinetDatabaseManager
         }
         #endregion
         #region 修改柜体文件名
-        private void RenameFileName()
+        private bool RenameFileName()
         {
             try
             {
@@ -456,7 +456,7 @@ namespace Nova.CabinetDatabaseManager
                     string areaFloder = Path.Combine(dataFloder, "Area");
                     DirectoryInfo areaFiles = new DirectoryInfo(areaFloder);
                     //获取Data文件夹下Area下的txt文件重命名
-                    FileInfo[] areaFilesSub = areaFiles.GetFiles("*.txt");
+                    FileInfo[] areaFilesSub = areaFiles.Exists ? areaFiles.GetFiles("*.txt") : new FileInfo[0];
                     foreach (FileInfo file in areaFilesSub)
                     {
                         // Contains is a case-sensitive substring test and Replace changes every
@@ -474,7 +474,7 @@ namespace Nova.CabinetDatabaseManager
                     string lumFloder = Path.Combine(dataFloder, "Lum");
                     DirectoryInfo lumFiles = new DirectoryInfo(lumFloder);
                     //获取Data文件夹下Lum下的txt文件重命名
-                    FileInfo[] lumFilesSub = lumFiles.GetFiles("*.txt");
+                    FileInfo[] lumFilesSub = lumFiles.Exists ? lumFiles.GetFiles("*.txt") : new FileInfo[0];
                     foreach (FileInfo file in lumFilesSub)
                     {
                         if (file.Name.Contains(txtOrgName.Text.Trim()))
@@ -485,9 +485,9 @@ namespace Nova.CabinetDatabaseManager
                         }
                     }
                 }
-
+                return true;
             }
-            catch { }
+            catch { return false; }
 
         }
         private void crystalButton_Modify_Click(object sender, EventArgs e)
@@ -537,8 +537,7 @@ namespace Nova.CabinetDatabaseManager
                     if (res == CabinetDBOperateResType.Success)
                     {
                         // The data files are renamed only after the database rename succeeds.
-                        RenameFileName();
-                        Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, str_ModifyCabinetNameOk, str_Tips, MessageBoxButtons.OK);
+                        Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, RenameFileName() ? str_ModifyCabinetNameOk : str_ModifyCabinetNameFail, str_Tips, MessageBoxButtons.OK);
                     }
                     else
                     {
@@ -601,8 +600,7 @@ namespace Nova.CabinetDatabaseManager
                 }
                 else
                 {
-                    RenameFileName();
-                    Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, str_ModifyCabinetNameOk, str_Tips, MessageBoxButtons.OK);
+                    Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, RenameFileName() ? str_ModifyCabinetNameOk : str_ModifyCabinetNameFail, str_Tips, MessageBoxButtons.OK);
                 }
             }
             // Reloads the selected entry so the new name shows. _isModify makes the preview tab
