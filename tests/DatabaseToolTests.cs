@@ -743,6 +743,20 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(_dir, "hall", "Lum", "C9_Red.txt")));
             Assert.False(File.Exists(Path.Combine(_dir, "hall", "Lum", "C2_Red.txt")));
             Assert.Equal(new[] { "C1", "C9" }, ((CommonDataType.DBInfo)Get<ListView>(form, "listView_DatabaseInfo").Items[0].Tag).cabinetsVSPath.Keys.OrderBy(k => k).ToArray());
+
+            // A cabinet whose name holds the renamed one's keeps its files; a file that cannot
+            // be renamed is reported as a failure.
+            _form.Dispose();
+            _messages.Clear();
+            form = Start(CreateProject("yard", "A1", "A10"));
+            Get<TabControl>(form, "tabControl_OperateInfo").SelectedTab = Get<TabPage>(form, "tabPage_ModifyCabinetName");
+            Get<TextBox>(form, "txtOrgName").Text = "A1";
+            Get<TextBox>(form, "txtTargetName").Text = "B1";
+            File.Create(Path.Combine(_dir, "yard", "Lum", "B1_Blue.txt")).Dispose();
+            Click("crystalButton_Modify_Click", DialogResult.OK);
+            Assert.Equal(new[] { Get<string>(form, "str_ModifyCabinetNameFail") }, _messages);
+            Assert.True(File.Exists(Path.Combine(_dir, "yard", "Area", "B1_Red.txt")));
+            Assert.True(File.Exists(Path.Combine(_dir, "yard", "Area", "A10_Red.txt")));
         }
 
         [Fact]

@@ -459,16 +459,16 @@ namespace Nova.CabinetDatabaseManager
                     FileInfo[] areaFilesSub = areaFiles.Exists ? areaFiles.GetFiles("*.txt") : new FileInfo[0];
                     foreach (FileInfo file in areaFilesSub)
                     {
-                        // Contains is a case-sensitive substring test and Replace changes every
-                        // occurrence. Renaming "A1" to "B1" therefore also turns "A10_x.txt" into
-                        // "B10_x.txt".
-                        if (file.Name.Contains(txtOrgName.Text.Trim()))
+                        // The files are named cabinet_colour.txt and no colour holds a "_", so the
+                        // name before the last "_" is the whole cabinet name: renaming "A1" to "B1"
+                        // leaves "A10_Red.txt" alone.
+                        if (file.Name.Substring(0, Math.Max(0, file.Name.LastIndexOf('_'))) == txtOrgName.Text.Trim())
                         {
                             string oldname = file.Name;
                             Microsoft.VisualBasic.Devices.Computer c = new Microsoft.VisualBasic.Devices.Computer();
                             // RenameFile takes a bare new name, not a path, hence the name without
                             // its folder.
-                            c.FileSystem.RenameFile(file.FullName, oldname.Replace(txtOrgName.Text.Trim(), txtTargetName.Text.Trim()));
+                            c.FileSystem.RenameFile(file.FullName, txtTargetName.Text.Trim() + oldname.Substring(oldname.LastIndexOf('_')));
                         }
                     }
                     string lumFloder = Path.Combine(dataFloder, "Lum");
@@ -477,11 +477,11 @@ namespace Nova.CabinetDatabaseManager
                     FileInfo[] lumFilesSub = lumFiles.Exists ? lumFiles.GetFiles("*.txt") : new FileInfo[0];
                     foreach (FileInfo file in lumFilesSub)
                     {
-                        if (file.Name.Contains(txtOrgName.Text.Trim()))
+                        if (file.Name.Substring(0, Math.Max(0, file.Name.LastIndexOf('_'))) == txtOrgName.Text.Trim())
                         {
                             string oldname = file.Name;
                             Microsoft.VisualBasic.Devices.Computer c = new Microsoft.VisualBasic.Devices.Computer();
-                            c.FileSystem.RenameFile(file.FullName, oldname.Replace(txtOrgName.Text.Trim(), txtTargetName.Text.Trim()));
+                            c.FileSystem.RenameFile(file.FullName, txtTargetName.Text.Trim() + oldname.Substring(oldname.LastIndexOf('_')));
                         }
                     }
                 }
