@@ -440,7 +440,7 @@ namespace Nova.CabinetDatabaseManager
         }
         #endregion
         #region 修改柜体文件名
-        private void RenameFileName()
+        private bool RenameFileName()
         {
             try
             {
@@ -456,38 +456,38 @@ namespace Nova.CabinetDatabaseManager
                     string areaFloder = Path.Combine(dataFloder, "Area");
                     DirectoryInfo areaFiles = new DirectoryInfo(areaFloder);
                     //获取Data文件夹下Area下的txt文件重命名
-                    FileInfo[] areaFilesSub = areaFiles.GetFiles("*.txt");
+                    FileInfo[] areaFilesSub = areaFiles.Exists ? areaFiles.GetFiles("*.txt") : new FileInfo[0];
                     foreach (FileInfo file in areaFilesSub)
                     {
-                        // Contains is a case-sensitive substring test and Replace changes every
-                        // occurrence. Renaming "A1" to "B1" therefore also turns "A10_x.txt" into
-                        // "B10_x.txt".
-                        if (file.Name.Contains(txtOrgName.Text.Trim()))
+                        // The files are named cabinet_colour.txt and no colour holds a "_", so the
+                        // name before the last "_" is the whole cabinet name: renaming "A1" to "B1"
+                        // leaves "A10_Red.txt" alone.
+                        if (file.Name.Substring(0, Math.Max(0, file.Name.LastIndexOf('_'))) == txtOrgName.Text.Trim())
                         {
                             string oldname = file.Name;
                             Microsoft.VisualBasic.Devices.Computer c = new Microsoft.VisualBasic.Devices.Computer();
                             // RenameFile takes a bare new name, not a path, hence the name without
                             // its folder.
-                            c.FileSystem.RenameFile(file.FullName, oldname.Replace(txtOrgName.Text.Trim(), txtTargetName.Text.Trim()));
+                            c.FileSystem.RenameFile(file.FullName, txtTargetName.Text.Trim() + oldname.Substring(oldname.LastIndexOf('_')));
                         }
                     }
                     string lumFloder = Path.Combine(dataFloder, "Lum");
                     DirectoryInfo lumFiles = new DirectoryInfo(lumFloder);
                     //获取Data文件夹下Lum下的txt文件重命名
-                    FileInfo[] lumFilesSub = lumFiles.GetFiles("*.txt");
+                    FileInfo[] lumFilesSub = lumFiles.Exists ? lumFiles.GetFiles("*.txt") : new FileInfo[0];
                     foreach (FileInfo file in lumFilesSub)
                     {
-                        if (file.Name.Contains(txtOrgName.Text.Trim()))
+                        if (file.Name.Substring(0, Math.Max(0, file.Name.LastIndexOf('_'))) == txtOrgName.Text.Trim())
                         {
                             string oldname = file.Name;
                             Microsoft.VisualBasic.Devices.Computer c = new Microsoft.VisualBasic.Devices.Computer();
-                            c.FileSystem.RenameFile(file.FullName, oldname.Replace(txtOrgName.Text.Trim(), txtTargetName.Text.Trim()));
+                            c.FileSystem.RenameFile(file.FullName, txtTargetName.Text.Trim() + oldname.Substring(oldname.LastIndexOf('_')));
                         }
                     }
                 }
-
+                return true;
             }
-            catch { }
+            catch { return false; }
 
         }
         private void crystalButton_Modify_Click(object sender, EventArgs e)
@@ -537,8 +537,7 @@ namespace Nova.CabinetDatabaseManager
                     if (res == CabinetDBOperateResType.Success)
                     {
                         // The data files are renamed only after the database rename succeeds.
-                        RenameFileName();
-                        Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, str_ModifyCabinetNameOk, str_Tips, MessageBoxButtons.OK);
+                        Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, RenameFileName() ? str_ModifyCabinetNameOk : str_ModifyCabinetNameFail, str_Tips, MessageBoxButtons.OK);
                     }
                     else
                     {
@@ -601,8 +600,7 @@ namespace Nova.CabinetDatabaseManager
                 }
                 else
                 {
-                    RenameFileName();
-                    Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, str_ModifyCabinetNameOk, str_Tips, MessageBoxButtons.OK);
+                    Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this, RenameFileName() ? str_ModifyCabinetNameOk : str_ModifyCabinetNameFail, str_Tips, MessageBoxButtons.OK);
                 }
             }
             // Reloads the selected entry so the new name shows. _isModify makes the preview tab
