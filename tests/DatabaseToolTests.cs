@@ -526,6 +526,21 @@ namespace Tests
                 return read;
             });
             Assert.Equal(applied[0].Coef.Select(c => (ushort)c).ToArray(), saved);
+
+            // A cabinet without its camera data keeps its coefficients: applied twice, the stored
+            // ones stay as simulated.
+            _form.Dispose();
+            _messages.Clear();
+            db = CreateProject("south", "S1", "S2");
+            File.Delete(Path.Combine(_dir, "south", "Lum", "S2_Red.txt"));
+            form = Start(db);
+            SimulateAll(form, 2);
+            Get<TabControl>(form, "tabControl_CoefAdjust").SelectedIndex = 1;
+            Click("button_AutoTarget_Click");
+            double[] stored = (double[])Get<Dictionary<string, double[]>>(form, "simCoefsDic")["S2"].Clone();
+            Click("button_LumApply_Click");
+            Click("button_LumApply_Click");
+            Assert.Equal(stored, Get<Dictionary<string, double[]>>(form, "simCoefsDic")["S2"]);
         }
 
         [Fact]

@@ -673,10 +673,9 @@ namespace Nova.CabinetDatabaseManager
                 if (result != CreatCoefResult.Success)
                 {
                     noLumCabinetList.Add(simCabinetsList[i].CabinetName);
-                    // This shares the array held in simCoefsDic rather than copying it. The later
-                    // edge pass writes into cabinetApplyLum[i].Coef in place, so it also changes
-                    // the dictionary's entry for this cabinet.
-                    cab.Coef = simCoefsDic[simCabinetsList[i].CabinetName];
+                    // A copy: the later edge pass writes into cabinetApplyLum[i].Coef in place,
+                    // and the stored coefficients in simCoefsDic must stay as they are.
+                    cab.Coef = (double[])simCoefsDic[simCabinetsList[i].CabinetName].Clone();
                 }
                 else
                 {
