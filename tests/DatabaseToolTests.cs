@@ -541,6 +541,12 @@ namespace Tests
             Click("button_LumApply_Click");
             Click("button_LumApply_Click");
             Assert.Equal(stored, Get<Dictionary<string, double[]>>(form, "simCoefsDic")["S2"]);
+
+            // A database that no longer loads ends the apply with a message.
+            File.WriteAllText(db, "damaged");
+            _messages.Clear();
+            Click("button_LumApply_Click");
+            Assert.Equal(new[] { Get<string>(form, "str_LoadFailed") }, _messages);
         }
 
         [Fact]

@@ -405,11 +405,12 @@ namespace Nova.CabinetDatabaseManager
             long rowNum;
             AccessDatabaseType outdbType;
             CabinetDBOperateResType operRes = screenDB.LoadDatabase(dbInfoSimulateUpdate.subFilePath[0], passwdIn, out str, out colNum, out rowNum, out outdbType);
-            // Unlike the _isExit exits, this path and the config-read failure below leave
-            // isLumApplyOK and the progress text as they are.
             if (operRes != CabinetDBOperateResType.Ok)
             {
+                ShowMessage(str_LoadFailed, str_Tips);
                 screenDB.CloseDatabase();
+                isLumApplyOK = true;
+                CloseProcessingText();
                 return;
             }
 
@@ -441,7 +442,10 @@ namespace Nova.CabinetDatabaseManager
             }
             else
             {
+                ShowMessage(str_LoadFailed, str_Tips);
                 screenDB.CloseDatabase();
+                isLumApplyOK = true;
+                CloseProcessingText();
                 return;
             }
             if (_isUseDigitalCamera)
