@@ -405,11 +405,12 @@ namespace Nova.CabinetDatabaseManager
             long rowNum;
             AccessDatabaseType outdbType;
             CabinetDBOperateResType operRes = screenDB.LoadDatabase(dbInfoSimulateUpdate.subFilePath[0], passwdIn, out str, out colNum, out rowNum, out outdbType);
-            // Unlike the _isExit exits, this path and the config-read failure below leave
-            // isLumApplyOK and the progress text as they are.
             if (operRes != CabinetDBOperateResType.Ok)
             {
+                ShowMessage(str_LoadFailed, str_Tips);
                 screenDB.CloseDatabase();
+                isLumApplyOK = true;
+                CloseProcessingText();
                 return;
             }
 
@@ -441,7 +442,10 @@ namespace Nova.CabinetDatabaseManager
             }
             else
             {
+                ShowMessage(str_LoadFailed, str_Tips);
                 screenDB.CloseDatabase();
+                isLumApplyOK = true;
+                CloseProcessingText();
                 return;
             }
             if (_isUseDigitalCamera)
@@ -673,10 +677,9 @@ namespace Nova.CabinetDatabaseManager
                 if (result != CreatCoefResult.Success)
                 {
                     noLumCabinetList.Add(simCabinetsList[i].CabinetName);
-                    // This shares the array held in simCoefsDic rather than copying it. The later
-                    // edge pass writes into cabinetApplyLum[i].Coef in place, so it also changes
-                    // the dictionary's entry for this cabinet.
-                    cab.Coef = simCoefsDic[simCabinetsList[i].CabinetName];
+                    // A copy: the later edge pass writes into cabinetApplyLum[i].Coef in place,
+                    // and the stored coefficients in simCoefsDic must stay as they are.
+                    cab.Coef = (double[])simCoefsDic[simCabinetsList[i].CabinetName].Clone();
                 }
                 else
                 {
