@@ -452,6 +452,36 @@ namespace Tests
                 Assert.Equal(100, curve[0]);
                 return 0;
             });
+
+            // A cabinet not yet calibrated (no coefficients) is passed over with a message; the
+            // cabinet after it in the same database is still merged.
+            string north = CreateProject("north", "N1");
+            Read(north, db => { double ratio; return db.AddNewCabinetInfo("N0", 4, 2, DateTime.Now.AddDays(-1), "1.0", out ratio); });
+            AddDatabase(north);
+            Select(list, 0, 2);
+            _messages.Clear();
+            Click("button_Merge_Click", DialogResult.OK, Path.Combine(_dir, "north-merged.NCPro"));
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_MergeOK")));
+            Assert.Contains(_messages, m => m.EndsWith("N0" + Get<string>(form, "str_ReadCoefError")));
+            Assert.Equal(new[] { "E1", "N1" }, Cabinets(Path.Combine(_dir, "north-merged", "north-merged-1.db")));
+        }
+
+        private static void Select(ListView list, params int[] items)
+        {
+            foreach (ListViewItem item in list.Items)
+            {
+                item.Selected = items.Contains(item.Index);
+            }
+        }
+
+        private static string[] Cabinets(string file)
+        {
+            return Read(file, db =>
+            {
+                List<Nova.Correct.Application.CainetCorrectInfo> cabinets;
+                db.GetAllCabinet(out cabinets);
+                return cabinets.Select(c => c.CabinetName).OrderBy(n => n).ToArray();
+            });
         }
 
         [Fact]

@@ -418,7 +418,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (Tmp != CabinetDBOperateResType.Success)
                                     {
                                          ShowMessage(dbInfo.path + ", " + str_CabinetName + AllCabs[i].CabinetName + str_ReadCoefError, str_Tips);
-                                        OriginalAccesser.CloseDatabase(); 
                                         continue;
                                     }
                                     
@@ -449,7 +448,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (Tmp != CabinetDBOperateResType.Success)
                                     {
                                         ShowMessage(dbInfo.path+", "+str_CabinetName+AllCabs[i].CabinetName + str_ReadGunsError, str_Tips);
-                                        OriginalAccesser.CloseDatabase(); 
                                         continue;
                                     }
                                     TargetAccesser.WriteCabMeasValues(modifyName, Red, Green, Blue, enCorrectMode);
@@ -466,7 +464,6 @@ namespace Nova.CabinetDatabaseManager
                                     // successful read.
                                     if (Tmp != CabinetDBOperateResType.Success || dCabTestLum[AllCabs[i].CabinetName].Length != AllCabs[i].Cols * AllCabs[i].Rows)
                                     {
-                                        OriginalAccesser.CloseDatabase();
                                         ShowMessage(dbInfo.path + ", " + str_CabinetName + AllCabs[i].CabinetName + str_ReadCameraError, str_Tips); 
                                         continue;
                                     }
@@ -509,7 +506,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (!isCabMeasOK)
                                     {
                                         ShowMessage(str_WriteLumError, str_Tips);
-                                        OriginalAccesser.CloseDatabase();
                                         continue;
                                     }
                                     TargetAccesser.WriteMeasuresCompletedEvent -= TargetAccesser_WriteMeasuresCompletedEvent;
@@ -523,7 +519,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (Tmp != CabinetDBOperateResType.Success)
                                     {
                                         ShowMessage(dbInfo.path + ", " + str_CabinetName + AllCabs[i].CabinetName + str_ReadTargetsError, str_Tips);
-                                        OriginalAccesser.CloseDatabase();
                                         continue;
                                     }
 
@@ -536,7 +531,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (Tmp != CabinetDBOperateResType.Success)
                                     {
                                         ShowMessage(dbInfo.path + ", " + str_CabinetName + AllCabs[i].CabinetName + str_ReadCurveError, str_Tips);
-                                        OriginalAccesser.CloseDatabase();
                                         continue;
                                     }
 
