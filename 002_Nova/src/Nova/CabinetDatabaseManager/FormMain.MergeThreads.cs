@@ -371,7 +371,23 @@ namespace Nova.CabinetDatabaseManager
                             for (int j = 0; j < dbInfo.subFilePath.Count;j++ )
                             {
                                 OriginalAccesser = GetDBOper(dbInfo.subFilePath[j].Trim(), out CorrectSecure);
-                                OriginalAccesser.LoadDatabase(dbInfo.subFilePath[j].Trim(), CorrectSecure, out description, out col, out row, out type);
+                                CabinetDBOperateResType rectemp = OriginalAccesser.LoadDatabase(dbInfo.subFilePath[j].Trim(), CorrectSecure, out description, out col, out row, out type);
+                                // As in MergeCoef, a source file that cannot be loaded ends the merge.
+                                if (rectemp != CabinetDBOperateResType.Success)
+                                {
+                                    OriginalAccesser.CloseDatabase();
+                                    TargetAccesser.CloseDatabase();
+                                    if (dbInfo.DBType == "")
+                                    {
+                                        ShowMessage(str_NCProDelete, str_Tips);
+                                    }
+                                    else
+                                    {
+                                        ShowMessage(str_DBDelete, str_Tips);
+                                    }
+                                    CloseProcessingText();
+                                    return;
+                                }
                                 List<CainetCorrectInfo> AllCabs;
                                 OriginalAccesser.GetAllCabinet(out AllCabs);
                                 string modifyName ="";
