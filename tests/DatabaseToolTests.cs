@@ -147,6 +147,10 @@ namespace Tests
                             ?? (Button)open.AcceptButton;
                         button.PerformClick();
                     }
+                    else if (open.GetType().FullName.Contains("CommonDialog") && answer == DialogResult.Cancel)
+                    {
+                        ((Button)open.CancelButton).PerformClick();
+                    }
                     else if (open.GetType().FullName.Contains("CommonDialog"))
                     {
                         // A file dialog takes the name; a folder dialog takes it as its folder,
@@ -464,6 +468,25 @@ namespace Tests
             WaitFor(() => _messages.Contains(Get<string>(form, "str_MergeOK")));
             Assert.Contains(_messages, m => m.EndsWith("N0" + Get<string>(form, "str_ReadCoefError")));
             Assert.Equal(new[] { "E1", "N1" }, Cabinets(Path.Combine(_dir, "north-merged", "north-merged-1.db")));
+
+            // W1 stands in west and south too: deleting south's copy in frm_SameTips and then
+            // cancelling the save dialog leaves it in south; the merge itself deletes it.
+            string south = CreateProject("south", "W1", "S2");
+            AddDatabase(south);
+            Select(list, 1, 3);
+            _dialogs["frm_SameTips"] = dialog =>
+            {
+                DataGridView same = (DataGridView)dialog.Controls["dataGridView_Same"];
+                same.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DBPath"].Value == south).Cells["Action"].Value = "删除";
+                ((Button)dialog.Controls["button_OK"]).PerformClick();
+            };
+            Click("button_Merge_Click", DialogResult.Cancel);
+            Assert.Equal(new[] { "S2", "W1" }, Cabinets(south));
+            _messages.Clear();
+            Click("button_Merge_Click", DialogResult.OK, Path.Combine(_dir, "south-merged.NCPro"));
+            WaitFor(() => _messages.Contains(Get<string>(form, "str_MergeOK")));
+            Assert.Equal(new[] { "S2" }, Cabinets(south));
+            Assert.Equal(new[] { "S2", "W1", "W2" }, Cabinets(Path.Combine(_dir, "south-merged", "south-merged-1.db")));
         }
 
         private static void Select(ListView list, params int[] items)

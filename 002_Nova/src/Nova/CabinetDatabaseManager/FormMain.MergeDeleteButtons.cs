@@ -102,6 +102,9 @@ namespace Nova.CabinetDatabaseManager
             }
             // Stays empty when there is no clash, so the merge then renames nothing.
             List<frm_SameTips.ModifyCabinetName> everRows = new List<frm_SameTips.ModifyCabinetName>();
+            // Likewise empty with no clash; the cabinets picked for deletion leave their source
+            // databases only once the save dialog below is confirmed.
+            List<frm_SameTips.DeleteCabinetName> deleteRows = new List<frm_SameTips.DeleteCabinetName>();
             Dictionary<string, List<Correct.Application.CainetCorrectInfo>> dicCainetInfo = new Dictionary<string, List<Correct.Application.CainetCorrectInfo>>();
             for (int i = 0; i < listView_DatabaseInfo.SelectedItems.Count; i++)
             {
@@ -247,32 +250,7 @@ namespace Nova.CabinetDatabaseManager
                 {
                     if (formSameTips.DeletaInfo != null)
                     {
-                        string password = "";
-                        string deleDescription;
-                        long deleCol;
-                        long deleRow;
-                        AccessDatabaseType deleType;
-                        // These deletions are written to the source database files at once, before
-                        // the save dialog below. Cancelling that dialog or a later merge failure
-                        // does not bring the deleted cabinets back.
-                        for (int z = 0; z < formSameTips.DeletaInfo.Count; z++)
-                        {
-                            for (int i = 0; i < listView_DatabaseInfo.SelectedItems.Count; i++)
-                            {
-                                int index = listView_DatabaseInfo.SelectedItems[i].Index;
-                                CommonDataType.DBInfo deleInfo = listView_DatabaseInfo.SelectedItems[i].Tag as CommonDataType.DBInfo;
-                                if (formSameTips.DeletaInfo[z].DBNameDete == deleInfo.path)
-                                {
-                                    string Name = formSameTips.DeletaInfo[z].CabinetNameDele;
-                                    ICabinetScreenAccessor Accesser = null;
-                                    Accesser = GetDBOper(deleInfo.cabinetsVSPath[Name], out password);
-                                    Accesser.LoadDatabase(deleInfo.cabinetsVSPath[Name], password, out deleDescription, out deleCol, out deleRow, out deleType);
-                                    Accesser.DeleteCabinetCoef(Name);
-                                    Accesser.CloseDatabase();
-                                }
-                            }
-
-                        }
+                        deleteRows = formSameTips.DeletaInfo;
                     }
                     if (formSameTips.ModifyInfo != null)
                     {
@@ -314,6 +292,31 @@ namespace Nova.CabinetDatabaseManager
                 {
                     ShowMessage(str_ErrorExtensionTip, str_Tips);
                     return;
+                }
+
+                string password = "";
+                string deleDescription;
+                long deleCol;
+                long deleRow;
+                AccessDatabaseType deleType;
+                // These deletions are written to the source database files before the merge
+                // starts, so a later merge failure does not bring the deleted cabinets back.
+                for (int z = 0; z < deleteRows.Count; z++)
+                {
+                    for (int i = 0; i < listView_DatabaseInfo.SelectedItems.Count; i++)
+                    {
+                        CommonDataType.DBInfo deleInfo = listView_DatabaseInfo.SelectedItems[i].Tag as CommonDataType.DBInfo;
+                        if (deleteRows[z].DBNameDete == deleInfo.path)
+                        {
+                            string Name = deleteRows[z].CabinetNameDele;
+                            ICabinetScreenAccessor Accesser = null;
+                            Accesser = GetDBOper(deleInfo.cabinetsVSPath[Name], out password);
+                            Accesser.LoadDatabase(deleInfo.cabinetsVSPath[Name], password, out deleDescription, out deleCol, out deleRow, out deleType);
+                            Accesser.DeleteCabinetCoef(Name);
+                            Accesser.CloseDatabase();
+                        }
+                    }
+
                 }
 
                 List<int> index = new List<int>();
