@@ -371,7 +371,23 @@ namespace Nova.CabinetDatabaseManager
                             for (int j = 0; j < dbInfo.subFilePath.Count;j++ )
                             {
                                 OriginalAccesser = GetDBOper(dbInfo.subFilePath[j].Trim(), out CorrectSecure);
-                                OriginalAccesser.LoadDatabase(dbInfo.subFilePath[j].Trim(), CorrectSecure, out description, out col, out row, out type);
+                                CabinetDBOperateResType rectemp = OriginalAccesser.LoadDatabase(dbInfo.subFilePath[j].Trim(), CorrectSecure, out description, out col, out row, out type);
+                                // As in MergeCoef, a source file that cannot be loaded ends the merge.
+                                if (rectemp != CabinetDBOperateResType.Success)
+                                {
+                                    OriginalAccesser.CloseDatabase();
+                                    TargetAccesser.CloseDatabase();
+                                    if (dbInfo.DBType == "")
+                                    {
+                                        ShowMessage(str_NCProDelete, str_Tips);
+                                    }
+                                    else
+                                    {
+                                        ShowMessage(str_DBDelete, str_Tips);
+                                    }
+                                    CloseProcessingText();
+                                    return;
+                                }
                                 List<CainetCorrectInfo> AllCabs;
                                 OriginalAccesser.GetAllCabinet(out AllCabs);
                                 string modifyName ="";
@@ -418,7 +434,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (Tmp != CabinetDBOperateResType.Success)
                                     {
                                          ShowMessage(dbInfo.path + ", " + str_CabinetName + AllCabs[i].CabinetName + str_ReadCoefError, str_Tips);
-                                        OriginalAccesser.CloseDatabase(); 
                                         continue;
                                     }
                                     
@@ -449,7 +464,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (Tmp != CabinetDBOperateResType.Success)
                                     {
                                         ShowMessage(dbInfo.path+", "+str_CabinetName+AllCabs[i].CabinetName + str_ReadGunsError, str_Tips);
-                                        OriginalAccesser.CloseDatabase(); 
                                         continue;
                                     }
                                     TargetAccesser.WriteCabMeasValues(modifyName, Red, Green, Blue, enCorrectMode);
@@ -466,7 +480,6 @@ namespace Nova.CabinetDatabaseManager
                                     // successful read.
                                     if (Tmp != CabinetDBOperateResType.Success || dCabTestLum[AllCabs[i].CabinetName].Length != AllCabs[i].Cols * AllCabs[i].Rows)
                                     {
-                                        OriginalAccesser.CloseDatabase();
                                         ShowMessage(dbInfo.path + ", " + str_CabinetName + AllCabs[i].CabinetName + str_ReadCameraError, str_Tips); 
                                         continue;
                                     }
@@ -509,7 +522,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (!isCabMeasOK)
                                     {
                                         ShowMessage(str_WriteLumError, str_Tips);
-                                        OriginalAccesser.CloseDatabase();
                                         continue;
                                     }
                                     TargetAccesser.WriteMeasuresCompletedEvent -= TargetAccesser_WriteMeasuresCompletedEvent;
@@ -523,7 +535,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (Tmp != CabinetDBOperateResType.Success)
                                     {
                                         ShowMessage(dbInfo.path + ", " + str_CabinetName + AllCabs[i].CabinetName + str_ReadTargetsError, str_Tips);
-                                        OriginalAccesser.CloseDatabase();
                                         continue;
                                     }
 
@@ -536,7 +547,6 @@ namespace Nova.CabinetDatabaseManager
                                     if (Tmp != CabinetDBOperateResType.Success)
                                     {
                                         ShowMessage(dbInfo.path + ", " + str_CabinetName + AllCabs[i].CabinetName + str_ReadCurveError, str_Tips);
-                                        OriginalAccesser.CloseDatabase();
                                         continue;
                                     }
 
