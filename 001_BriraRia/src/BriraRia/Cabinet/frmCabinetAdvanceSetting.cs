@@ -228,8 +228,8 @@ namespace BriraRia.Cabinet
             }
             // The check uses the 0-based start. On a 128-column screen, start 1 with 128 columns
             // fits (0+128), but start 2 does not.
-            if (startCol + cols > Form_Main.CurrentZone.ScreenColCount ||
-                startRow + rows > Form_Main.CurrentZone.ScreenRowCount)
+            if (startCol + cols > Form_Main.ScreenPixCols ||
+                startRow + rows > Form_Main.ScreenPixRows)
             {
                 CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, str_SetCoefOutRange,
                                                              str_TitleInfo, MessageBoxButtons.OK, MessageBoxIconType.Error);
