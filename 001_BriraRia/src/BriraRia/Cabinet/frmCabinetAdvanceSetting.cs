@@ -227,9 +227,10 @@ namespace BriraRia.Cabinet
                 return false;
             }
             // The check uses the 0-based start. On a 128-column screen, start 1 with 128 columns
-            // fits (0+128), but start 2 does not.
-            if (startCol + cols > Form_Main.ScreenPixCols ||
-                startRow + rows > Form_Main.ScreenPixRows)
+            // fits (0+128), but start 2 does not. With no zone yet, the controller's screen size,
+            // which a zone's counts are copied from, is the bound.
+            if (startCol + cols > (Form_Main.CurrentZone == null ? Form_Main.ScreenPixCols : Form_Main.CurrentZone.ScreenColCount) ||
+                startRow + rows > (Form_Main.CurrentZone == null ? Form_Main.ScreenPixRows : Form_Main.CurrentZone.ScreenRowCount))
             {
                 CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, str_SetCoefOutRange,
                                                              str_TitleInfo, MessageBoxButtons.OK, MessageBoxIconType.Error);
