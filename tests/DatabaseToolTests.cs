@@ -477,7 +477,7 @@ namespace Tests
             _dialogs["frm_SameTips"] = dialog =>
             {
                 DataGridView same = (DataGridView)dialog.Controls["dataGridView_Same"];
-                same.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DBPath"].Value == south).Cells["Action"].Value = "删除";
+                same.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DBPath"].Value == south).Cells["Action"].Value = ((DataGridViewComboBoxColumn)same.Columns["Action"]).Items[1];
                 ((Button)dialog.Controls["button_OK"]).PerformClick();
             };
             Click("button_Merge_Click", DialogResult.Cancel);
